@@ -1,0 +1,73 @@
+using UnityEngine;
+
+// Klasse, die alle registrierten gameObjects speichert
+public class LevelBase20 : LevelBase
+{
+	/*
+	 * YOUR CAMERAS & ELEMENTS
+	 */
+	public static Element camGrave;
+	/// <summary>
+	/// Cameras and zoom areas for this level are registered by their scene names in initLevel.
+	/// </summary>
+	public static Element camLanterns;
+	public static Element camMain;
+	public static Element camTests;
+	public static Element camThroughPortal;
+
+	public static Element graveZoom;
+	public static Element lanternZoom;
+
+	public static Element lanterns;
+	public static Element lantern;
+	public static Element light;
+
+	public static void initLevel()
+	{
+		camGrave = CameraControls.registerElement("camGrave");
+		camLanterns = CameraControls.registerElement("camLanterns");
+		camMain = CameraControls.registerElement("camMain");
+		camTests = CameraControls.registerElement("camTests");
+		camThroughPortal = CameraControls.registerElement("camThroughPortal");
+
+		graveZoom = CameraControls.registerElement("graveZoom");
+		lanternZoom = CameraControls.registerElement("lanternZoom");
+
+		lanterns = CameraControls.registerElement("lanterns");
+		lantern = CameraControls.registerElement("lanterns.lantern");
+		// The light is found through its full parent chain, so lanterns and lantern have to keep
+		// these names.
+		light = CameraControls.registerElement("lanterns.lantern.light");
+	}
+}
+
+public class Level20 : LevelBase20
+{
+	public static void init()
+	{
+
+		// Elements have to be registered before any camera is pushed, otherwise camMain would
+		// still be null.
+		LevelBase20.initLevel();
+
+		CameraControls.pushCamera(LevelBase20.camMain, null);
+	}
+
+	/// <summary>
+	/// Each zoom area that has focus pushes its own camera. If both are focused at once, both
+	/// pushes happen, and the grave camera is pushed second.
+	/// </summary>
+	public static void processEvent(InteractionEventType type)
+	{
+		// ZOOM (return or zoomclick)
+		if (LevelBase20.lanternZoom.focused)
+		{
+			CameraControls.pushCamera(LevelBase20.camLanterns, null);
+		}
+		
+		if (LevelBase20.graveZoom.focused)
+		{
+			CameraControls.pushCamera(LevelBase20.camGrave, null);
+		}
+	}
+}

@@ -1,0 +1,577 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+public class MazePuzzle
+{
+	private const float shapeMoveSpeed = 31;
+
+	private const float shapeRotationSpeed = 180;
+
+	private const float shapeJitterSpeed = 10;
+
+	private const float shapeJitterDistance = 0.75f;
+
+	private const float shapeInvalidMoveOffset = 0.5f;
+
+	private const float buttonAnimationSpeed = 2.5f;
+
+	private const bool buttonAnimationOverride = false;
+
+	private class Shape
+	{
+		public int x;
+
+		public int y;
+
+		public int moveDirectionX;
+
+		public int moveDirectionY;
+
+		public Vector3 basePosition;
+
+		public Vector3 tempOffset;
+
+		public Vector3 targetTempOffset;
+
+		public Transform transform;
+
+		public Shape(Transform transform, int x, int y)
+		{
+			moveDirectionX = 0;
+			moveDirectionY = 0;
+			basePosition = transform.position;
+			tempOffset = Vector3.zero;
+			targetTempOffset = Vector3.zero;
+			this.x = x;
+			this.y = y;
+			this.transform = transform;
+		}
+
+		public void load(BinaryReader reader)
+		{
+			x = reader.ReadInt32();
+			y = reader.ReadInt32();
+			moveDirectionX = reader.ReadInt32();
+			moveDirectionY = reader.ReadInt32();
+			basePosition = UnityUtils.readVector3(reader);
+			tempOffset = UnityUtils.readVector3(reader);
+			targetTempOffset = UnityUtils.readVector3(reader);
+		}
+
+		public void save(BinaryWriter writer)
+		{
+			writer.Write(x);
+			writer.Write(y);
+			writer.Write(moveDirectionX);
+			writer.Write(moveDirectionY);
+			UnityUtils.writeVector3(writer, basePosition);
+			UnityUtils.writeVector3(writer, tempOffset);
+			UnityUtils.writeVector3(writer, targetTempOffset);
+		}
+
+		public bool IsMoving()
+		{
+			return moveDirectionX != 0 || moveDirectionY != 0 || tempOffset != targetTempOffset;
+		}
+	}
+
+	private Transform[,] gridWorldSpaceTransforms;
+
+	private List<Vector2[]> teleporters;
+
+	private bool[,] horizontalBlockers;
+
+	private bool[,] verticalBlockers;
+
+	private Shape shape;
+
+	private Element[] topButtons;
+
+	private Element[] botButtons;
+
+	private Element[] leftButtons;
+
+	private Element[] rightButtons;
+
+	private int endX;
+
+	private int endY;
+
+	private bool canWrapX;
+
+	private bool canWrapY;
+
+	public MazePuzzle(bool[,] horizontalBlockers, bool[,] verticalBlockers, Transform[,] gridTransforms, Element shape, Element topButton, Element botButton, Element leftButton, Element rightButton, int startX, int startY, int endX, int endY, bool canWrapX = false, bool canWrapY = false)
+		: this(horizontalBlockers, verticalBlockers, gridTransforms, shape, new Element[1] { topButton }, new Element[1] { botButton }, new Element[1] { leftButton }, new Element[1] { rightButton }, startX, startY, endX, endY, canWrapX, canWrapY)
+	{
+	}
+
+	public MazePuzzle(bool[,] horizontalBlockers, bool[,] verticalBlockers, Transform[,] gridTransforms, Element shape, Element[] topButtons, Element[] botButtons, Element[] leftButtons, Element[] rightButtons, int startX, int startY, int endX, int endY, bool canWrapX = false, bool canWrapY = false)
+	{
+		teleporters = new List<Vector2[]>();
+		gridWorldSpaceTransforms = gridTransforms;
+		this.horizontalBlockers = horizontalBlockers;
+		this.verticalBlockers = verticalBlockers;
+		this.topButtons = topButtons;
+		this.botButtons = botButtons;
+		this.leftButtons = leftButtons;
+		this.rightButtons = rightButtons;
+		// basePosition starts at the element's current world position, not at the start cell's
+		// position.
+		this.shape = new Shape(shape.gameObject.transform, startX, startY);
+		this.endX = endX;
+		this.endY = endY;
+		this.canWrapX = canWrapX;
+		this.canWrapY = canWrapY;
+	}
+
+	/// <summary>
+	/// Fields are read in exactly the order save writes them, and -1 marks a null section. The
+	/// blocker arrays and button arrays are filled in place, so they must already have the saved
+	/// dimensions and at least the saved count. The Shape's transform is kept; only its grid
+	/// position and offsets are restored.
+	/// </summary>
+	public void load(BinaryReader reader)
+	{
+		int num = reader.ReadInt32();
+		int num2 = reader.ReadInt32();
+		if (num != -1 && num2 != -1)
+		{
+			for (int i = 0; i < horizontalBlockers.GetLength(0); i++)
+			{
+				for (int j = 0; j < horizontalBlockers.GetLength(1); j++)
+				{
+					horizontalBlockers[i, j] = reader.ReadBoolean();
+				}
+			}
+		}
+		int num3 = reader.ReadInt32();
+		int num4 = reader.ReadInt32();
+		if (num3 != -1 && num4 != -1)
+		{
+			for (int k = 0; k < verticalBlockers.GetLength(0); k++)
+			{
+				for (int l = 0; l < verticalBlockers.GetLength(1); l++)
+				{
+					verticalBlockers[k, l] = reader.ReadBoolean();
+				}
+			}
+		}
+		shape.load(reader);
+		int num5 = reader.ReadInt32();
+		if (num5 != -1)
+		{
+			for (int m = 0; m < num5; m++)
+			{
+				topButtons[m] = CameraControls.readElement(reader);
+			}
+		}
+		int num6 = reader.ReadInt32();
+		if (num6 != -1)
+		{
+			for (int n = 0; n < num6; n++)
+			{
+				botButtons[n] = CameraControls.readElement(reader);
+			}
+		}
+		int num7 = reader.ReadInt32();
+		if (num7 != -1)
+		{
+			for (int num8 = 0; num8 < num7; num8++)
+			{
+				leftButtons[num8] = CameraControls.readElement(reader);
+			}
+		}
+		int num9 = reader.ReadInt32();
+		if (num9 != -1)
+		{
+			for (int num10 = 0; num10 < num9; num10++)
+			{
+				rightButtons[num10] = CameraControls.readElement(reader);
+			}
+		}
+		endX = reader.ReadInt32();
+		endY = reader.ReadInt32();
+		canWrapX = reader.ReadBoolean();
+		canWrapY = reader.ReadBoolean();
+		int num11 = reader.ReadInt32();
+		if (num11 == -1)
+		{
+			teleporters = null;
+			return;
+		}
+		teleporters = new List<Vector2[]>();
+		for (int num12 = 0; num12 < num11; num12++)
+		{
+			int num13 = reader.ReadInt32();
+			teleporters.Add(new Vector2[num13]);
+			for (int num14 = 0; num14 < num13; num14++)
+			{
+				teleporters[num12][num14] = new Vector2(reader.ReadSingle(), reader.ReadSingle());
+			}
+		}
+	}
+
+	public void save(BinaryWriter writer)
+	{
+		if (horizontalBlockers == null)
+		{
+			writer.Write(-1);
+			writer.Write(-1);
+		}
+		else
+		{
+			writer.Write(horizontalBlockers.GetLength(0));
+			writer.Write(horizontalBlockers.GetLength(1));
+			for (int i = 0; i < horizontalBlockers.GetLength(0); i++)
+			{
+				for (int j = 0; j < horizontalBlockers.GetLength(1); j++)
+				{
+					writer.Write(horizontalBlockers[i, j]);
+				}
+			}
+		}
+		if (verticalBlockers == null)
+		{
+			writer.Write(-1);
+			writer.Write(-1);
+		}
+		else
+		{
+			writer.Write(verticalBlockers.GetLength(0));
+			writer.Write(verticalBlockers.GetLength(1));
+			for (int k = 0; k < verticalBlockers.GetLength(0); k++)
+			{
+				for (int l = 0; l < verticalBlockers.GetLength(1); l++)
+				{
+					writer.Write(verticalBlockers[k, l]);
+				}
+			}
+		}
+		shape.save(writer);
+		if (topButtons == null)
+		{
+			writer.Write(-1);
+		}
+		else
+		{
+			writer.Write(topButtons.Length);
+			for (int m = 0; m < topButtons.Length; m++)
+			{
+				CameraControls.writeElement(writer, topButtons[m]);
+			}
+		}
+		if (botButtons == null)
+		{
+			writer.Write(-1);
+		}
+		else
+		{
+			writer.Write(botButtons.Length);
+			for (int n = 0; n < botButtons.Length; n++)
+			{
+				CameraControls.writeElement(writer, botButtons[n]);
+			}
+		}
+		if (leftButtons == null)
+		{
+			writer.Write(-1);
+		}
+		else
+		{
+			writer.Write(leftButtons.Length);
+			for (int num = 0; num < leftButtons.Length; num++)
+			{
+				CameraControls.writeElement(writer, leftButtons[num]);
+			}
+		}
+		if (rightButtons == null)
+		{
+			writer.Write(-1);
+		}
+		else
+		{
+			writer.Write(rightButtons.Length);
+			for (int num2 = 0; num2 < rightButtons.Length; num2++)
+			{
+				CameraControls.writeElement(writer, rightButtons[num2]);
+			}
+		}
+		writer.Write(endX);
+		writer.Write(endY);
+		writer.Write(canWrapX);
+		writer.Write(canWrapY);
+		if (teleporters == null)
+		{
+			writer.Write(-1);
+			return;
+		}
+		writer.Write(teleporters.Count);
+		for (int num3 = 0; num3 < teleporters.Count; num3++)
+		{
+			writer.Write(teleporters[num3].Length);
+			for (int num4 = 0; num4 < teleporters[num3].Length; num4++)
+			{
+				writer.Write(teleporters[num3][num4].x);
+				writer.Write(teleporters[num3][num4].y);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Teleporters are one-way: arriving on (fromX, fromY) moves the shape to (toX, toY).
+	/// </summary>
+	public void RegisterTeleporter(int fromX, int fromY, int toX, int toY)
+	{
+		teleporters.Add(new Vector2[2]
+		{
+			new Vector2(fromX, fromY),
+			new Vector2(toX, toY)
+		});
+	}
+
+	public bool isSolved()
+	{
+		if (shape.x == endX && shape.y == endY && !shape.IsMoving())
+		{
+			return true;
+		}
+		return false;
+	}
+
+	public void process(InteractionEventType type)
+	{
+		// Once solved, both input and Update events are ignored, so the shape is no longer
+		// repositioned.
+		if (isSolved())
+		{
+			return;
+		}
+		// Input is taken only on Up and only while the shape is at rest. A button that is still
+		// animating is skipped, and a pressed button restarts its animation.
+		if (type == InteractionEventType.Up && !shape.IsMoving())
+		{
+			Element[] array = topButtons;
+			foreach (Element val in array)
+			{
+				if (!val.focused)
+				{
+					continue;
+				}
+				if (LevelBase.isAnimating(val))
+				{
+					continue;
+				}
+				moveUp();
+				val.current = 0f;
+				LevelBase.unstamp(val);
+				LevelBase.stampNow(val, 2.5f);
+			}
+			array = botButtons;
+			foreach (Element val2 in array)
+			{
+				if (!val2.focused)
+				{
+					continue;
+				}
+				if (LevelBase.isAnimating(val2))
+				{
+					continue;
+				}
+				moveDown();
+				val2.current = 0f;
+				LevelBase.unstamp(val2);
+				LevelBase.stampNow(val2, 2.5f);
+			}
+			array = leftButtons;
+			foreach (Element val3 in array)
+			{
+				if (!val3.focused)
+				{
+					continue;
+				}
+				if (LevelBase.isAnimating(val3))
+				{
+					continue;
+				}
+				moveLeft();
+				val3.current = 0f;
+				LevelBase.unstamp(val3);
+				LevelBase.stampNow(val3, 2.5f);
+			}
+			array = rightButtons;
+			foreach (Element val4 in array)
+			{
+				if (!val4.focused)
+				{
+					continue;
+				}
+				if (LevelBase.isAnimating(val4))
+				{
+					continue;
+				}
+				moveRight();
+				val4.current = 0f;
+				LevelBase.unstamp(val4);
+				LevelBase.stampNow(val4, 2.5f);
+			}
+		}
+		if (type == InteractionEventType.Update)
+		{
+			updateShapePositions(LevelTime.deltaTime);
+		}
+	}
+
+	private void moveUp()
+	{
+		// The direction must be set before canShapeMove, which reads it. If the move is blocked,
+		// the direction is cleared and the shape bumps 0.75 units along its own axis instead.
+		shape.moveDirectionY = -1;
+		if (!canShapeMove())
+		{
+			shape.moveDirectionY = 0;
+			shape.targetTempOffset = 0.75f * shape.transform.up;
+		}
+	}
+
+	private void moveDown()
+	{
+		shape.moveDirectionY = 1;
+		if (!canShapeMove())
+		{
+			shape.moveDirectionY = 0;
+			shape.targetTempOffset = 0.75f * -shape.transform.up;
+		}
+	}
+
+	private void moveLeft()
+	{
+		shape.moveDirectionX = -1;
+		if (!canShapeMove())
+		{
+			shape.moveDirectionX = 0;
+			shape.targetTempOffset = 0.75f * -shape.transform.right;
+		}
+	}
+
+	private void moveRight()
+	{
+		shape.moveDirectionX = 1;
+		if (!canShapeMove())
+		{
+			shape.moveDirectionX = 0;
+			shape.targetTempOffset = 0.75f * shape.transform.right;
+		}
+	}
+
+	/// <summary>
+	/// With the default infinite deltaTime, each MoveTowards and RotateTowards reaches its target
+	/// in a single call.
+	/// </summary>
+	private void updateShapePositions(float deltaTime = float.PositiveInfinity)
+	{
+		if (shape.IsMoving())
+		{
+			// The grid is indexed [row = y, column = x], and wrapping is always applied here;
+			// canShapeMove has already refused any edge crossing that wrapping does not allow.
+			int num = Repeat(shape.y + shape.moveDirectionY, gridWorldSpaceTransforms.GetLength(0));
+			int num2 = Repeat(shape.x + shape.moveDirectionX, gridWorldSpaceTransforms.GetLength(1));
+			Transform transform = gridWorldSpaceTransforms[num, num2];
+			// A dot product below 0.99 means the next cell's face is tilted more than about 8
+			// degrees from the shape's. The shape first slides into that face's plane, then
+			// rotates at 180 degrees/s. Once aligned, the else branch snaps the rotation and moves
+			// it to the cell centre.
+			if ((double)Vector3.Dot(transform.forward, shape.transform.forward) < 0.99)
+			{
+				Vector3 vector = shape.basePosition - transform.position;
+				// This is basePosition projected onto the plane through the next cell with normal
+				// transform.forward.
+				Vector3 vector2 = transform.position + vector - Vector3.Project(vector, transform.forward);
+				shape.basePosition = Vector3.MoveTowards(shape.basePosition, vector2, deltaTime * 31f);
+				if (Vector3.Distance(shape.basePosition, vector2) < 0.01f)
+				{
+					shape.basePosition = vector2;
+					shape.transform.rotation = Quaternion.RotateTowards(shape.transform.rotation, transform.rotation, deltaTime * 180f);
+				}
+			}
+			else
+			{
+				shape.transform.rotation = transform.rotation;
+				shape.basePosition = Vector3.MoveTowards(shape.basePosition, transform.position, deltaTime * 31f);
+				if (Vector3.Distance(shape.basePosition, transform.position) < 0.01f)
+				{
+					shape.x = num2;
+					shape.y = num;
+					// The goal is checked before teleporters, so a goal cell that is also a
+					// teleporter entrance ends the slide there.
+					if (shape.x == endX && shape.y == endY)
+					{
+						shape.moveDirectionX = 0;
+						shape.moveDirectionY = 0;
+						return;
+					}
+					foreach (Vector2[] teleporter in teleporters)
+					{
+						if (shape.x == teleporter[0].x && shape.y == teleporter[0].y)
+						{
+							shape.x = Mathf.RoundToInt(teleporter[1].x);
+							shape.y = Mathf.RoundToInt(teleporter[1].y);
+							shape.basePosition = gridWorldSpaceTransforms[shape.y, shape.x].position;
+							// Only the first teleporter whose entrance matches is applied. The
+							// stored float coordinates are rounded back to grid indices.
+							break;
+						}
+					}
+					// The move direction is kept, so the shape keeps sliding cell by cell on later
+					// updates until this check finds a wall.
+					if (!canShapeMove())
+					{
+						shape.basePosition = transform.position;
+						shape.moveDirectionX = 0;
+						shape.moveDirectionY = 0;
+					}
+				}
+			}
+		}
+		// Bump animation: the offset moves toward the target at 10 units/s, about 0.075 s for 0.75
+		// units. The target then resets to zero, so the offset returns. IsMoving stays true
+		// throughout, which blocks input.
+		if (shape.targetTempOffset != Vector3.zero || shape.tempOffset != Vector3.zero)
+		{
+			shape.tempOffset = Vector3.MoveTowards(shape.tempOffset, shape.targetTempOffset, 10f * deltaTime);
+			if (shape.tempOffset == shape.targetTempOffset)
+			{
+				shape.targetTempOffset = Vector3.zero;
+			}
+		}
+		shape.transform.position = shape.basePosition + shape.tempOffset;
+	}
+
+	/// <summary>
+	/// Wraps an index into the range [0, two), e.g. Repeat(-1, 5) = 5 + (-1 % 5) = 4 and Repeat(5,
+	/// 5) = 0. two must be nonzero.
+	/// </summary>
+	private int Repeat(int one, int two)
+	{
+		if (one >= 0)
+		{
+			return one % two;
+		}
+		return two + one % two;
+	}
+
+	private bool canShapeMove()
+	{
+		// The move is refused only when all four clauses hold; each clause is true when its
+		// direction is inactive or blocked. horizontalBlockers[y, x] is the wall on the right of
+		// cell x, so moving left checks the cell at x - 1. verticalBlockers[y, x] is the wall
+		// below row y, so moving up checks the row at y - 1. Without wrapping, stepping past an
+		// edge counts as blocked.
+		if ((shape.moveDirectionX != 1 || (!canWrapX && shape.x >= horizontalBlockers.GetLength(1)) || horizontalBlockers[shape.y, shape.x]) && (shape.moveDirectionX != -1 || (!canWrapX && shape.x <= 0) || horizontalBlockers[shape.y, Repeat(shape.x - 1, horizontalBlockers.GetLength(1))]) && (shape.moveDirectionY != 1 || (!canWrapY && shape.y >= verticalBlockers.GetLength(0)) || verticalBlockers[shape.y, shape.x]) && (shape.moveDirectionY != -1 || ((!canWrapY && shape.y <= 0) || verticalBlockers[Repeat(shape.y - 1, verticalBlockers.GetLength(0)), shape.x])))
+		{
+			return false;
+		}
+		return true;
+	}
+}
