@@ -247,8 +247,8 @@ public class AdjacentCubesPuzzle {
                         buttons[id].gameObject.transform.position = Vector3.MoveTowards(buttons[id].gameObject.transform.position, zero, LevelTime.deltaTime * 10);
                         LevelBase.stampNow(buttons[id], 1, 0);
                         if (iTarget != -1 && jTarget != -1) {
-                            var dist = buttons[id].gameObject.transform.position - zero;
-                            if (LevelBase.closeEnough(dist.sqrMagnitude, 0, 0.01f)) {
+                            var distToLift = buttons[id].gameObject.transform.position - zero;
+                            if (LevelBase.closeEnough(distToLift.sqrMagnitude, 0, 0.01f)) {
                                 state = DentedState.Move;
                             }
                         }

@@ -145,7 +145,7 @@ public class AimPuzzle
 
         // Half of the drag rotation goes into the state offset, so a rotation of 1 shifts the
         // state by 0.5.
-        if (type == InteractionEventType.Down || type == InteractionEventType.DragEnd)
+        if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd)
         {
             for (int i = 0; i < rotators.Length; i++)
             {

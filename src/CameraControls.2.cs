@@ -434,7 +434,7 @@ public partial class CameraControls : MonoBehaviour {
 		if (levelContainer.levelId == 102) {
 			LevelBase102.initLevel();
 			LevelBase102.autoCamera.cameraType = CameraType.LookX360;
-			pushCamera(LevelBase102.autoCamera, null, 1f, false, false);
+			pushCamera(LevelBase102.autoCamera, (Element)null, 1f, false, false);
 		}
 
 		createAudioSourcesForElements();

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.IO;
-using Telnotro;
 using UnityEngine.EventSystems;
 using UnityEngine.Advertisements;
 using UnityEngine.UI;

@@ -754,9 +754,9 @@ public partial class CameraControls : MonoBehaviour
                 // The very first camera is placed directly instead of animated. Normal mode starts
                 // 30 units behind the target. Spin180 starts facing the other way and holds the
                 // turn back.
-                if (cameraStack.Count == 0 && firstCameraPush == FirstCameraPushState.None)
+                if (cameraStack.Count == 0 && firstCameraPush == FirstCameraPushState.NotPlayed)
                 {
-                    if (firstCameraMode == FirstCameraMode.Normal)
+                    if (firstCameraMode == FirstCameraMode.FlyIn)
                     {
                         transform.rotation = escapeCamera.reference.gameObject.transform.rotation * Quaternion.Euler(0f, -90f, 0f);
                         transform.position = escapeCamera.reference.gameObject.transform.position + transform.rotation * new Vector3(0, 0, -30);

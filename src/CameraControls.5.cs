@@ -128,7 +128,7 @@ public partial class CameraControls : MonoBehaviour {
 				}
 
 				if (area(rect)) {
-					pushCamera(debugCameraElements[dcee], null, 1000.0f, false, false, Mathf.NaN);
+					pushCamera(debugCameraElements[dcee], (Element)null, 1000.0f, false, false, Mathf.NaN);
 					drawDebugLevelSelect = false;
 					break;
 				}
@@ -333,7 +333,7 @@ public partial class CameraControls : MonoBehaviour {
 		bool scrollBlocked = (escapeCamera.reference.cameraType == CameraType.Fixed && escapeCamera.reference.cameraCrane == null)
 		    || (focusObject != null && focusObject.dragPriority) || cameraTransitionStartTimer >= 0;
 
-		if (type == InteractionEventType.Down ||type == InteractionEventType.DragEnd) {
+		if (type == InteractionEventType.Drag ||type == InteractionEventType.DragEnd) {
 			if (!scrollBlocked && draggingItemIndex == -1 && focusObject != fakeGuiElement) {
 				escapeCamera.recenter = false;
 
@@ -427,7 +427,7 @@ public partial class CameraControls : MonoBehaviour {
 			}
 		}
 		
-		if ((!cameraMovementActive && (scrollBlocked || (type != InteractionEventType.Down && type != InteractionEventType.DragEnd))) ||
+		if ((!cameraMovementActive && (scrollBlocked || (type != InteractionEventType.Drag && type != InteractionEventType.DragEnd))) ||
 		    type == InteractionEventType.Update) {
 			// not scrolling - allowed to change focusObjects
             if ((levelContainer.levelId - 1) < levelDelegates.Length) {
@@ -442,7 +442,7 @@ public partial class CameraControls : MonoBehaviour {
 		}
 		Menu.finishedLastLevelSignal = true;
 		if (portalCamera != null) {
-			pushCamera(portalCamera, null, 1.0f, false, false, Mathf.NaN);
+			pushCamera(portalCamera, (Element)null, 1.0f, false, false, Mathf.NaN);
 		}
 		CameraControls.limitCameraStackFromHere();
 		for (int i = 0; i < CameraControls.inventory.Length; i++) {

@@ -249,7 +249,7 @@ public class DragMovePuzzle
 		if (!usable) {
 			return;
 		}
-		if (type == InteractionEventType.Default || type == InteractionEventType.DragEnd) {
+		if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) {
 			if (slider.focused) {
 				addNewDifference (CameraControls.differenceFrame);
 				if (state == SliderState.Horizontal) {

@@ -740,7 +740,7 @@ public class Level13: LevelBase13
 	/// </summary>
 	public static void processEvent (InteractionEventType type)
 	{		
-		if (type == InteractionEventType.DragStart || type == InteractionEventType.DragEnd) 
+		if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) 
 		{
 			// fixPosition is true only at DragEnd. Horizontal drag is scaled by 0.3 and negated
 			// for the dials and pillars.
@@ -841,7 +841,7 @@ public class Level13: LevelBase13
 				CameraControls.pushCamera (camChestsTop, camChestsTopVia, 0.7f);
 			}
 			if (cubesPuzzleEnterZoom.focused) {
-				CameraControls.pushCamera (camk3, null, 1.5f);
+				CameraControls.pushCamera (camk3, (Element)null, 1.5f);
 			}
 			if (secretDoorZoom.focused && LevelBase.wasStamped(door1)) {
 				CameraControls.pushCamera(camEnd, camEndVia, 1.5f);

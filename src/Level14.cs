@@ -231,7 +231,7 @@ public class Level14 : LevelBase14 {
 	}
 
 	public static void processEvent(InteractionEventType type) {
-		if (type == InteractionEventType.Down || type == InteractionEventType.DragEnd) {
+		if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) {
 
 			bool endDrag = type == InteractionEventType.DragEnd;
 			var current = CameraControls.cameraStack[CameraControls.cameraStack.Count - 1].reference;
@@ -303,7 +303,7 @@ public class Level14 : LevelBase14 {
 				pushCamera (camMachine2);
 			}
 			if (topMiddle.focused) {
-				pushCamera (camTopMiddle,null, 0.5f);
+				pushCamera (camTopMiddle,(Element)null, 0.5f);
 			}
 			if (machine1Zoom.focused) {
 				pushCamera (camMachine1);

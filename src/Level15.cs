@@ -450,7 +450,7 @@ using System.IO;
 		/// </summary>
 		private static bool handleTimedSignal( InteractionEventType type, Element button, ref float signal, ref float[] signals, ref int[] signalKeys, Element blinkShort, Element blinkLong )
 		{
-			if ( type == InteractionEventType.Down || type == InteractionEventType.DragEnd )
+			if ( type == InteractionEventType.Drag || type == InteractionEventType.DragEnd )
 			{
 				bool doSignal = type == InteractionEventType.DragEnd;
 				
@@ -544,7 +544,7 @@ using System.IO;
 				solveQuest("SolveSimon4");
 			}
 			
-			if ( type == InteractionEventType.Down || type == InteractionEventType.DragEnd )
+			if ( type == InteractionEventType.Drag || type == InteractionEventType.DragEnd )
 			{
 				bool doSignal = type == InteractionEventType.DragEnd;
 			
@@ -616,32 +616,32 @@ using System.IO;
 					}
 				}
 				
-				if ( left.focused ) CameraControls.pushCamera( camDeviceA, null, 0.8F, false );
-				if ( right.focused && wasStamped( blockerB ) ) CameraControls.pushCamera( camDeviceB, null, 1, false );
-				if ( backRight.focused && wasStamped( blockerC ) ) CameraControls.pushCamera( camDeviceC, null, 1.5F, false );
-				if ( backLeft.focused && wasStamped( blockerD ) ) CameraControls.pushCamera( camDeviceD, null, 1.5F, false );
-				if ( front.focused ) CameraControls.pushCamera( camFront, null, 1, false );
+				if ( left.focused ) CameraControls.pushCamera( camDeviceA, (Element)null, 0.8F, false );
+				if ( right.focused && wasStamped( blockerB ) ) CameraControls.pushCamera( camDeviceB, (Element)null, 1, false );
+				if ( backRight.focused && wasStamped( blockerC ) ) CameraControls.pushCamera( camDeviceC, (Element)null, 1.5F, false );
+				if ( backLeft.focused && wasStamped( blockerD ) ) CameraControls.pushCamera( camDeviceD, (Element)null, 1.5F, false );
+				if ( front.focused ) CameraControls.pushCamera( camFront, (Element)null, 1, false );
 				
-				if ( table.focused ) CameraControls.pushCamera( camTablePuzzle, null, 1, false );
-				if ( chestZoom.focused ) CameraControls.pushCamera( camChest, null, 1, false );
+				if ( table.focused ) CameraControls.pushCamera( camTablePuzzle, (Element)null, 1, false );
+				if ( chestZoom.focused ) CameraControls.pushCamera( camChest, (Element)null, 1, false );
 				
 				
-				if ( down1.focused && wasStamped( closed2 ) ) CameraControls.pushCamera( camDown1, null, 1, false );
-				if ( down2.focused ) CameraControls.pushCamera( camDown2, null, 1, false );
-				if ( down3.focused ) CameraControls.pushCamera( camDown3, null, 1, false );
-				if ( down4.focused ) CameraControls.pushCamera( camDown4, null, 1, false );
-				if ( down5.focused ) CameraControls.pushCamera( camDown5, null, 1, false );
-				if ( down6.focused ) CameraControls.pushCamera( camDown6, null, 1, false );
-				if ( down7.focused ) CameraControls.pushCamera( camDown7, null, 1, false );
-				if ( down8.focused ) CameraControls.pushCamera( camDown8, null, 1, false );
+				if ( down1.focused && wasStamped( closed2 ) ) CameraControls.pushCamera( camDown1, (Element)null, 1, false );
+				if ( down2.focused ) CameraControls.pushCamera( camDown2, (Element)null, 1, false );
+				if ( down3.focused ) CameraControls.pushCamera( camDown3, (Element)null, 1, false );
+				if ( down4.focused ) CameraControls.pushCamera( camDown4, (Element)null, 1, false );
+				if ( down5.focused ) CameraControls.pushCamera( camDown5, (Element)null, 1, false );
+				if ( down6.focused ) CameraControls.pushCamera( camDown6, (Element)null, 1, false );
+				if ( down7.focused ) CameraControls.pushCamera( camDown7, (Element)null, 1, false );
+				if ( down8.focused ) CameraControls.pushCamera( camDown8, (Element)null, 1, false );
 				
-				if ( laserPuzzle.focused ) CameraControls.pushCamera( camLaserPuzzle, null, 1, false );
+				if ( laserPuzzle.focused ) CameraControls.pushCamera( camLaserPuzzle, (Element)null, 1, false );
 				
-				if ( board1.focused ) CameraControls.pushCamera( camBoard1, null, 1, false );
-				if ( board2.focused && wasStamped( lock1 ) ) CameraControls.pushCamera( camBoard2, null, 1, false );
-				if ( board3.focused && wasStamped( lock2 ) ) CameraControls.pushCamera( camBoard3, null, 1, false );
-				if ( board4.focused && wasStamped( lock3 ) ) CameraControls.pushCamera( camBoard4, null, 1, false );
-				if ( board5.focused && wasStamped( lock4 ) ) CameraControls.pushCamera( camBoard5, null, 1, false );
+				if ( board1.focused ) CameraControls.pushCamera( camBoard1, (Element)null, 1, false );
+				if ( board2.focused && wasStamped( lock1 ) ) CameraControls.pushCamera( camBoard2, (Element)null, 1, false );
+				if ( board3.focused && wasStamped( lock2 ) ) CameraControls.pushCamera( camBoard3, (Element)null, 1, false );
+				if ( board4.focused && wasStamped( lock3 ) ) CameraControls.pushCamera( camBoard4, (Element)null, 1, false );
+				if ( board5.focused && wasStamped( lock4 ) ) CameraControls.pushCamera( camBoard5, (Element)null, 1, false );
 				
 				// Stays -1 unless a piece is being used; pieces are item ids 1 to 5, so itemUsed-1
 				// is the index into item_pieList.

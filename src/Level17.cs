@@ -1526,7 +1526,7 @@ public class Level17 : LevelBase17
 						// target.
 						if ( currentSequence == 4 )
 						{
-							CameraControls.showActionCamera( camActionTempleEnterDoor, time: 2f, waitTime: 0 );
+							CameraControls.showActionCamera( camActionTempleEnterDoor, duration: 2f, delay: 0 );
 							stampNow( door2Left, timeUnit: 1f, timePosition: 1f );
 							stampNow( door2Right, timeUnit: 1f, timePosition: 1f );
 							templeMidStartZoom.usable = true;
@@ -1593,7 +1593,7 @@ public class Level17 : LevelBase17
 								// Finishing board k1 opens the lid of board k2. The k2 case
 								// returns early until that lid has been stamped.
 								stampNow( k2Lid, timeUnit: 1, timePosition: 0.75f );
-								CameraControls.showActionCamera( camActionChessPuzzle1, time: 2.5f, waitTime: 0.25f );
+								CameraControls.showActionCamera( camActionChessPuzzle1, duration: 2.5f, delay: 0.25f );
 								LevelBase.solveQuest( "SolveKnight1" );
 							}
 						}
@@ -1650,7 +1650,7 @@ public class Level17 : LevelBase17
 								{
 									pParticlesSand.Play();
 								}
-								CameraControls.showActionCamera( camActionChessPuzzle4, time: 2, waitTime: 0.25f );
+								CameraControls.showActionCamera( camActionChessPuzzle4, duration: 2, delay: 0.25f );
 								LevelBase.solveQuest( "SolveKnight2" );
 							}
 						}
@@ -1697,7 +1697,7 @@ public class Level17 : LevelBase17
 									{
 										pParticlesSand.Play();
 									}
-									CameraControls.showActionCamera( camActionChessPuzzle3, time: 2, waitTime: 0.25f );
+									CameraControls.showActionCamera( camActionChessPuzzle3, duration: 2, delay: 0.25f );
 									LevelBase.solveQuest( "SolveKnight3" );
 								}
 							}
@@ -1738,7 +1738,7 @@ public class Level17 : LevelBase17
 									// Finishing board k4 opens the lid of board k3. Board k3 is
 									// locked until this happens.
 									stampNow( k3Lid, timeUnit: 1, timePosition: 0.74f );
-									CameraControls.showActionCamera( camActionChessPuzzle2, time: 2.5f, waitTime: 0.25f );
+									CameraControls.showActionCamera( camActionChessPuzzle2, duration: 2.5f, delay: 0.25f );
 									LevelBase.solveQuest( "SolveKnight4" );
 								}
 							}
@@ -1855,7 +1855,7 @@ public class Level17 : LevelBase17
 			{
 				p3start.usable = false;
 				stampNow( puzzleRot3_Lid );
-				CameraControls.showActionCamera( camActionPuzzle5, time: 2, waitTime: 0.5f );
+				CameraControls.showActionCamera( camActionPuzzle5, duration: 2, delay: 0.5f );
 				stampNow( p5Lid, timeUnit: 1f, timePosition: 0.75f );
 				LevelBase.solveQuest( "SolveTime3" );
 			}
@@ -1905,7 +1905,7 @@ public class Level17 : LevelBase17
 			{
 				stampNow( doorLastRight, timeUnit: 1, timePosition: 0.75f );
 				stampNow( doorLastLeft, timeUnit: 1, timePosition: 0.75f );
-				CameraControls.showActionCamera( camActionLaserMidDoor, time: 2, waitTime: 0 );
+				CameraControls.showActionCamera( camActionLaserMidDoor, duration: 2, delay: 0 );
 			}
 			if ( dResetSequence != -1 && waitForTimer( ref dResetSequence, time: 0.5f ) )
 			{
@@ -1976,7 +1976,7 @@ public class Level17 : LevelBase17
 					&& !wasStamped( flap ) )
 				{
 					stampNow( flap, timeUnit: 1f, timePosition: 0.5f );
-					CameraControls.showActionCamera( camChessPuzzle2, time: 2, waitTime: 0.25f );
+					CameraControls.showActionCamera( camChessPuzzle2, duration: 2, delay: 0.25f );
 					note3.usable = true;
 				}
 			}
@@ -2110,7 +2110,7 @@ public class Level17 : LevelBase17
 
 	static void enableSequenceButtons()
 	{
-		CameraControls.showActionCamera( camActionButtonsPuzzle, time: 2, waitTime: 0.5f );
+		CameraControls.showActionCamera( camActionButtonsPuzzle, duration: 2, delay: 0.5f );
 		stampTimer( ref dActivateSequenceButtons );
 	}
 	/// <summary>
@@ -2122,11 +2122,11 @@ public class Level17 : LevelBase17
 		Element activeElement = CameraControls.cameraStack[ CameraControls.cameraStack.Count - 1].reference;
 		if ( activeElement == camPuzzle1 )
 		{
-			CameraControls.showActionCamera( camActionPuzzle3Near, time: 2, waitTime: 0 );
+			CameraControls.showActionCamera( camActionPuzzle3Near, duration: 2, delay: 0 );
 		}
 		else if ( activeElement == camPuzzle2 )
 		{
-			CameraControls.showActionCamera( camActionPuzzle3Far, time: 2, waitTime: 0 );
+			CameraControls.showActionCamera( camActionPuzzle3Far, duration: 2, delay: 0 );
 		}
 		stampNow( p3Lid, timeUnit: 1, timePosition: 1.5f );
 	}
@@ -2220,7 +2220,7 @@ public class Level17 : LevelBase17
 							// The first path to be completed cannot open the gate by itself.
 							if ( stampNow( targetBActive ) )
 							{
-								CameraControls.showActionCamera( camActionTargetB, time: 2, waitTime: 0 );
+								CameraControls.showActionCamera( camActionTargetB, duration: 2, delay: 0 );
 								if ( wasStamped( targetBActive ) && wasStamped( targetRActive ) )
 								{
 									stampTimer( ref dEndGate );
@@ -2267,7 +2267,7 @@ public class Level17 : LevelBase17
 				{
 					if (stampNow( targetRActive ) )
 					{
-						CameraControls.showActionCamera( camActionTargetR, time: 2, waitTime: 0 );
+						CameraControls.showActionCamera( camActionTargetR, duration: 2, delay: 0 );
 						if ( wasStamped( targetBActive ) && wasStamped( targetRActive ) )
 						{
 							stampTimer( ref dEndGate );

@@ -18,7 +18,7 @@ public class Level19 : LevelBase19
 	{
 		LevelBase19.initLevel();
 		
-		CameraControls.pushCamera(camMain, null, 1, false, false);
+		CameraControls.pushCamera(camMain, (Element)null, 1, false, false);
 	}
 	
 	public static void processEvent(InteractionEventType type)

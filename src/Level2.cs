@@ -147,13 +147,13 @@ public class Level2 : LevelBase2
 			new CameraPairSound(camMiddleStone, camTop, new Sound(AudioLib.stoneRun, true)),
 		});
 		
-		CameraControls.pushCamera(camMain, null, 1, false, false);
+		CameraControls.pushCamera(camMain, (Element)null, 1, false, false);
 	}
 	
 	public static void processEvent(InteractionEventType type)
 	{
 		// DragEnd passes final = true so the cover offset is committed rather than just previewed.
-		if(type == InteractionEventType.Down || type == InteractionEventType.DragEnd)
+		if(type == InteractionEventType.Drag || type == InteractionEventType.DragEnd)
 		{
 			bool final = (type == InteractionEventType.DragEnd);
 			if(latch.focused)
@@ -207,23 +207,23 @@ public class Level2 : LevelBase2
 			
 			if(tableZoom.focused)
 			{
-				CameraControls.pushCamera(camTable, null, 1, false, false);
+				CameraControls.pushCamera(camTable, (Element)null, 1, false, false);
 			}
 			if(leftWallZoom.focused)
 			{
-				CameraControls.pushCamera(camLeftWall, null, 1, false, false);
+				CameraControls.pushCamera(camLeftWall, (Element)null, 1, false, false);
 			}
 			if(rightWallZoom.focused)
 			{
-				CameraControls.pushCamera(camRightWall, null, 1, false, false);
+				CameraControls.pushCamera(camRightWall, (Element)null, 1, false, false);
 			}
 			if(leftPanel.focused)
 			{
-				CameraControls.pushCamera(camLeftPanel, null, 1, false, false);
+				CameraControls.pushCamera(camLeftPanel, (Element)null, 1, false, false);
 			}
 			if(rightPanel.focused)
 			{
-				CameraControls.pushCamera(camRightPanel, null, 1, false, false);
+				CameraControls.pushCamera(camRightPanel, (Element)null, 1, false, false);
 			}
 			if(goInside.focused)
 			{
@@ -233,7 +233,7 @@ public class Level2 : LevelBase2
 				{
 					CameraControls.pushCamera(camInside, camLeftPanelVia, 0.75f, false, false);
 				}else{
-					CameraControls.pushCamera(camInside, null, 1, false, false);
+					CameraControls.pushCamera(camInside, (Element)null, 1, false, false);
 				}
 				// goneInside makes the OpenDoors quest solve only on the first entry; it is saved
 				// so reloads do not repeat it.
@@ -246,19 +246,19 @@ public class Level2 : LevelBase2
 			// Each zoom requires the bridge slot leading there to hold a block.
 			if(middleStoneZoom.focused && blockSlots[13] != -1)
 			{
-				CameraControls.pushCamera(camMiddleStone, null, 1, false, false);
+				CameraControls.pushCamera(camMiddleStone, (Element)null, 1, false, false);
 			}
 			if(leftIslandZoom.focused && blockSlots[12] != -1)
 			{
-				CameraControls.pushCamera(camLeftIsland, null, 1, false, false);
+				CameraControls.pushCamera(camLeftIsland, (Element)null, 1, false, false);
 			}
 			if(rightIslandZoom.focused && blockSlots[14] != -1 && blockSlots[15] != -1)
 			{
-				CameraControls.pushCamera(camRightIsland, null, 1, false, false);
+				CameraControls.pushCamera(camRightIsland, (Element)null, 1, false, false);
 			}
 			if(topZoom.focused && blockSlots[17] != -1)
 			{
-				CameraControls.pushCamera(camTop, null, 1.65f, false, false);
+				CameraControls.pushCamera(camTop, (Element)null, 1.65f, false, false);
 			}
 			// item is the list index of the block currently being used, or -1 when none, which
 			// decides below whether a slot tap picks up or places.

@@ -50,7 +50,7 @@ public class Level20 : LevelBase20
 		// still be null.
 		LevelBase20.initLevel();
 
-		CameraControls.pushCamera(LevelBase20.camMain, null);
+		CameraControls.pushCamera(LevelBase20.camMain, (Element)null);
 	}
 
 	/// <summary>
@@ -62,12 +62,12 @@ public class Level20 : LevelBase20
 		// ZOOM (return or zoomclick)
 		if (LevelBase20.lanternZoom.focused)
 		{
-			CameraControls.pushCamera(LevelBase20.camLanterns, null);
+			CameraControls.pushCamera(LevelBase20.camLanterns, (Element)null);
 		}
 		
 		if (LevelBase20.graveZoom.focused)
 		{
-			CameraControls.pushCamera(LevelBase20.camGrave, null);
+			CameraControls.pushCamera(LevelBase20.camGrave, (Element)null);
 		}
 	}
 }

@@ -670,7 +670,7 @@ public class Level24 : LevelBase24 {
 
 		registerPortalSounds(Portal, item_portalKeyPlaced, prednji);
 
-		CameraControls.pushCamera(camMain, null);
+		CameraControls.pushCamera(camMain, (Element)null);
 	}
 
 	public static void processEvent(InteractionEventType type) {
@@ -680,10 +680,10 @@ public class Level24 : LevelBase24 {
 			Element cameraElement = CameraControls.cameraStack[CameraControls.cameraStack.Count - 1].reference;
 
 			if (hint1Zoom.focused) {
-				CameraControls.pushCamera(camHint1, null, 1.75f);
+				CameraControls.pushCamera(camHint1, (Element)null, 1.75f);
 			}
 			if (templeZoom.focused) {
-				CameraControls.pushCamera(camTempleFront, null, 3f);
+				CameraControls.pushCamera(camTempleFront, (Element)null, 3f);
 			}
 			if (hint2Zoom.focused) {
 				// From the behind view the same zoom steps back instead of pushing a second hint
@@ -691,7 +691,7 @@ public class Level24 : LevelBase24 {
 				if (cameraElement == camHint2Behind) {
 					CameraControls.popCamera();
 				} else {
-					CameraControls.pushCamera(camHint2, null, 2f);
+					CameraControls.pushCamera(camHint2, (Element)null, 2f);
 				}
 			}
 			if (hint2RightZoom.focused) {

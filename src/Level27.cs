@@ -391,9 +391,9 @@ public class Level27 : LevelBase27 {
 	}
 
 	public static void processEvent(InteractionEventType type) {
-		// Down carries a live drag and DragEnd commits it. diffX and diffY hold the current drag
+		// Drag carries a live drag and DragEnd commits it. diffX and diffY hold the current drag
 		// difference and are zeroed when the drag ends.
-		if (type == InteractionEventType.Down || type == InteractionEventType.DragEnd) {
+		if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) {
 			bool commit = type == InteractionEventType.DragEnd;
 			if (!commit) {
 				diffX = CameraControls.difference.x;
@@ -440,12 +440,12 @@ public class Level27 : LevelBase27 {
 			if (bridgeZoom.focused) CameraControls.pushCamera(cambridgeStart);
 			if (bridgeStartAcrossZoom.focused) CameraControls.pushCamera(camTowerMainBottom);
 			if (bridgeRotatorPuzzleZoom.focused) CameraControls.pushCamera(camBridgeRotatorPuzzle);
-			if (upstairs1Zoom.focused) CameraControls.pushCamera(camUpstairs2, camUpstairs1, camUpstairs1Via1, camUpstairs1Via2);
+			if (upstairs1Zoom.focused) CameraControls.pushCamera(camUpstairs2, new Element[] { camUpstairs1, camUpstairs1Via1, camUpstairs1Via2 });
 
 			if (tower1OutsideZoom.focused) CameraControls.pushCamera(cam1Tower1);
-			if (upstairs2Zoom.focused) CameraControls.pushCamera(camUpstairs4, camUpstairs3, camUpstairs3Via1, camUpstairs3Via2);
+			if (upstairs2Zoom.focused) CameraControls.pushCamera(camUpstairs4, new Element[] { camUpstairs3, camUpstairs3Via1, camUpstairs3Via2 });
 			if (tower2OutsideZoom.focused) CameraControls.pushCamera(cam1Tower2);
-			if (upstairs3Zoom.focused) CameraControls.pushCamera(cam1Tower3, camUpstairs5, camUpstairs5Via1, camUpstairs5Via2);
+			if (upstairs3Zoom.focused) CameraControls.pushCamera(cam1Tower3, new Element[] { camUpstairs5, camUpstairs5Via1, camUpstairs5Via2 });
 			
 			if (tower1GoToZoom.focused) CameraControls.pushCamera(cam2Tower1);
 			if (tower1InsideKeyZoom.focused) CameraControls.pushCamera(cam4Tower1);
@@ -460,7 +460,7 @@ public class Level27 : LevelBase27 {
 			if (tower3GoToZoom.focused) CameraControls.pushCamera(cam2Tower3);
 			if (tower3GoToZoom.focused) CameraControls.pushCamera(cam2Tower3);
 			if (tower3ColumnZoom.focused) CameraControls.pushCamera(camRotatingTower3);
-			if (overCrossbowWalkZoom.focused) CameraControls.pushCamera(camCrossbowEnd, camCrossbowMiddle, camCrossbowMiddle2);
+			if (overCrossbowWalkZoom.focused) CameraControls.pushCamera(camCrossbowEnd, new Element[] { camCrossbowMiddle, camCrossbowMiddle2 });
 
 			// Switching between the two crossbow views replaces the top camera instead of pushing,
 			// so going back and forth does not keep stacking cameras.
@@ -827,7 +827,7 @@ public class Level27 : LevelBase27 {
 				int rI = (i + 1) % neighbourElements.Length;
 				int lI = (i + neighbourElements.Length - 1) % neighbourElements.Length;
 	
-				float diff = dragRotate(commit ? InteractionEventType.DragEnd : InteractionEventType.Down, neighbourElements[i]);
+				float diff = dragRotate(commit ? InteractionEventType.DragEnd : InteractionEventType.Drag, neighbourElements[i]);
 				if (UnityEngine.Mathf.Abs(diff) > 0.1f)
 					break;
 	

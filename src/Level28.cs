@@ -688,7 +688,7 @@ public class Level28 : LevelBase28 {
   /// because every branch reads the contexts, lists and waypoints it builds.
   /// </summary>
   public static void processEvent(InteractionEventType type) {
-    if (type == InteractionEventType.DragStart ||
+    if (type == InteractionEventType.Drag ||
       type == InteractionEventType.DragEnd) {
       bool dragEnd = type == InteractionEventType.DragEnd;
       RotContext ctx = contexts[currentContextIndex];
@@ -883,7 +883,7 @@ public class Level28 : LevelBase28 {
         CameraControls.pushCamera(camLighthouseEnter);
       }
       if (lighthouseInsideZoom.focused) {
-        CameraControls.pushCamera(camLighthouseInside, null, 0.2f);
+        CameraControls.pushCamera(camLighthouseInside, (Element)null, 0.2f);
       }
       if (houseInsideZoom.focused) {
         CameraControls.pushCamera(camRotPuzz8);

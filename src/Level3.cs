@@ -175,7 +175,7 @@ public class Level3 : LevelBase3 {
 	}
 
 	public static void processEvent(InteractionEventType type) {
-		if (type == InteractionEventType.Down || type == InteractionEventType.DragEnd) { 
+		if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) { 
 
 			// Random settling is allowed only at the end of a drag, not on the first press.
 			bool allowRandom = type == InteractionEventType.DragEnd ? true : false;

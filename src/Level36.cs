@@ -149,7 +149,7 @@ public class Level36 : LevelBase36 {
         registerPortalSounds(Portal, item_portalKeyPlaced, prednji);
         // The scene must contain an object named FallingSand2 with a ParticleSystem.
         pParticlesSand1 = GameObject.Find("FallingSand2").GetComponent<ParticleSystem>();
-        CameraControls.pushCamera(camMain, null);
+        CameraControls.pushCamera(camMain, (Element)null);
     }
 
     /// <summary>
@@ -157,7 +157,7 @@ public class Level36 : LevelBase36 {
     /// and item use. Update runs the puzzle checks every frame.
     /// </summary>
     public static void processEvent(InteractionEventType type) {
-        if (type == InteractionEventType.Down || type == InteractionEventType.DragEnd) {
+        if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) {
             bool commit = type == InteractionEventType.DragEnd;
             if (handle.focused) {
                 LevelBase.stateOffset(handle, CameraControls.difference.x * -0.5f, commit);
@@ -186,23 +186,23 @@ public class Level36 : LevelBase36 {
         }
         if (type == InteractionEventType.Up) {
             if (middleZoom.focused) {
-                CameraControls.pushCamera(camMiddle, null);
+                CameraControls.pushCamera(camMiddle, (Element)null);
             }
             if (camLeftCircleZoom.focused) {
-                CameraControls.pushCamera(camLeftCircle, null);
+                CameraControls.pushCamera(camLeftCircle, (Element)null);
             }
             if (camRightCircleZoom.focused) {
-                CameraControls.pushCamera(camRightCircle, null);
+                CameraControls.pushCamera(camRightCircle, (Element)null);
             }
             if (camMiddleCircleZoom.focused) {
-                CameraControls.pushCamera(camMiddleCircle, null, 1.5f);
+                CameraControls.pushCamera(camMiddleCircle, (Element)null, 1.5f);
             }
             if (portalZoom.focused) {
-                CameraControls.pushCamera(camPortal, null, 1.5f);
+                CameraControls.pushCamera(camPortal, (Element)null, 1.5f);
             }
             // The board camera only opens after the puzzle piece has opened the lid.
             if (boardZoom.focused && LevelBase.wasStamped(puzzleLid)) {
-                CameraControls.pushCamera(camBoard, null);
+                CameraControls.pushCamera(camBoard, (Element)null);
             }
             if (item_portalKey.focused) {
                 CameraControls.takeItem<Items>(Items.Key);

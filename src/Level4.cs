@@ -142,8 +142,8 @@ class Level4 : LevelBase4
     }
     public static new void processEvent(InteractionEventType type)
     {
-        // Drag start and drag end both apply the offset; only DragEnd commits it (now is true).
-        if (type == InteractionEventType.DragStart || type == InteractionEventType.DragEnd)
+        // Drag and drag end both apply the offset; only DragEnd commits it (now is true).
+        if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd)
         {
             bool now = (type == InteractionEventType.DragEnd);
             // Once the cover is stamped it stops responding, so the levers are unlocked only once.
@@ -243,7 +243,7 @@ class Level4 : LevelBase4
             }
             if (leftZoom.focused)
             {
-                CameraControls.pushCamera(camLeft, null, 1.5f);
+                CameraControls.pushCamera(camLeft, (Element)null, 1.5f);
             }
             if (leversZoom.focused)
             {

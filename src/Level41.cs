@@ -165,7 +165,7 @@ public class Level41 : LevelBase41
     public static void processEvent(InteractionEventType type)
     {
 		// handle click
-		if (type == InteractionEventType.Down || type == InteractionEventType.DragEnd)
+		if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd)
 		{
             bool dragging = type == InteractionEventType.DragEnd;
 
@@ -229,7 +229,7 @@ public class Level41 : LevelBase41
 			if (templeRightZoom.focused) 
                 CameraControls.pushCamera( camTempleRightZoom );
 			if (templeZoom.focused) 
-                CameraControls.pushCamera( camFinalDoor, null, 1.5f );
+                CameraControls.pushCamera( camFinalDoor, (Element)null, 1.5f );
 
 			if (templeDoorZoom.focused) 
                 CameraControls.pushCamera( camTempleInside );

@@ -426,7 +426,7 @@ public class Level43 : LevelBase43
 		sokobanPuzzle3.process (type);
 		sokobanPuzzle4.process (type);
 
-		if (type == InteractionEventType.Down || type == InteractionEventType.DragEnd)
+		if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd)
 		{
 			// Down and DragEnd both move the part, but only DragEnd commits the offset.
 			bool commit = type == InteractionEventType.DragEnd;
@@ -470,16 +470,16 @@ public class Level43 : LevelBase43
 
 		if (type == InteractionEventType.Up)
 		{
-			if (rotator1Zoom.focused) CameraControls.pushCamera (camLookTemple1, zoomStrength: 1.3f);
+			if (rotator1Zoom.focused) CameraControls.pushCamera (camLookTemple1);
 			if (t2InsideLeftZoom.focused) CameraControls.pushCamera (camTemple2LeftDoor);
 			if (t2OpenZoom.focused) CameraControls.pushCamera (camt2InsideLeft);
-			if (rotator2Zoom.focused) CameraControls.pushCamera (camLookTemple2, zoomStrength: 1.3f);
+			if (rotator2Zoom.focused) CameraControls.pushCamera (camLookTemple2);
 			if (t2InsideRightZoom.focused) CameraControls.pushCamera (camt2InsideRight);
 			if (t1HandleZoom.focused) CameraControls.pushCamera (camHandle2);
 			if (note3Zoom.focused) CameraControls.pushCamera (camNote3);
 			if (temple3InsideZoom.focused) CameraControls.pushCamera (camPortalGo);
 			if (t3HandleZoom.focused) CameraControls.pushCamera (camHandle3);
-			if (rotator3Zoom.focused) CameraControls.pushCamera (camLookTemple3, zoomStrength: 1.3f);
+			if (rotator3Zoom.focused) CameraControls.pushCamera (camLookTemple3);
 			if (temple2InsideZoom.focused) CameraControls.pushCamera (camTemple2Inside);
 			if (temple1InsideZoom.focused) CameraControls.pushCamera (camTemple1Inside);
 			if (temple2HZoom.focused) CameraControls.pushCamera (camHLever);
@@ -636,7 +636,7 @@ public class Level43 : LevelBase43
 			if (!startCamWasTriggered)
 			{
 			startCamWasTriggered = true;
-			CameraControls.pushCamera (camMain, zoomStrength: 0.5f);
+			CameraControls.pushCamera (camMain);
 			CameraControls.limitCameraStackFromHere ();
 			}
 			

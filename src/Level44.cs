@@ -4,7 +4,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 
-using Utils;
 
 public class Level44 : LevelBase44 {
 	/// <summary>
@@ -513,40 +512,40 @@ public class Level44 : LevelBase44 {
 				CameraControls.pushCamera(Level44.camChoose1, camStartVia, 3.5f);
 			}
 			if (laser1Zoom.focused) {
-				CameraControls.pushCamera(camPuzzle1, null, 3.0f);
+				CameraControls.pushCamera(camPuzzle1, (Element)null, 3.0f);
 			}
 			if (bridge1Zoom.focused) {
-				CameraControls.pushCamera(camBridge1, null, 3.0f);
+				CameraControls.pushCamera(camBridge1, (Element)null, 3.0f);
 			}
 			if (bridgeCrossZoom.focused && LevelBase.wasStamped(bridge1)) {
 				CameraControls.pushCamera(camTempleFront, camAcrossBridge1, 3.0f);
 			}
 			if (temple1InsideZoom.focused && LevelBase.wasStamped(doorLeft)) {
-				CameraControls.pushCamera(camTempleInside, null, 3.0f);
+				CameraControls.pushCamera(camTempleInside, (Element)null, 3.0f);
 			}
 			if (windowsZoom.focused) {
-				CameraControls.pushCamera(camWindowsPuzzle, null, 3.0f);
+				CameraControls.pushCamera(camWindowsPuzzle, (Element)null, 3.0f);
 			}
 			if (templePanelZoom.focused) {
-				CameraControls.pushCamera(camKey2, null, 3.0f);
+				CameraControls.pushCamera(camKey2, (Element)null, 3.0f);
 			}
 			if (templeDoorInsideZoom.focused) {
-				CameraControls.pushCamera(camTempleInsideDoor, null, 3.0f);
+				CameraControls.pushCamera(camTempleInsideDoor, (Element)null, 3.0f);
 			}
 			if (p2GoToZoom.focused && LevelBase.wasStamped(doorTempleIn)) {
-				CameraControls.pushCamera(camp2Via, null, 2.0f);
+				CameraControls.pushCamera(camp2Via, (Element)null, 2.0f);
 			}
 			if (rings2MoverZoom.focused) {
-				CameraControls.pushCamera(camRingsMover, null, 2.0f);
+				CameraControls.pushCamera(camRingsMover, (Element)null, 2.0f);
 			}
 			if (p2RightZoom.focused) {
-				CameraControls.pushCamera(camPuzzle2_2, null, 2.0f);
+				CameraControls.pushCamera(camPuzzle2_2, (Element)null, 2.0f);
 			}
 			if (p2LeftZoom.focused) {
-				CameraControls.pushCamera(camPuzzle2_1, null, 2.0f);
+				CameraControls.pushCamera(camPuzzle2_1, (Element)null, 2.0f);
 			}
 			if (acrossBridge2Zoom.focused && LevelBase.wasStamped(bridge2)) {
-				CameraControls.pushCamera(camAcrossBridge2, null, 3.0f);
+				CameraControls.pushCamera(camAcrossBridge2, (Element)null, 3.0f);
 			}
 			if (puzzle3_1Zoom.focused) {
 				CameraControls.pushCamera(camPuzzle3_1);
@@ -558,10 +557,10 @@ public class Level44 : LevelBase44 {
 				CameraControls.pushCamera(camPuzzle3_3);
 			}
 			if (RightPanelZoom.focused) {
-				CameraControls.pushCamera(camPkey, null, 3.0f);
+				CameraControls.pushCamera(camPkey, (Element)null, 3.0f);
 			}
 			if (towerZoom.focused) {
-				CameraControls.pushCamera(camTowerDoor, null, 3.0f);
+				CameraControls.pushCamera(camTowerDoor, (Element)null, 3.0f);
 			}
 			if (goUpZoom.focused && LevelBase.wasStamped(doorTower)) {
 				CameraControls.pushCamera(camLaddersTop, camLaddersVia1, 3.0f);

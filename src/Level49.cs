@@ -450,7 +450,7 @@ public class Level49 : LevelBase49 {
         doorKeyLeft.dragPriority = true;
 
         
-        CameraControls.pushCamera(camAnimationStart, null, 1f, false, false);
+        CameraControls.pushCamera(camAnimationStart, (Element)null, 1f, false, false);
  
         note3Hider.soundSlide = new Sound(AudioLib.rockSlide_04_F3, false, 50f, 70f, 1f);
         doorStart.soundActivate = new Sound(AudioLib.doorLarge_01_F3, false, 50f, 70f, 1f);
@@ -613,7 +613,7 @@ public class Level49 : LevelBase49 {
         if (type == InteractionEventType.Up) {
             if (doorStartZoom.focused) {
                 //go to the start door
-                CameraControls.pushCamera(camDoor1, null, 2.7f, false, false);
+                CameraControls.pushCamera(camDoor1, (Element)null, 2.7f, false, false);
             }
             
             if (startTopZoom.focused) {
@@ -637,51 +637,51 @@ public class Level49 : LevelBase49 {
             }
             
             if (portalKeysZoom.focused) {
-                CameraControls.pushCamera(camPortal, null, 3f, false, false);
+                CameraControls.pushCamera(camPortal, (Element)null, 3f, false, false);
             }
             
             if (buttonsLeftZoom.focused) {
-                CameraControls.pushCamera(camButtonsLeftZoom, null, 2f, false, false);
+                CameraControls.pushCamera(camButtonsLeftZoom, (Element)null, 2f, false, false);
             }
             
             if (buttonsRightZoom.focused) {
-                CameraControls.pushCamera(camButtonsRightZoom, null, 2f, false, false);
+                CameraControls.pushCamera(camButtonsRightZoom, (Element)null, 2f, false, false);
             }
             
             if (overRightZoom.focused) {
-                CameraControls.pushCamera(camDoorRight, null, 3f, false, false);
+                CameraControls.pushCamera(camDoorRight, (Element)null, 3f, false, false);
             }
             
             if (overLeftZoom.focused) {
-                CameraControls.pushCamera(camDoorLeft, null, 3f, false, false);
+                CameraControls.pushCamera(camDoorLeft, (Element)null, 3f, false, false);
             }
             
             if (tRightInsideLZoom.focused) {
-                CameraControls.pushCamera(camRightInsideP1, null, 3f, false, false);
+                CameraControls.pushCamera(camRightInsideP1, (Element)null, 3f, false, false);
             }
             
             if (doorStartZoom.focused) {
-                CameraControls.pushCamera(camDoor1, null, 2f, false, false);
+                CameraControls.pushCamera(camDoor1, (Element)null, 2f, false, false);
             }
             
             if (tLeftPuzzleRightZoom.focused) {
-                CameraControls.pushCamera(camRightRight, null, 3f, false, false);
+                CameraControls.pushCamera(camRightRight, (Element)null, 3f, false, false);
             }
             
             if (tLeftColumnRightZoom.focused) {
-                CameraControls.pushCamera(camColumnRight, null, 3f, false, false);
+                CameraControls.pushCamera(camColumnRight, (Element)null, 3f, false, false);
             }
             
             if (tLeftColumnLeftZoom.focused) {
-                CameraControls.pushCamera(camColumnLeft, null, 3f, false, false);
+                CameraControls.pushCamera(camColumnLeft, (Element)null, 3f, false, false);
             }
             
             if (tLeftPuzzleLeftZoom.focused) {
-                CameraControls.pushCamera(camLeftLeft, null, 3f, false, false);
+                CameraControls.pushCamera(camLeftLeft, (Element)null, 3f, false, false);
             }
             
             if (tRightInsideRZoom.focused) {
-                CameraControls.pushCamera(camRightInsideP2, null, 3f, false, false);
+                CameraControls.pushCamera(camRightInsideP2, (Element)null, 3f, false, false);
             }
     
             if (centerRightZoom.focused) {
@@ -693,7 +693,7 @@ public class Level49 : LevelBase49 {
             }
             
             if (portalZoom.focused) {
-                CameraControls.pushCamera (camPortalClose, null, 3f, false, false);
+                CameraControls.pushCamera (camPortalClose, (Element)null, 3f, false, false);
             }
             
             // The gate finishes the level only after the key has been placed, which is shown by
@@ -893,7 +893,7 @@ public class Level49 : LevelBase49 {
         
         // Levers respond to both press and drag end. The dragging flag tells stateOffset whether
         // the drag has been released, so a release can commit or drop the lever's state.
-        if (type == InteractionEventType.Down || type == InteractionEventType.DragEnd) {
+        if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) {
             bool dragging = type == InteractionEventType.DragEnd;
             if (!LevelBase.wasStamped(lidPuzzle1) && lid1LeverZoom.focused) {
                 LevelBase.stateOffset (lid1Lever, CameraControls.difference.y * 1f, dragging);
@@ -903,7 +903,7 @@ public class Level49 : LevelBase49 {
                     LevelBase.stampNow (lidPuzzle1, 1f, 0f, false);
                     LevelBase.stampNow (lid1Lever, 1f, 0f, false);
                     LevelBase.stampNow (buttonPuzzle1Holder, 1f, 1f, false);
-                    CameraControls.pushCamera(camButtonsRightZoom, null, 1f, false, false);
+                    CameraControls.pushCamera(camButtonsRightZoom, (Element)null, 1f, false, false);
                     buttonsRightZoom.visible = true;
                     gridInputPuzzle1.usable = true;
                 }
@@ -915,7 +915,7 @@ public class Level49 : LevelBase49 {
                     LevelBase.stampNow (lidPuzzle2, 1f, 0f, false);
                     LevelBase.stampNow (lid2Lever, 1f, 0f, false);
                     LevelBase.stampNow (buttonPuzzle2Holder, 1f, 1f, false);
-                    CameraControls.pushCamera(camButtonsLeftZoom, null, 1f, false, false);
+                    CameraControls.pushCamera(camButtonsLeftZoom, (Element)null, 1f, false, false);
                     buttonsLeftZoom.visible = true;
                     gridInputPuzzle2.usable = true;
                 }

@@ -358,7 +358,7 @@ public class Level52 : LevelBase52 {
 		item_portalKeyPlaced.visible = false;
 		
 		//Set First Camera
-		CameraControls.pushCamera (camStart, null, 1);
+		CameraControls.pushCamera (camStart, (Element)null, 1);
 		
 		//Assign Sounds
 		note2Button.soundActivate = new Sound(AudioLib.rockDragShort, false, 50f, 70f);
@@ -579,9 +579,9 @@ public class Level52 : LevelBase52 {
 		boxPuzzle1.process(type);
 		boxPuzzle2.process(type);
 		
-		// Down and DragEnd both carry drag deltas. dragEnd is passed along so the offset calls can
+		// Drag and DragEnd both carry drag deltas. dragEnd is passed along so the offset calls can
 		// tell a release from an ongoing drag.
-		if (type == InteractionEventType.Down || type == InteractionEventType.DragEnd) {
+		if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) {
 			bool dragEnd = type == InteractionEventType.DragEnd;
 			
 			//Shakers
@@ -754,7 +754,7 @@ public class Level52 : LevelBase52 {
 				CameraControls.pushCamera(camRightDoor, new Element[] {camRightVia0, camRightVia}, 2.3f);
 			}
 			if(upStairsStartZoom.focused) {
-				CameraControls.pushCamera(camUp1, null, 3);
+				CameraControls.pushCamera(camUp1, (Element)null, 3);
 			}
 			if(templeFrontZoom.focused) {
 				CameraControls.pushCamera(camTemple1Door);
@@ -773,10 +773,10 @@ public class Level52 : LevelBase52 {
 				CameraControls.pushCamera(camBell, new Element[] { camLaddersVia1, camLaddersVia2}, 1.5f); 
 			}
 			if(goTopDoorZoom.focused) {
-				CameraControls.pushCamera(camBigDoor, null, 1.5f);
+				CameraControls.pushCamera(camBigDoor, (Element)null, 1.5f);
 			}
 			if(portalZoom.focused) { 
-				CameraControls.pushCamera(camPortal, null, 1.5f);
+				CameraControls.pushCamera(camPortal, (Element)null, 1.5f);
 			}
 			if(goInTopZoom.focused) {
 				CameraControls.pushCamera(camTopIn);
@@ -860,7 +860,7 @@ public class Level52 : LevelBase52 {
 				CameraControls.pushCamera(camDoorSecret);
 			}
 			if(secretZoom.focused) {
-				CameraControls.pushCamera(camPortalKey, null, 1);
+				CameraControls.pushCamera(camPortalKey, (Element)null, 1);
 			}
 			
 			//Picked Up Items
@@ -1284,7 +1284,7 @@ public class Level52 : LevelBase52 {
 			
 			animating = false;
 			
-			if(type == InteractionEventType.Down || type == InteractionEventType.DragEnd) {
+			if(type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) {
 				//Update based on if dragged
 				for(int i = 0; i < tubes.Length; i++) {
 					if(rectangles[i].focused) {
@@ -1425,7 +1425,7 @@ public class Level52 : LevelBase52 {
 		public void process(InteractionEventType type) {
 			if(solved) return;
 			
-			if(type == InteractionEventType.Down || type == InteractionEventType.DragEnd) {
+			if(type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) {
 				bool stay = type == InteractionEventType.DragEnd;
 				
 				for(int i = 0; i < risers.Length; i++) {

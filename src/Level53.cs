@@ -148,7 +148,7 @@ public class Level53 : LevelBase53
 		// The column puzzle snaps columns to these four hotspots; columnCorrect indices must stay
 		// below this count.
 		hotspot4 = regularHotspots(4);
-		CameraControls.pushCamera(camMain, null);
+		CameraControls.pushCamera(camMain, (Element)null);
 		note3Hider.soundSlide = new Sound(AudioLib.rockSlide_04_F3);
 		p1Reset.soundActivate = new Sound(AudioLib.rockDragShort);
 		p1hintDoor.soundSlide = new Sound(AudioLib.rockSlide_04_F3);
@@ -278,7 +278,7 @@ public class Level53 : LevelBase53
 			}
 		}
         
-		if (type == InteractionEventType.Down || type == InteractionEventType.DragEnd)
+		if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd)
 		{
 			// Down previews the drag; only DragEnd commits the state, and only a committed value
 			// above 0.75 counts as pulled.
@@ -367,12 +367,12 @@ public class Level53 : LevelBase53
 			
 			if (obstacle3Zoom.focused)
 			{
-				CameraControls.pushCamera(camObstacle3, null, 1.4f);
+				CameraControls.pushCamera(camObstacle3, (Element)null, 1.4f);
 			}
 			
 			if (p3Zoom.focused)
 			{
-				CameraControls.pushCamera(camP3, null, 1.1f);
+				CameraControls.pushCamera(camP3, (Element)null, 1.1f);
 			}
 			
 			if (templeOutsideZoom.focused)
@@ -389,37 +389,37 @@ public class Level53 : LevelBase53
 			// puzzle.
 			if (templeInsideZoom.focused && wasStamped(templeDoor))
 			{
-				CameraControls.pushCamera(camTempleInside, null, 1.6f);
+				CameraControls.pushCamera(camTempleInside, (Element)null, 1.6f);
 			}
 
 			if (portalZoom.focused)
 			{
-				CameraControls.pushCamera(camPortal, null, 1.7f);
+				CameraControls.pushCamera(camPortal, (Element)null, 1.7f);
 			}
 			
 			if (column1MoveZoom.focused)
 			{
-				CameraControls.pushCamera(camMover1, null, 1.5f);
+				CameraControls.pushCamera(camMover1, (Element)null, 1.5f);
 			}
 			if (column1MidZoom.focused)
 			{
-				CameraControls.pushCamera(camBone1, null, 1.5f);
+				CameraControls.pushCamera(camBone1, (Element)null, 1.5f);
 			}
 			if (column2MoveZoom.focused)
 			{
-				CameraControls.pushCamera(camMover2, null, 1.5f);
+				CameraControls.pushCamera(camMover2, (Element)null, 1.5f);
 			}
 			if (column2MidZoom.focused)
 			{
-				CameraControls.pushCamera(camBone2, null, 1.5f);
+				CameraControls.pushCamera(camBone2, (Element)null, 1.5f);
 			}
 			if (column3MoveZoom.focused)
 			{
-				CameraControls.pushCamera(camMover3, null, 1.5f);
+				CameraControls.pushCamera(camMover3, (Element)null, 1.5f);
 			}
 			if (column3MidZoom.focused)
 			{
-				CameraControls.pushCamera(camTempleDoor, null, 1.5f);
+				CameraControls.pushCamera(camTempleDoor, (Element)null, 1.5f);
 			}
 			
 			if (keyPickup.focused)

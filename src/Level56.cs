@@ -331,7 +331,7 @@ public class Level56: LevelBase56 {
 		cubesPuzzle3.process(type);
 		cubesPuzzle4.process(type);
 
-		if (type == InteractionEventType.Start || type == InteractionEventType.DragEnd) {
+		if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) {
 			// During a drag only the final DragEnd may snap the chest lid. Start events move the
 			// lid but never commit it.
 			bool tryStop = (type == InteractionEventType.DragEnd);

@@ -141,7 +141,7 @@ public class Level59 : LevelBase59
 
     public static void processEvent(InteractionEventType type)
     {
-        if (type == InteractionEventType.Down || type == InteractionEventType.DragEnd)
+        if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd)
         {
             // Drags apply their offset on every move, but only a DragEnd commits it as final.
             bool final = (type == InteractionEventType.DragEnd);

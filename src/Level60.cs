@@ -229,11 +229,11 @@ public class Level60 : LevelBase60 {
 				SlidePuzzle.GridMark.Wall
 			},
 			new SlidePuzzle.GridMark[] {
-				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.GoalPath,
-				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.GoalPath,
-				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.GoalPath,
-				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.GoalPath,
-				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.GoalPath | SlidePuzzle.GridMark.GoalEnd
+				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.SliderPath,
+				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.SliderPath,
+				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.SliderPath,
+				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.SliderPath,
+				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.SliderPath | SlidePuzzle.GridMark.Goal
 			},
 			new SlidePuzzle.GridMark[] {
 				SlidePuzzle.GridMark.Wall,
@@ -279,23 +279,23 @@ public class Level60 : LevelBase60 {
 		SlidePuzzle.GridMark[][] slideGrid2 = new SlidePuzzle.GridMark[][] {
 			new SlidePuzzle.GridMark[] {
 				SlidePuzzle.GridMark.Wall,
-				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.GoalPath | SlidePuzzle.GridMark.GoalEnd,
+				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.SliderPath | SlidePuzzle.GridMark.Goal,
 			},
 			new SlidePuzzle.GridMark[] {
 				SlidePuzzle.GridMark.Empty,
-				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.GoalPath
+				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.SliderPath
 			},
 			new SlidePuzzle.GridMark[] {
 				SlidePuzzle.GridMark.Empty,
-				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.GoalPath
+				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.SliderPath
 			},
 			new SlidePuzzle.GridMark[] {
 				SlidePuzzle.GridMark.Empty,
-				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.GoalPath
+				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.SliderPath
 			},
 			new SlidePuzzle.GridMark[] {
 				SlidePuzzle.GridMark.Wall,
-				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.GoalPath
+				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.SliderPath
 			}
 		};
 		Element[][] slideElementGrid2 = new Element[][] {
@@ -324,37 +324,37 @@ public class Level60 : LevelBase60 {
 
 		SlidePuzzle.GridMark[][] slideGrid3 = new SlidePuzzle.GridMark[][] {
 			new SlidePuzzle.GridMark[] {
-				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.GoalPath,
-				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.GoalPath,
-				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.GoalPath | SlidePuzzle.GridMark.GoalPlasterRotator,
-				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.GoalPath,
-				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.GoalPath | SlidePuzzle.GridMark.GoalEnd
+				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.SliderPath,
+				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.SliderPath,
+				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.SliderPath | SlidePuzzle.GridMark.BlockerA,
+				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.SliderPath,
+				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.SliderPath | SlidePuzzle.GridMark.Goal
 			},
 			new SlidePuzzle.GridMark[] {
 				SlidePuzzle.GridMark.Empty,
 				SlidePuzzle.GridMark.Wall,
-				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.GoalPlasterRotator,
+				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.BlockerA,
 				SlidePuzzle.GridMark.Wall,
 				SlidePuzzle.GridMark.Empty
 			},
 			new SlidePuzzle.GridMark[] {
 				SlidePuzzle.GridMark.Empty,
 				SlidePuzzle.GridMark.Wall,
-				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.GoalLeverControlled,
+				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.BlockerAPivot,
 				SlidePuzzle.GridMark.Wall,
 				SlidePuzzle.GridMark.Empty
 			},
 			new SlidePuzzle.GridMark[] {
 				SlidePuzzle.GridMark.Empty,
 				SlidePuzzle.GridMark.Empty,
-				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.GoalPlasterRotator,
+				SlidePuzzle.GridMark.Wall | SlidePuzzle.GridMark.BlockerA,
 				SlidePuzzle.GridMark.Empty,
 				SlidePuzzle.GridMark.Empty
 			},
 			new SlidePuzzle.GridMark[] {
 				SlidePuzzle.GridMark.Wall,
 				SlidePuzzle.GridMark.Empty,
-				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.GoalPlasterRotator,
+				SlidePuzzle.GridMark.Empty | SlidePuzzle.GridMark.BlockerA,
 				SlidePuzzle.GridMark.Empty,
 				SlidePuzzle.GridMark.Wall
 			}
@@ -722,7 +722,7 @@ public class Level60 : LevelBase60 {
 
 		// usable is true only on DragEnd, so every threshold that stamps an element is checked
 		// only when a drag ends.
-		if(type == InteractionEventType.Click || type == InteractionEventType.DragEnd) {
+		if(type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) {
 			bool usable = type == InteractionEventType.DragEnd;
 			if(LevelBase60.leverStartRotator.focused) {
 				LevelBase.stateOffset(LevelBase60.leverStartRotator, CameraControls.difference.y * 0.8f, usable);
@@ -842,7 +842,7 @@ public class Level60 : LevelBase60 {
 			moveFromCart(LevelBase60.firstRiserZoom, LevelBase60.camRisingTrack1);
 
 			if(LevelBase60.templeZoom.focused) {
-				CameraControls.pushCamera(LevelBase60.camTemple1, null, 2);
+				CameraControls.pushCamera(LevelBase60.camTemple1, (Element)null, 2);
 			}
 			if(LevelBase60.templeZoomInside.focused && LevelBase.wasStamped(LevelBase60.doorTemple)) {
 				CameraControls.pushCamera(LevelBase60.camTemple1Inside);
@@ -872,7 +872,7 @@ public class Level60 : LevelBase60 {
 						LevelBase60.camLaddersVia2,
 						LevelBase60.camPlatforms2Via1,
 						LevelBase60.camPlatforms2Via2
-					}, stayTime: 0.85f, useBackButton: false);
+					});
 					// The scripted camera path hides the back button; 1008 restores it.
 					InGameUI.backButton.SetActive(false);
 					LevelBase.stampTimer(ref dEnableBackButton);

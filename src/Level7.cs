@@ -208,7 +208,7 @@ class Level7 : LevelBase7
         // This clears both sand flags, so each burst of particles can play again after init.
         didParticle = didParticle1 = false;
 
-        CameraControls.pushCamera (camMain, null);
+        CameraControls.pushCamera (camMain, (Element)null);
 	}
 
 	// ------------------------------------------------------------------------
@@ -217,7 +217,7 @@ class Level7 : LevelBase7
 	{
 		// The bridge button follows the drag on both press and drag end, but it only commits when
 		// ended is true.
-		if (type == InteractionEventType.Down || type == InteractionEventType.DragEnd)
+		if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd)
 		{
 			bool ended = type == InteractionEventType.DragEnd;
 
@@ -278,11 +278,11 @@ class Level7 : LevelBase7
 			}
 
 			if (bridgeOneZoom.focused)
-				CameraControls.pushCamera (camBridgeOne, null);
+				CameraControls.pushCamera (camBridgeOne, (Element)null);
 			if (bridgeTwoZoom.focused)
-				CameraControls.pushCamera (camIslandTwo, null);
+				CameraControls.pushCamera (camIslandTwo, (Element)null);
 			if (pillarFourZoom.focused)
-				CameraControls.pushCamera (camPillarFour, null);
+				CameraControls.pushCamera (camPillarFour, (Element)null);
 			// Moving between pillars five and six replaces the top camera instead of pushing it,
 			// so switching back and forth does not grow the camera stack.
 			if (pillarFive.focused)
@@ -291,7 +291,7 @@ class Level7 : LevelBase7
 				if (current == camPillarSix)
 					CameraControls.replaceCamera (camPillarFive);
 				else
-					CameraControls.pushCamera (camPillarFive, null);
+					CameraControls.pushCamera (camPillarFive, (Element)null);
 			}
 
 			if (pillarSix.focused)
@@ -300,20 +300,20 @@ class Level7 : LevelBase7
 				if (current == camPillarFive)
 					CameraControls.replaceCamera (camPillarSix);
 				else
-					CameraControls.pushCamera (camPillarSix, null);
+					CameraControls.pushCamera (camPillarSix, (Element)null);
 			}
 			if (pillarNine.focused)
-				CameraControls.pushCamera (camPillarNine, null);
+				CameraControls.pushCamera (camPillarNine, (Element)null);
 			if (bridgeThreeZoom.focused)
-				CameraControls.pushCamera (camIslandThreeOne, null);
+				CameraControls.pushCamera (camIslandThreeOne, (Element)null);
 			if (islandThreeOneZoom.focused)
-				CameraControls.pushCamera (camIslandFour, null);
+				CameraControls.pushCamera (camIslandFour, (Element)null);
 			if (islandFourOneZoom.focused)
-				CameraControls.pushCamera (camIslandFourPillars, null);
+				CameraControls.pushCamera (camIslandFourPillars, (Element)null);
 			if (islandFourStairsZoom.focused)
 				CameraControls.pushCamera (camIslandFourUp, camIslandFourUpVia);
 			if (chestZoom.focused)
-				CameraControls.pushCamera (camChest, null);
+				CameraControls.pushCamera (camChest, (Element)null);
 
 			// The portal ambience is muted as the level ends, so its loop does not keep playing
 			// over the exit camera.

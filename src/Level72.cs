@@ -154,7 +154,7 @@ public class Level72 : LevelBase72 {
 		currentFocusButton = currentFocusTile = String.Empty;
 		camInt2_2.cameraType = CameraType.LookX50;
 		camMiddleDown.cameraType = CameraType.LookX50;
-		CameraControls.pushCamera(camMain, null);
+		CameraControls.pushCamera(camMain, (Element)null);
 		activatedPortalLevel = false;
 		item_portalKeyPlaced.visible = false;
 		prednji.visible = false;
@@ -316,23 +316,23 @@ public class Level72 : LevelBase72 {
 				CameraControls.finishLevel(camPortalFinish);
 			}
 			if (bottomInt1Zoom.focused) {
-				CameraControls.pushCamera (camInt1, null, 2);
+				CameraControls.pushCamera (camInt1, (Element)null, 2);
 			}
 			if (rightHintBottomZoom.focused) {
-				CameraControls.pushCamera (camDoorBig, null, 2);
+				CameraControls.pushCamera (camDoorBig, (Element)null, 2);
 			}
 			// Entry is allowed only after the door has been opened and its animation has finished.
 			if (goEntranceZoom.focused && LevelBase.wasStamped(doorBig1) && !LevelBase.isAnimating(doorBig1)) {
-				CameraControls.pushCamera (camInt2, null, 2);
+				CameraControls.pushCamera (camInt2, (Element)null, 2);
 			}
 			if (yardEntranceZoom.focused && LevelBase.wasStamped(doorBig2) && !LevelBase.isAnimating(doorBig2)) {
-				CameraControls.pushCamera (camInt2_2, null, 2);
+				CameraControls.pushCamera (camInt2_2, (Element)null, 2);
 			}
 			if (yardLeftZoom.focused) {
 				CameraControls.pushCamera (camYardLeft,camViaLeft, 2);
 			}
 			if (goP1Zoom.focused && LevelBase.wasStamped(dooryLeft)) {
-				CameraControls.pushCamera (camPuzzle1, null, 1);
+				CameraControls.pushCamera (camPuzzle1, (Element)null, 1);
 			}
 			if (yardMidZoom.focused) {
 				CameraControls.pushCamera (camInt2_3,camViaMid, 2);
@@ -347,13 +347,13 @@ public class Level72 : LevelBase72 {
 				CameraControls.pushCamera (camMiddleDown,new Element[]{camRightVia1,camRightVia2}, 2, false);
 			}
 			if (p2Zoom.focused) {
-				CameraControls.pushCamera (camPuzzle2, null, 2);
+				CameraControls.pushCamera (camPuzzle2, (Element)null, 2);
 			}
 			if (p2Zoom.focused) {
-				CameraControls.pushCamera (camPuzzle2, null, 2);
+				CameraControls.pushCamera (camPuzzle2, (Element)null, 2);
 			}
 			if (placeKey3Zoom.focused) {
-				CameraControls.pushCamera (camKey3, null, 2);
+				CameraControls.pushCamera (camKey3, (Element)null, 2);
 			}
 			if (downLeftUpZoom.focused && LevelBase.wasStamped(stairsHider1)) {
 				CameraControls.pushCamera (camItem3,camStairsBottomLeft, 2);
@@ -368,7 +368,7 @@ public class Level72 : LevelBase72 {
 				if(LevelBase.closeEnough(stairs1.current, stairs2.current, 0.1f) && LevelBase.closeEnough(stairs1.current, stairs3.current, 0.1f)){
 					CameraControls.pushCamera (camPortal, new Element[]{ camStairs1, camStairs2 }, 2);
 				} else if (!LevelBase.closeEnough (stairs3.current, stairs2.current, 0.3f) && !LevelBase.closeEnough (stairs3.current, stairs1.current, 0.3f) && LevelBase.wasStamped (sLeft)) {
-					CameraControls.pushCamera (camSecret, null, 2);
+					CameraControls.pushCamera (camSecret, (Element)null, 2);
 				}
 			}
 
@@ -441,7 +441,7 @@ public class Level72 : LevelBase72 {
 		}
 		
 		
-		if ((InteractionEventType.Down == type || InteractionEventType.DragEnd == type)) {
+		if ((InteractionEventType.Drag == type || InteractionEventType.DragEnd == type)) {
 			bool mouseEnd = InteractionEventType.DragEnd == type;
 
 			// Releasing the drag restarts the hold timer, so the secret needs 6 seconds of lever 3

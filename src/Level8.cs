@@ -375,7 +375,7 @@ public class Level8 : LevelBase8
         });
 
         // Pushes with no previous camera, so camMain is the root.
-        CameraControls.pushCamera(camMain, null);
+        CameraControls.pushCamera(camMain, (Element)null);
     }
     #endregion
     #region Logic

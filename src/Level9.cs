@@ -302,7 +302,7 @@ public class Level9 : LevelBase9
 				CameraControls.pushCamera(camBoxPuzzle);
 			}
 
-			if(boxPuleHintsZoom.focused)
+			if(boxPuzleHintsZoom.focused)
 			{
 				CameraControls.pushCamera(camBoxPuzzleHints);
 			}
@@ -338,12 +338,12 @@ public class Level9 : LevelBase9
 
 			if(firstRotationPuzzleZoom.focused)
 			{
-				CameraControls.pushCamera(cam1stRotationPuzzle, null, 1.5f);
+				CameraControls.pushCamera(cam1stRotationPuzzle, (Element)null, 1.5f);
 			}
 
 			if(secondRotationPuzzleZoom.focused)
 			{
-				CameraControls.pushCamera(cam2ndRotationPuzzle, null, 1.5f);
+				CameraControls.pushCamera(cam2ndRotationPuzzle, (Element)null, 1.5f);
 			}
 
 			if(secondDoorRotationHintZoom.focused)
@@ -353,12 +353,12 @@ public class Level9 : LevelBase9
 
 			if(stepsZoom.focused)
 			{
-				CameraControls.pushCamera(camSteps, null, 1.5f);
+				CameraControls.pushCamera(camSteps, (Element)null, 1.5f);
 			}
 
 			if(chestZoom.focused)
 			{
-				CameraControls.pushCamera(camChest, null, 2f);
+				CameraControls.pushCamera(camChest, (Element)null, 2f);
 			}
 
 			if(boxPuzzleZoomInside.focused)

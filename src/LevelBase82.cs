@@ -1,4 +1,3 @@
-using Telretro.LandeVia;
 using UnityEngine;
 
 /// <summary>

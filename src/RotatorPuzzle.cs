@@ -59,7 +59,7 @@ public class RotatorPuzzle {
 
 
         // On release, held dials get drag rotation and the rest move toward their nearest hotspot.
-        if(type == InteractionEventType.Click || type == InteractionEventType.DragEnd) {
+        if(type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) {
 
             for(int i = 0; i < rotators.Length; i++) {
 

@@ -449,7 +449,7 @@ public class SlidePuzzle{
 			return;
 		}
 
-		if(type == InteractionEventType.Init || type == InteractionEventType.DragEnd) {
+		if(type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) {
 			for (int i = 0; i < objects.Length; i++) {
 				DragObject obj = objects [i];
 

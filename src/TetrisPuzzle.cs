@@ -266,7 +266,7 @@ public class TetrisPuzzle
         // Cleared here and left false on this path, so solution checks on Update run unless
         // something sets it again.
         animating = false;
-        if (type == InteractionEventType.MouseDown || type == InteractionEventType.DragEnd)
+        if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd)
         {
 
             for (var i = 0; i < bricks.Length; i++)

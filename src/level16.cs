@@ -697,7 +697,7 @@ public class Level16 : LevelBase16 {
 			} else if (left2Zoom.focused) {
 				// The third argument is a per-camera value passed to pushCamera. Views without it
 				// use pushCamera's default.
-				CameraControls.pushCamera (camLeft2, null, 1.3f);
+				CameraControls.pushCamera (camLeft2, (Element)null, 1.3f);
 			} else if (frontLeverZoom.focused) {
 				CameraControls.pushCamera (camFrontLever);
 			} else if (leftForwardZoom.focused) {
@@ -705,29 +705,29 @@ public class Level16 : LevelBase16 {
 			} else if (leftLeftZoom.focused) {
 				CameraControls.pushCamera (camLeftLeft);
 			} else if (puzzle1Zoom.focused) {
-				CameraControls.pushCamera (camPuzzle1, null, 1.3f);
+				CameraControls.pushCamera (camPuzzle1, (Element)null, 1.3f);
 			} else if (puzzle2Zoom.focused) {
 				CameraControls.pushCamera (camPuzzle2);
 			} else if (puzzle4Zoom.focused) {
 				CameraControls.pushCamera (camPuzzle4);
 			} else if (frontStepsZoom.focused) {
-				CameraControls.pushCamera (camFrontSteps, null, 1.6f);
+				CameraControls.pushCamera (camFrontSteps, (Element)null, 1.6f);
 			} else if (stepsButtonsZoom.focused) {
-				CameraControls.pushCamera (camStepsButtons, null, 1.3f);
+				CameraControls.pushCamera (camStepsButtons, (Element)null, 1.3f);
 			} else if (stepsHintZoom.focused) {
-				CameraControls.pushCamera (camStepsHint, null, 2);
+				CameraControls.pushCamera (camStepsHint, (Element)null, 2);
 			} else if (puzzleBridgeRightZoom.focused) {
 				CameraControls.pushCamera (camPuzzleBridgeRight);
 			} else if (right1Zoom.focused) {
 				CameraControls.pushCamera (camRight1);
 			} else if (puzzle5Zoom.focused) {
-				CameraControls.pushCamera (camPuzzle5, null, 1.3f);
+				CameraControls.pushCamera (camPuzzle5, (Element)null, 1.3f);
 			} else if (puzzle7Zoom.focused) {
-				CameraControls.pushCamera (camPuzzle7, null, 1.3f);
+				CameraControls.pushCamera (camPuzzle7, (Element)null, 1.3f);
 			} else if (puzzle8Zoom.focused) {
-				CameraControls.pushCamera (camPuzzle8, null, 1.3f);
+				CameraControls.pushCamera (camPuzzle8, (Element)null, 1.3f);
 			} else if (stepsUpZoom.focused) {
-				CameraControls.pushCamera (camStepsUp, null, 2);
+				CameraControls.pushCamera (camStepsUp, (Element)null, 2);
 			} else if (portalZoom.focused && wasStamped (portalDoor)) {
 				CameraControls.pushCamera (camPortal);
 			}

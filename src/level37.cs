@@ -323,7 +323,7 @@ public class Level37 : LevelBase37
 		});
 		LevelBase.registerPortalSounds(LevelBase37.Portal, LevelBase37.PortalKeyPlacer, LevelBase37.prednji);
 		// Pushed last, so the starting view opens with all state and sounds in place.
-		CameraControls.pushCamera(LevelBase37.camMain, null, 1f, false, false);
+		CameraControls.pushCamera(LevelBase37.camMain, (Element)null, 1f, false, false);
 	}
 
 	/// <summary>
@@ -332,7 +332,7 @@ public class Level37 : LevelBase37
 	/// </summary>
 	public static void processEvent(InteractionEventType type)
 	{
-		if (type == InteractionEventType.Down || type == InteractionEventType.DragEnd)
+		if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd)
 		{
 			// True only when the drag is released, so stateOffset commits the new value then and
 			// only previews it during the drag.
@@ -415,7 +415,7 @@ public class Level37 : LevelBase37
 		{
 			if (LevelBase37.GroundZoom.focused)
 			{
-				CameraControls.pushCamera(LevelBase37.camGroundFloor, null, 1f, false, false);
+				CameraControls.pushCamera(LevelBase37.camGroundFloor, (Element)null, 1f, false, false);
 			}
 			if (LevelBase37.laddersGroundZoom.focused)
 			{
@@ -431,7 +431,7 @@ public class Level37 : LevelBase37
 				}
 				else
 				{
-					CameraControls.pushCamera(LevelBase37.camLadderGround, null, 1f, false, false);
+					CameraControls.pushCamera(LevelBase37.camLadderGround, (Element)null, 1f, false, false);
 				}
 			}
 			if (LevelBase37.laddersGroundFixGoUpZoom.focused)
@@ -456,7 +456,7 @@ public class Level37 : LevelBase37
 			}
 			if (LevelBase37.portalZoom.focused)
 			{
-				CameraControls.pushCamera(LevelBase37.camPortalDoor, null, 1f, false, false);
+				CameraControls.pushCamera(LevelBase37.camPortalDoor, (Element)null, 1f, false, false);
 			}
 			if (LevelBase37.laddersGoGroundZoom.focused)
 			{
@@ -474,23 +474,23 @@ public class Level37 : LevelBase37
 			}
 			if (LevelBase37.puzzleGroundFloorZoom.focused)
 			{
-				CameraControls.pushCamera(LevelBase37.camPuzzleGroundFloor, null, 1f, false, false);
+				CameraControls.pushCamera(LevelBase37.camPuzzleGroundFloor, (Element)null, 1f, false, false);
 			}
 			if (LevelBase37.keyConnectorZoom.focused)
 			{
-				CameraControls.pushCamera(LevelBase37.camKeyConnector, null, 1f, false, false);
+				CameraControls.pushCamera(LevelBase37.camKeyConnector, (Element)null, 1f, false, false);
 			}
 			if (LevelBase37.firstFloorPuzzleZoom.focused)
 			{
-				CameraControls.pushCamera(LevelBase37.camFirstFloorPuzzle, null, 1f, false, false);
+				CameraControls.pushCamera(LevelBase37.camFirstFloorPuzzle, (Element)null, 1f, false, false);
 			}
 			if (LevelBase37.secondFloorPuzzleZoom.focused)
 			{
-				CameraControls.pushCamera(LevelBase37.camPuzzleSecondFloor, null, 1f, false, false);
+				CameraControls.pushCamera(LevelBase37.camPuzzleSecondFloor, (Element)null, 1f, false, false);
 			}
 			if (LevelBase37.firstFloorDoorZoom.focused)
 			{
-				CameraControls.pushCamera(LevelBase37.camFirstFloorDoor, null, 1f, false, false);
+				CameraControls.pushCamera(LevelBase37.camFirstFloorDoor, (Element)null, 1f, false, false);
 			}
 			if (LevelBase37.camFirstFloorWalkUpstairsZoom.focused)
 			{
@@ -502,11 +502,11 @@ public class Level37 : LevelBase37
 			}
 			if (LevelBase37.camBranch1Zoom.focused)
 			{
-				CameraControls.pushCamera(LevelBase37.camFirstFloorBranchOnTop, null, 1f, false, false);
+				CameraControls.pushCamera(LevelBase37.camFirstFloorBranchOnTop, (Element)null, 1f, false, false);
 			}
 			if (LevelBase37.secondFloorDoorZoom.focused)
 			{
-				CameraControls.pushCamera(LevelBase37.camSecondFloorDoor, null, 1f, false, false);
+				CameraControls.pushCamera(LevelBase37.camSecondFloorDoor, (Element)null, 1f, false, false);
 			}
 			if (LevelBase37.secondFloorDoorGoUpZoom.focused)
 			{
@@ -514,11 +514,11 @@ public class Level37 : LevelBase37
 			}
 			if (LevelBase37.secondBranchShakeBranchZoom.focused)
 			{
-				CameraControls.pushCamera(LevelBase37.camSecondFloorBranchShake, null, 1f, false, false);
+				CameraControls.pushCamera(LevelBase37.camSecondFloorBranchShake, (Element)null, 1f, false, false);
 			}
 			if (LevelBase37.secondBranchPuzzleZoom.focused)
 			{
-				CameraControls.pushCamera(LevelBase37.camColumnPuzzle, null, 1f, false, false);
+				CameraControls.pushCamera(LevelBase37.camColumnPuzzle, (Element)null, 1f, false, false);
 			}
 			// Either portal face ends the level; both become visible only after the portal key is
 			// used.
