@@ -714,6 +714,10 @@ public partial class CameraControls : MonoBehaviour {
 		}
 		return true;
 	}
+	public static bool takeItem(Element sceneItem, bool disableSceneItem = true, bool playTakeSound = true) {
+		// The item id is the scene object's place in LevelBase.itemObjects.
+		return takeItem(System.Array.IndexOf(LevelBase.itemObjects, sceneItem), disableSceneItem, playTakeSound);
+	}
 	public static void removeUsedItem() {
 		// The slot depends on the mode: the dragged slot, or the selected one in HoldFromSelect,
 		// which is then cleared. That slot must hold an item.
