@@ -69,7 +69,7 @@ public partial class CameraControls : MonoBehaviour {
 	/// -1 marks that no pop signal is pending.
 	/// </summary>
 	static int cameraSignalPop = -1;
-	static CameraPairSound movementSound = new CameraPairSound();
+	static CameraPairSound movementSound = null;
 	/// <summary>
 	/// Fixed capacity of 4096 elements, with elementCount marking how many slots are in use; code
 	/// that adds elements must stay below this bound.

@@ -11,10 +11,6 @@ public class CameraPairSound
 	public float startedTime = -1f;
 	public float stoppedTime = -1f;
 
-	public CameraPairSound()
-	{
-	}
-
 	public CameraPairSound(Element camera1, Element camera2, Sound sound)
 	{
 		this.camera1 = camera1;
