@@ -715,8 +715,10 @@ public partial class CameraControls : MonoBehaviour {
 		return true;
 	}
 	public static bool takeItem(Element sceneItem, bool disableSceneItem = true, bool playTakeSound = true) {
-		// The item id is the scene object's place in LevelBase.itemObjects.
-		return takeItem(System.Array.IndexOf(LevelBase.itemObjects, sceneItem), disableSceneItem, playTakeSound);
+		// The item id is the scene object's place in LevelBase.itemObjects; an object that is no
+		// item's own (Level27's placed blocks, copies of its first item) is taken as item 0.
+		int itemId = System.Array.IndexOf(LevelBase.itemObjects, sceneItem);
+		return takeItem(sceneItem, Mathf.Max(itemId, 0), disableSceneItem, playTakeSound);
 	}
 	public static void removeUsedItem() {
 		// The slot depends on the mode: the dragged slot, or the selected one in HoldFromSelect,
