@@ -45,9 +45,8 @@ public class RotatingSwapPuzzle
             }
         }
 
-        // Rows and columns are swapped here while the fill below indexes [z, x].
-        initialPositions = new Vector3[panels.GetLength(1), panels.GetLength(0)];
-        initialRotations = new Quaternion[panels.GetLength(1), panels.GetLength(0)];
+        initialPositions = new Vector3[panels.GetLength(0), panels.GetLength(1)];
+        initialRotations = new Quaternion[panels.GetLength(0), panels.GetLength(1)];
 
         for (int x = 0; x < panels.GetLength(1); x++)
         {
