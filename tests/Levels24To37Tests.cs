@@ -1,0 +1,128 @@
+using UnityEngine;
+using Xunit;
+
+public class Levels24To37Tests
+{
+	[Fact]
+	public void Level24RotatorPuzzlesRaiseTheSnakesAndTheSnakePuzzleGivesThePortalKey()
+	{
+		const string p1 = "empSnake2.snake2.puzzle1Holder.empPuzzle1Buttons.", p2 = "empSnake3.snake3.puzzle2Holder.empPuzzle2Buttons.";
+		const string p3 = "empSnake4.snake4.empPuzzle3Buttons.", riser = "empRiserPuzzle.Riser.";
+		Player player = Play.Start(24);
+		player.Run("tap firstPuzzleZoom", "tap " + p1 + "puzzle1Button6", "tap " + p1 + "puzzle1Button5", "tap " + p1 + "puzzle1Button5", "wait 3", "back");
+		Assert.DoesNotContain("RotatorPuzzle1", player.Quests());
+		player.Run("tap secondPuzzleZoom", "tap " + p2 + "puzzle2Button4", "tap " + p2 + "puzzle2Button3", "tap " + p2 + "puzzle2Button3", "wait 3", "back",
+			"tap thirdPuzzleZoom", "tap " + p3 + "puzzle3Button4", "tap " + p3 + "puzzle3Button6", "tap " + p3 + "puzzle3Button9", "wait 3", "back");
+		Assert.StartsWith("GetPortalKey", player.Quests());
+
+		// Each snake button shows a 5 s action shot, during which taps are ignored; the locks hold a snake still.
+		string state = player.Run("tap fourthPuzzleZoom",
+			"tap " + riser + "Empty.lastPuzzleButton8", "wait 5", "tap " + riser + "lock1",
+			"tap " + riser + "Empty.lastPuzzleButton3", "wait 5",
+			"tap " + riser + "Empty.lastPuzzleButton4", "wait 5", "tap " + riser + "Empty.lastPuzzleButton4", "wait 5",
+			"tap " + riser + "Empty.lastPuzzleButton4", "wait 5", "tap " + riser + "lock3",
+			"tap " + riser + "Empty.lastPuzzleButton4", "wait 5", "tap " + riser + "item_PortalKey");
+		Assert.Contains("inventory: 0=PortalKey", state);
+		Assert.StartsWith("TakeCubesInLeftTemple", player.Quests());
+	}
+
+	[Fact]
+	public void Level27LeftPuzzleBlockBridgeAndTowerPuzzleGiveTheSecondKeyPiece()
+	{
+		Player player = Play.Start(27);
+		player.Run("tap startPuzzleZoom",
+			"drag empPuzzleLeftMovableA1.puzzleLeftMovableA1 9 0", "drag empPuzzleLeftMovableA3.puzzleLeftMovableA3 -9 0",
+			"drag empPuzzleLeftMovableB1.puzzleLeftMovableB1 0 9", "drag empPuzzleLeftMovableB4.puzzleLeftMovableB4 0 -9",
+			"drag empPuzzleLeftMovableB3.puzzleLeftMovableB3 0 9", "drag empPuzzleLeftMovableB6.puzzleLeftMovableB6 0 -9", "wait 3", "back",
+			"tap item_keyPiece1", "tap bridgeZoom", "slot 0", "tap empHolderMain.bridgeSpinner1");
+		Assert.StartsWith("Tower1Puzzle", player.Quests());
+		// The opened bridge hands its block back after 2.5 s.
+		string state = player.Run("wait 4");
+		Assert.Contains("inventory: 0=BlockKey", state);
+
+		// upstairs1Zoom climbs through three via cameras.
+		player.Run("tap bridgeStartAcrossZoom", "tap upstairs1Zoom", "wait 2");
+		Assert.Same(LevelBase27.camUpstairs2, CameraControls.getCurrentCamera());
+		state = player.Run("tap tower1OutsideZoom", "tap tower1GoToZoom", "tap tower1InsidePuzzleZoom",
+			"drag empPuzzleStartMovable1.puzzleStartMovable1 0 6", "drag empPuzzleStartMovable5.puzzleStartMovable5 0 -18",
+			"drag empPuzzleStartMovable2.puzzleStartMovable2 0 18", "drag empPuzzleStartMovable6.puzzleStartMovable6 0 -6",
+			"drag empPuzzleStartMovable3.puzzleStartMovable3 0 6", "drag empPuzzleStartMovable8.puzzleStartMovable8 0 -24", "wait 3", "back",
+			"tap tower1InsideKeyZoom", "tap empLeftTempleKeyRisingElement.leftTempleKeyRisingElement.item_keyPiece2");
+		Assert.Contains("inventory: 0=BlockKey 1=BlockKey", state);
+		Assert.StartsWith("OpenBridge3", player.Quests());
+	}
+
+	[Fact]
+	public void Level28SpinningTheWheelsAgainstEachOtherLetsTheIntroButtonBoardTheShip()
+	{
+		Player player = Play.Start(28);
+		player.Run("tap wheelShipLeftZoom", "drag empPuzzle1.rotPuzz21 100 0", "drag empPuzzle1.rotPuzz22 -100 0",
+			"drag empPuzzle1.rotPuzz23 -100 0", "wait 3");
+		Assert.Contains("SolveRotationPuzzle2", player.Quests());
+		player.Run("drag empPuzzle1.introButton 0 -20");
+		Assert.StartsWith("SolveRotationPuzzle1", player.Quests());
+		// After the 3 s action shot of the ship setting off, board it through its deck.
+		player.Run("wait 3", "back", "tap insideShipZoom", "tap insideShipZoom", "wait 2");
+		Assert.Same(LevelBase28.camInsideShip, CameraControls.getCurrentCamera());
+	}
+
+	[Fact]
+	public void Level30ClockPuzzleFreesTheSecondHandleAndTheTurnedCircleRaisesTheStatue()
+	{
+		Player player = Play.Start(30);
+		// The arrow moves a slot every 6.7 s; each button counts while its slot's laser is off.
+		player.Run("tap templeLeftZoom", "tap templeLeft1Zoom", "wait 4.5",
+			"tap empLTButton3.lTButton3", "wait 5.6", "tap empLTButton5.lTButton5", "wait 5.6", "tap empLTButton2.lTButton2", "wait 5.6",
+			"tap empLTButton1.lTButton1", "wait 5.6", "tap empLTButton4.lTButton4", "wait 5.6", "tap empLTButton6.lTButton6", "wait 3",
+			"tap item_rotatingHandle2", "back", "back", "tap item_rotatingHandle1");
+		Assert.StartsWith("PlaceHandle1, PlaceHandle2", player.Quests());
+		player.Run("tap startZoom", "slot 0", "tap centerPlacer", "slot 1", "tap centerPlacer");
+		Assert.StartsWith("RaiseStatue2", player.Quests());
+		// Each drag turns the second circle one hotspot on; at hotspot 5 the lever raises the statue.
+		player.Run("drag rotator2Placeholder 0 -100", "drag rotator2Placeholder 0 -100", "drag rotator2Placeholder 0 -100",
+			"drag rotator2Placeholder 0 -100", "wait 2", "tap handleZoom", "wait 2", "drag empHolderHandle.handle 70 0");
+		Assert.StartsWith("GetHandle3", player.Quests());
+	}
+
+	[Fact]
+	public void Level36LeverHandlesBoardAndWheelOpenThePortal()
+	{
+		Player player = Play.Start(36);
+		player.Run("drag handle 100 0", "tap middleZoom", "tap puzzlePieceOnePickup", "tap camMiddleCircleZoom", "slot 0",
+			"tap puzzlePieceOnePlacement", "wait 2", "tap boardZoom");
+		Assert.Same(LevelBase36.camBoard, CameraControls.getCurrentCamera());
+		player.Run("tap g1", "tap g5", "tap g13", "tap g21", "tap g25", "wait 3");
+		Assert.Same(LevelBase36.camMiddleCircle, CameraControls.getCurrentCamera());
+		Assert.Equal("UnlockKey, GetKey, LowerWall, UseKey", player.Quests());
+
+		player.Run("back", "tap camLeftCircleZoom", "drag handleOne 0 -10", "drag handleTwo 0 -7", "drag handleThree 0 -14", "wait 4",
+			"tap item_portalKey", "back", "tap camMiddleCircleZoom",
+			"drag leverWheel -700 0", "drag leverWheel -700 0", "drag leverWheel -700 0", "wait 3", "tap portalZoom");
+		Assert.Same(LevelBase36.camPortal, CameraControls.getCurrentCamera());
+		string state = player.Run("slot 0", "tap portalKeyHit", "tap prednji", "wait 5");
+		Assert.Equal("", player.Quests());
+		Assert.Contains("finished: 36", state);
+		Assert.Equal(1, PlayerSave.current.levelFinished[35]);
+	}
+
+	[Fact]
+	public void Level37RotatorFreesTheLadderPieceAndTheMendedLadderClimbsToTheFirstFloor()
+	{
+		Player player = Play.Start(37);
+		player.Run("tap pickupLadderHit", "tap GroundZoom", "tap puzzleGroundFloorZoom");
+		// All six movers must be out while the rotator is still held: turn it one and a half times in a slow drag.
+		int frames = Player.dragFrames;
+		Player.dragFrames = 60;
+		try {
+			player.Run("drag puzzle1Rotator -240 0");
+		} finally {
+			Player.dragFrames = frames;
+		}
+		string state = player.Run("wait 2", "tap item_ladderPiecePickup1");
+		Assert.Contains("inventory: 0=Ladder2 1=Ladder1", state);
+		player.Run("back", "tap laddersGroundZoom", "slot 0", "tap laddersFixHit1", "slot 1", "tap laddersFixHit2", "wait 1");
+		Assert.StartsWith("GetKey2", player.Quests());
+		player.Run("tap laddersGroundFixGoUpZoom", "wait 3");
+		Assert.Same(LevelBase37.camFirstFloorMain, CameraControls.getCurrentCamera());
+	}
+}
