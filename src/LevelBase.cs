@@ -26,14 +26,10 @@ public class LevelBase : CameraControls
 	// Level set-up
 
 	/// <summary>
-	/// Clears the state kept here for a level. Each LevelBaseN hides this with its own, which
-	/// registers the level's elements.
+	/// Each LevelBaseN hides this with its own, which registers the level's elements.
 	/// </summary>
 	public static void initLevel()
 	{
-		openQuests = new List<string>();
-		movementSounds = null;
-		portalParticles = null;
 	}
 
 	// Items

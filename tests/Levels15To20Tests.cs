@@ -1,0 +1,164 @@
+using UnityEngine;
+using Xunit;
+
+public class Levels15To20Tests
+{
+	/// <summary>Holds the finger on the element for the given frames (a long press: a drag that doesn't move).</summary>
+	static string press(Player player, string name, int frames)
+	{
+		int dragFrames = Player.dragFrames;
+		Player.dragFrames = frames;
+		try {
+			return player.Run("drag " + name + " 0 0");
+		} finally {
+			Player.dragFrames = dragFrames;
+		}
+	}
+
+	/// <summary>Runs the commands with no pause after each, as a quick player would.</summary>
+	static string quickly(Player player, params string[] commands)
+	{
+		float settle = Player.settle;
+		Player.settle = 0f;
+		try {
+			return player.Run(commands);
+		} finally {
+			Player.settle = settle;
+		}
+	}
+
+	/// <summary>Waits frame by frame until the player sees the condition hold, then taps the element.</summary>
+	static string tapWhen(Player player, string name, System.Func<bool> condition)
+	{
+		for (int i = 0; i < 300 && !condition(); i++) {
+			player.Run("wait 0.04");
+		}
+		Assert.True(condition());
+		return player.Run("tap " + name);
+	}
+
+	static string camera(string state)
+	{
+		return state.Split('\n')[0];
+	}
+
+	[Fact]
+	public void Level15SignalButtonBoardSwingingStonesAndKeyOpenThePortal()
+	{
+		Player player = Play.Start(15);
+		string state = player.Run("wait 3", "tap item_pie4", "tap item_pie3", "tap item_pie1", "tap item_pie2");
+		Assert.Contains("inventory: 0=Pie4 1=Pie3 2=Pie1 3=Pie2\n", state);
+
+		// Short, short, short, long on the first signal button moves the blocker from the right device.
+		player.Run("tap go1.button1", "tap go1.button1", "tap go1.button1");
+		press(player, "go1.button1", 20);
+		Assert.Equal("camera: camDeviceB", camera(player.Run("wait 3", "tap right")));
+
+		// First board: 3 = 1 + 2.
+		state = player.Run("tap empBoard1.board1", "slot 1", "tap ss1", "slot 2", "tap ss2", "slot 3", "tap ss3");
+		Assert.Contains("inventory: 0=Pie4\n", state);
+
+		// Stones 3, 5, 7 and 9 swinging at once open the key door.
+		player.Run("wait 3", "tap laserPuzzle");
+		quickly(player, "drag b3 -400 0", "drag b5 -400 0", "drag b7 -400 0", "drag b9 -400 0");
+		state = player.Run("wait 4", "tap item_chestKeyPickup", "wait 2", "slot 1", "tap portalGate.placeKey", "wait 3", "tap portalGate.portal", "wait 3");
+		Assert.Equal("SolveSimon2, SolveSimon3, SolveSimon4, GetPie5, OpenClosed, SolveBoard2, SolveBoard3, SolveBoard4, SolveBoard5", player.Quests());
+		Assert.Equal(1, PlayerSave.current.levelFinished[15 - 1]);
+		Assert.Equal("camera: portalGate.camThroughPortal", camera(state));
+	}
+
+	[Fact]
+	public void Level16BridgeHandlesRotationPuzzleAndBridgeKeyThenKeyOpensThePortal()
+	{
+		Player player = Play.Start(16);
+		player.Run("wait 3", "tap left1Zoom", "tap left2Zoom", "drag puzzle1BridgeHandle1 0 34", "drag puzzle1BridgeHandle2 0 22", "wait 2");
+		Assert.DoesNotContain("OpenBridge1", player.Quests());
+
+		Assert.Equal("camera: camPuzzle1", camera(player.Run("tap puzzle1Zoom", "wait 2")));
+		// Each button to set is stopped just past a full turn (half a turn for the "s" buttons) and settles there.
+		foreach (Element button in new Element[] { LevelBase16.sp1b2, LevelBase16.p1b6, LevelBase16.p1b7, LevelBase16.sp1b11, LevelBase16.sp1b16, LevelBase16.sp1b21 }) {
+			float turn = button.name.Split('.')[1].StartsWith("s") ? 0.5f : 1f;
+			tapWhen(player, button.name, () => Mathf.Repeat(button.current, turn) > 0.03f && Mathf.Repeat(button.current, turn) < 0.09f);
+		}
+		player.Run("wait 2");
+		Assert.DoesNotContain("SolveRot1", player.Quests());
+
+		string state = player.Run("tap item_puzzle2BridgeKeyPickup", "tap frontLeverZoom", "slot 0", "tap puzzle2BridgeKeyPlacement", "drag puzzle2BridgeKeyPlaced 0 -120", "wait 3");
+		Assert.StartsWith("SolveRot2, SolveRot4,", player.Quests());
+		Assert.Contains("inventory: -", state);
+
+		state = player.Run("tap item_chestKeyPickup", "slot 0", "tap portalGate.placeKey", "wait 3", "tap portalGate.portal", "wait 3");
+		Assert.DoesNotContain("UseKey", player.Quests());
+		Assert.Contains("finished: 16", state);
+	}
+
+	[Fact]
+	public void Level17KnightBoardAndFirstTimerCloseThenKeyOpensThePortal()
+	{
+		Player player = Play.Start(17);
+		player.Run("wait 3", "tap chessPuzzle1Zoom");
+		// The knight from square 15 to the targets 3, 2, 18 and 19 in turn, over lit squares.
+		foreach (int square in new int[] { 4, 7, 14, 3, 6, 13, 2, 9, 18, 9, 12, 19 }) {
+			player.Run("tap k1Glow" + square);
+		}
+		player.Run("wait 3");
+		Assert.StartsWith("SolveKnight4, SolveKnight3, SolveKnight2, SolveTimer1,", player.Quests());
+
+		// The first timer: the lever starts it, then one press per row while that row is lit (a row every 1.5 s).
+		player.Run("back", "tap puzzle1Zoom", "drag p1start 0 -40", "tap puzzle1Panel.p1r1b1", "wait 0.5", "tap puzzle1Panel.p1r2b1", "wait 0.5", "tap puzzle1Panel.p1r3b1", "wait 2");
+		Assert.StartsWith("SolveKnight4, SolveKnight3, SolveKnight2, SolveTimer2,", player.Quests());
+
+		string state = player.Run("tap item_chestKeyPickup", "slot 0", "tap portalGate.placeKey", "wait 3", "tap portalGate.portal", "wait 3");
+		Assert.DoesNotContain("UseKey", player.Quests());
+		Assert.Contains("finished: 17", state);
+	}
+
+	[Fact]
+	public void Level18LightPatternsKeysAndLeverOpenTheChestKeyAndThePortal()
+	{
+		Player player = Play.Start(18);
+		player.Run("wait 3", "tap rightRotLasersMachineZoom");
+		quickly(player, "drag empLaserBoxB.bl4 -400 0", "drag empLaserBoxB.bl5 -400 0", "drag empLaserBoxB.bl6 -400 0", "drag empLaserBoxC.cl2 -400 0", "drag empLaserBoxC.cl5 -400 0", "drag empLaserBoxC.cl8 -400 0");
+		player.Run("wait 4");
+		Assert.DoesNotContain("SolveLightBC", player.Quests());
+
+		// The three patterns of the left box, one after the other.
+		player.Run("tap laserLeftPuzzleZoom");
+		quickly(player, "drag empLaserBoxA.al1 -400 0", "drag empLaserBoxA.al3 -400 0", "drag empLaserBoxA.al4 -400 0", "drag empLaserBoxA.al5 -400 0", "drag empLaserBoxA.al9 -400 0");
+		player.Run("wait 4");
+		quickly(player, "drag empLaserBoxA.al2 -400 0", "drag empLaserBoxA.al5 -400 0", "drag empLaserBoxA.al8 -400 0", "drag empLaserBoxA.al9 -400 0");
+		player.Run("wait 4");
+		quickly(player, "drag empLaserBoxA.al3 -400 0", "drag empLaserBoxA.al5 -400 0", "drag empLaserBoxA.al7 -400 0", "drag empLaserBoxA.al9 -400 0");
+		player.Run("wait 4");
+		Assert.Equal("SolveSmallLeft, SolveSmallRight, GetKey1, GetKey2, GetKey, OpenDoor, SolveBigLeft, SolveBigRight, SolveLeftAndRight, SolveDual, UseKey", player.Quests());
+
+		// Both keys half turned open the door; fully turned with the lever, they open the chest key's lid.
+		player.Run("tap item_keyPickup1", "tap item_keyPickup2", "tap secondRoomFrontLockZoom", "slot 0", "tap keyPlacedParent.key1PlaceArea", "slot 1", "tap keyPlacedParent.key2PlaceArea",
+			"drag keyPlacedParent.keyPlaced1 0 -45", "drag keyPlacedParent.keyPlaced2 0 -45", "wait 3");
+		Assert.Equal("SolveSmallLeft, SolveSmallRight, GetKey, SolveBigLeft, SolveBigRight, SolveLeftAndRight, SolveDual, UseKey", player.Quests());
+		string state = player.Run("drag keyPlacedParent.keyPlaced1 0 -45", "drag keyPlacedParent.keyPlaced2 0 -45", "drag lever3 -100 0", "wait 3",
+			"tap item_chestKeyPickup", "slot 0", "tap portalGate.placeKey", "wait 3", "tap portalGate.portal", "wait 3");
+		Assert.Equal("SolveSmallLeft, SolveSmallRight, SolveBigLeft, SolveBigRight, SolveLeftAndRight, SolveDual", player.Quests());
+		Assert.Contains("finished: 18", state);
+	}
+
+	[Fact]
+	public void Level19StaysOnItsMainCameraAndItsObjectsDoNothing()
+	{
+		Player player = Play.Start(19);
+		string state = player.Run("wait 3", "tap door", "tap down.handle", "wait 2");
+		Assert.Equal("camera: camMain", camera(state));
+		Assert.Contains("inventory: -\n", state);
+		Assert.Contains("finished: -\n", state);
+	}
+
+	[Fact]
+	public void Level20ZoomAreasPushTheLanternAndGraveCameras()
+	{
+		Player player = Play.Start(20);
+		Assert.Equal("camera: camLanterns", camera(player.Run("wait 3", "tap lanternZoom", "wait 2")));
+		Assert.Equal("camera: camMain", camera(player.Run("back", "wait 2")));
+		Assert.Equal("camera: camGrave", camera(player.Run("tap graveZoom", "wait 2")));
+		Assert.Equal(2, CameraControls.cameraStack.Count);
+	}
+}
