@@ -34,7 +34,6 @@ public class Scene
 	/// <summary>Set once the game asked for a single-mode load: the scene is gone, frames stop.</summary>
 	public bool unloaded;
 
-	readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 	static Material defaultMaterial;
 
 	// The stand-in scene has no geometry (every object sits at the origin), so each object the
@@ -60,7 +59,7 @@ public class Scene
 		if (recorderPath != null) {
 			GameObject recorderObject = new GameObject("TestRecorder");
 			recorderObject.SetActive(false);
-			TestRecorder recorder = scene.add<TestRecorder>(recorderObject);
+			TestRecorder recorder = recorderObject.AddComponent<TestRecorder>();
 			recorder.path = recorderPath;
 			recorder.playback = playback;
 			recorderObject.SetActive(true);
@@ -89,7 +88,7 @@ public class Scene
 		canvas.AddComponent<Canvas>();
 		GameObject puzzleObject = new GameObject("SecretPuzzle");
 		puzzleObject.SetActive(false);
-		Faraway2SecretPuzzle puzzle = scene.secretPuzzle = scene.add<Faraway2SecretPuzzle>(puzzleObject);
+		Faraway2SecretPuzzle puzzle = scene.secretPuzzle = puzzleObject.AddComponent<Faraway2SecretPuzzle>();
 		puzzle.buttons = new GameObject[36];
 		for (int i = 0; i < puzzle.buttons.Length; i++) {
 			puzzle.buttons[i] = uiObject("Toggle" + i, canvas.transform);
@@ -115,11 +114,8 @@ public class Scene
 
 	static Scene begin()
 	{
-		if (current != null) {
-			current.unload();
-		}
+		// Resetting the engine destroys the last scene's objects; their scripts get OnDestroy.
 		PlayerLoop.Reset();
-		Directory.CreateDirectory(Application.persistentDataPath);
 		defaultMaterial = Resources.Load<Material>("Default");
 		RenderSettings.skybox = Resources.Load<Material>("Skybox");
 		current = new Scene();
@@ -178,36 +174,17 @@ public class Scene
 		UnityEngine.EventSystems.EventSystem.current.pointerTarget = objectAt(first, true);
 	}
 
-	/// <summary>What unloading a scene does to its scripts: OnDestroy.</summary>
-	void unload()
-	{
-		foreach (MonoBehaviour script in scripts) {
-			MethodInfo onDestroy = script.GetType().GetMethod("OnDestroy", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (onDestroy != null) {
-				onDestroy.Invoke(script, null);
-			}
-		}
-		scripts.Clear();
-	}
-
 	void sceneRequested(string name, LoadSceneMode mode)
 	{
 		if (name == "GameUI") {
 			// The game UI scene holds the InGameUI component, which builds the UI in its Awake.
-			add<InGameUI>(new GameObject("GameUI"));
+			new GameObject("GameUI").AddComponent<InGameUI>();
 			return;
 		}
 		requestedScene = name;
 		if (mode == LoadSceneMode.Single) {
 			unloaded = true;
 		}
-	}
-
-	T add<T>(GameObject go) where T : MonoBehaviour
-	{
-		T script = go.AddComponent<T>();
-		scripts.Add(script);
-		return script;
 	}
 
 	static GameObject uiObject(string name, Transform parent)
@@ -236,7 +213,7 @@ public class Scene
 	{
 		level = new GameObject("Level");
 		level.tag = "Level";
-		LevelContainer container = add<LevelContainer>(level);
+		LevelContainer container = level.AddComponent<LevelContainer>();
 		container.levelId = levelId;
 		container.levelData = new LevelData();
 
@@ -319,7 +296,7 @@ public class Scene
 			slotsWalkthrough[i].transform.SetParent(itemsWalkthrough.transform, false);
 		}
 
-		cameraControls = add<CameraControls>(mainCamera);
+		cameraControls = mainCamera.AddComponent<CameraControls>();
 		setField(cameraControls, "inventorySlotsConnector", slots);
 		setField(cameraControls, "inventorySlotsConnectorWalkthrough", slotsWalkthrough);
 		setField(cameraControls, "screenQuadConnector", screenQuad);
