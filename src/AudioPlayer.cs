@@ -29,8 +29,8 @@ public class AudioPlayer
 	static Dictionary<Sound, float> delayed = new Dictionary<Sound, float>();
 
 	/// <summary>
-	/// Makes the shared sources. Called from each level's Awake, as the previous scene's objects
-	/// are gone.
+	/// Makes the shared sources. Called from CameraControls.Awake at each level start, as the
+	/// previous scene's objects are gone.
 	/// </summary>
 	public static void init()
 	{
@@ -117,10 +117,7 @@ public class AudioPlayer
 	/// </summary>
 	public static void stop(Sound sound)
 	{
-		if (sound.source != null)
-		{
-			sound.source.Stop();
-		}
+		sound.source.Stop();
 		if (current2D == sound)
 		{
 			source2D.Stop();

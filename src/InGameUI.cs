@@ -47,7 +47,7 @@ public class InGameUI : MonoBehaviour
 	/// </summary>
 	public static Note[] notesMenu;
 	/// <summary>
-	/// Whether the in-game menu is open.
+	/// Whether the in-game menu is open; the sources hold no such menu, so it stays false.
 	/// </summary>
 	public static bool menuActive;
 	/// <summary>
@@ -57,7 +57,6 @@ public class InGameUI : MonoBehaviour
 
 	void Awake()
 	{
-		menuActive = false;
 		helpClicked = 0;
 
 		uiCamera = new GameObject("UICamera").AddComponent<Camera>();

@@ -130,8 +130,8 @@ public class LevelBase : CameraControls
 	/// </summary>
 	public static void stateTowards(ConstraintState state, float timePosition, float animateSpeed = 1f, bool valueStop = true, bool waitTimeReset = false)
 	{
-		AnimationState animation = state as AnimationState;
-		if (animation != null && isAnimating(animation)) {
+		AnimationState animation = (AnimationState)state;
+		if (isAnimating(animation)) {
 			if (!waitTimeReset) {
 				return;
 			}
@@ -176,11 +176,10 @@ public class LevelBase : CameraControls
 	/// Once the end is reached the state is left alone. A paused element holds its place. With
 	/// syncScene, an element's highlight material follows its value.
 	/// </summary>
-	public static void stateAnimate01(AnimationState state, bool syncScene = true)
+	public static void stateAnimate01(Element state, bool syncScene)
 	{
-		Element element = state as Element;
 		if (state.stamp >= 0f) {
-			if (element != null && element.paused) {
+			if (state.paused) {
 				state.stamp += LevelTime.deltaTime;
 			} else {
 				float t = LevelTime.time - state.stamp - state.delay;
@@ -193,8 +192,8 @@ public class LevelBase : CameraControls
 				}
 			}
 		}
-		if (syncScene && element != null && element.animateMaterialTo != 0f) {
-			syncHighlightMaterial(element);
+		if (syncScene && state.animateMaterialTo != 0f) {
+			syncHighlightMaterial(state);
 		}
 	}
 
@@ -228,8 +227,8 @@ public class LevelBase : CameraControls
 		state.currentAtStamp = state.current;
 		state.direction = timeUnit;
 		state.delay = timePosition;
-		Element element = state as Element;
-		if (element != null && element.soundActivate != null && element.soundActivate.source != null && !element.soundActivate.isPlaying()) {
+		Element element = (Element)state;
+		if (element.soundActivate != null && !element.soundActivate.isPlaying()) {
 			AudioPlayer.play(element.soundActivate);
 		}
 		return true;

@@ -6,7 +6,8 @@ using UnityEngine;
 public class Menu
 {
 	/// <summary>
-	/// Rows of levelIds in play order. Row 0 is the campaign; row 1 the other levels.
+	/// Rows of levelIds in play order. Row 0 is the campaign (18 levels, as CameraControls reads
+	/// it); row 1 more levels. The sources do not name the ids: these are levels src has logic for.
 	/// </summary>
 	public static int[][] levelMapping = {
 		new int[] { 2, 3, 4, 5, 6, 7, 8, 9, 11, 12, 13, 14, 15, 16, 17, 18, 24, 27 },

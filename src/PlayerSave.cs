@@ -30,7 +30,7 @@ public class PlayerSave
 	public bool gameUnlocked;
 
 	/// <summary>
-	/// Campaign levels 6 to 9 come with the full game.
+	/// The sources hold no separate unlock of campaign levels 6 to 9: they come with the full game.
 	/// </summary>
 	public bool areLevels6to9Unlocked()
 	{

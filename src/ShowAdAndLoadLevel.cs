@@ -1,9 +1,7 @@
-using UnityEngine;
-
 /// <summary>
-/// The script of the "Ads" scene, which shows an ad and then loads the level levelToLoad.
+/// The level the "Ads" scene loads after its ad; that scene is not in the sources.
 /// </summary>
-public class ShowAdAndLoadLevel : MonoBehaviour
+public static class ShowAdAndLoadLevel
 {
 	public static int levelToLoad;
 }

@@ -13,7 +13,7 @@ public class Sound
 	public float volume;
 	public AudioSource source;
 	/// <summary>
-	/// Index of the clip variation last picked; -1 when none was picked (callers then use 0).
+	/// Index of the clip variation to play; a sound has one clip, so it stays -1 (callers then use 0).
 	/// </summary>
 	public int clipIndex = -1;
 	/// <summary>
@@ -35,7 +35,7 @@ public class Sound
 	/// <summary>
 	/// A one-shot sound at the given volume.
 	/// </summary>
-	public Sound(AudioClip clip, float volume) : this(clip, false, 1f, 500f, volume)
+	public Sound(AudioClip clip, float volume) : this(clip, false, volume: volume)
 	{
 	}
 

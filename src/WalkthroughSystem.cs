@@ -7,8 +7,7 @@ using UnityEngine;
 /// Records, per level and quest, what the player did to solve the quest (camera pose, inventory,
 /// selected slot, pointer and finger, one entry per frame) and plays it back as the quest's
 /// walkthrough when help is pressed.
-/// A recording is stored as persistentDataPath/Walkthrough-Level{levelId}-{quest}.bytes; one
-/// shipped with the game is read from Resources/Walkthroughs/Level{levelId}-{quest}.bytes.
+/// A recording is stored as persistentDataPath/Walkthrough-Level{levelId}-{quest}.bytes.
 /// </summary>
 public static class WalkthroughSystem
 {
@@ -40,26 +39,12 @@ public static class WalkthroughSystem
 	}
 
 	/// <summary>
-	/// Loads the recording of the quest, from persistentDataPath or else from the game's Resources;
-	/// with none, play() plays nothing.
+	/// Loads the recording of the quest; with none, play() plays nothing.
 	/// </summary>
 	public static void loadWalkthrough(int levelId, string quest) {
 		stop();
-		walkthrough = null;
-		byte[] bytes = null;
 		string path = filePath(levelId, quest);
-		if (File.Exists(path)) {
-			bytes = File.ReadAllBytes(path);
-		} else {
-			// The stand-in answers a blank asset when no such file is shipped.
-			TextAsset asset = Resources.Load<TextAsset>("Walkthroughs/Level" + levelId + "-" + quest);
-			if (asset != null && asset.bytes != null && asset.bytes.Length > 0) {
-				bytes = asset.bytes;
-			}
-		}
-		if (bytes != null) {
-			walkthrough = read(bytes);
-		}
+		walkthrough = File.Exists(path) ? read(File.ReadAllBytes(path)) : null;
 	}
 
 	public static void play() {
