@@ -9,10 +9,9 @@ namespace UnityEngine
 		/// <summary>Vertical field of view in degrees.</summary>
 		public float fieldOfView = 60f;
 		public float nearClipPlane = 0.3f;
-		public float farClipPlane = 1000f;
 		public Rect rect = new Rect(0f, 0f, 1f, 1f);
 
-		/// <summary>The enabled camera on the active object tagged "MainCamera", else the first enabled camera.</summary>
+		/// <summary>The camera on the active object tagged "MainCamera", else the first camera on an active object.</summary>
 		public static Camera main
 		{
 			get
@@ -22,7 +21,7 @@ namespace UnityEngine
 				{
 					if (!go.activeInHierarchy) continue;
 					Camera cam = go.GetComponent<Camera>();
-					if (cam == null || !cam.enabled) continue;
+					if (cam == null) continue;
 					if (go.tag == "MainCamera") return cam;
 					if (first == null) first = cam;
 				}

@@ -8,7 +8,7 @@ namespace GooglePlayGames.BasicApi
 {
 	public struct PlayGamesClientConfiguration { }
 
-	public enum CommonStatusCodes { Success = 0 }
+	public enum CommonStatusCodes { }
 
 	public class PlayerStats { }
 }
@@ -20,6 +20,7 @@ namespace GooglePlayGames.BasicApi.Multiplayer
 
 namespace GooglePlayGames.OurUtils
 {
+	/// <summary>For the namespace the scripts import.</summary>
 	public static class Logger { }
 }
 

@@ -12,7 +12,7 @@ namespace UnityEngine
 		public static float deltaTime;
 	}
 
-	public enum KeyCode { None = 0, I = 105, L = 108, O = 111, P = 112, U = 117 }
+	public enum KeyCode { I = 105, L = 108, O = 111, P = 112, U = 117 }
 
 	/// <summary>Pointer and keys as the player sets them; button edges compare with the previous frame.</summary>
 	public static class Input
@@ -75,16 +75,10 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Console.WriteLine(message); }
-		public static void Log(object message, Object context) { Console.WriteLine(message); }
 		public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
-		public static void LogWarning(object message, Object context) { LogWarning(message); }
 		public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
-		public static void LogError(object message, Object context) { LogError(message); }
 		public static void LogException(Exception exception) { Console.Error.WriteLine(exception); }
-		public static void DrawLine(Vector3 start, Vector3 end) { }
-		public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
 		public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-		public static void DrawRay(Vector3 start, Vector3 dir) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
 		public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration) { }
 	}
@@ -104,7 +98,7 @@ namespace UnityEngine
 		public void Use() { type = EventType.Used; }
 	}
 
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+	public enum TextAnchor { MiddleCenter = 4 }
 
 	public class GUIStyle
 	{

@@ -9,8 +9,6 @@ namespace UnityEngine
 	/// <summary>Base of every engine object; == null and the implicit bool see destroyed objects as null.</summary>
 	public class Object
 	{
-		static int nextId = 1;
-		int instanceId = nextId++;
 		string m_Name = "";
 		internal bool destroyed;
 
@@ -20,18 +18,11 @@ namespace UnityEngine
 			set { if (this is Component c && !ReferenceEquals(c.gameObject, null)) c.gameObject.m_Name = value; else m_Name = value; }
 		}
 
-		public int GetInstanceID() { return instanceId; }
-
-		internal Object ShallowCopy()
-		{
-			Object copy = (Object)MemberwiseClone();
-			copy.instanceId = nextId++;
-			return copy;
-		}
+		internal Object ShallowCopy() { return (Object)MemberwiseClone(); }
 
 		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 		public override bool Equals(object other) { return other is Object o ? this == o : other == null && !this; }
-		public override int GetHashCode() { return instanceId; }
+		public override int GetHashCode() { return base.GetHashCode(); }
 
 		public static bool operator ==(Object a, Object b)
 		{
@@ -47,11 +38,6 @@ namespace UnityEngine
 		public static Object Instantiate(Object original) { return Cloner.Clone(original, null, false, null); }
 		public static T Instantiate<T>(T original) where T : Object { return (T)Cloner.Clone(original, null, false, null); }
 		public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace) where T : Object { return (T)Cloner.Clone(original, parent, instantiateInWorldSpace, null); }
-
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			return Cloner.Clone(original, null, false, Tuple.Create(position, rotation));
-		}
 
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
@@ -138,7 +124,7 @@ namespace UnityEngine
 			var go = new GameObject(src.name, src.transform is RectTransform, false);
 			go.tag = src.tag;
 			go.layer = src.layer;
-			go.activeSelf0 = src.activeSelf0;
+			go.activeSelf = src.activeSelf;
 			map[src] = go;
 			Transform st = src.transform, t = go.transform;
 			t.m_LocalPosition = st.m_LocalPosition;
@@ -196,7 +182,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
+	public enum PrimitiveType { Sphere = 0 }
 
 	public sealed class GameObject : Object
 	{
@@ -204,7 +190,6 @@ namespace UnityEngine
 		internal static readonly List<GameObject> all = new List<GameObject>();
 
 		internal readonly List<Component> components = new List<Component>();
-		internal bool activeSelf0 = true;
 		internal bool isAsset;
 		Transform m_Transform;
 
@@ -238,16 +223,16 @@ namespace UnityEngine
 		public Transform transform { get { return m_Transform; } }
 		public GameObject gameObject { get { return this; } }
 
-		public bool activeSelf { get { return activeSelf0; } }
+		public bool activeSelf { get; internal set; } = true;
 
 		public bool activeInHierarchy
 		{
-			get { return activeSelf0 && !destroyed && !isAsset && (m_Transform.parent == null || m_Transform.parent.gameObject.activeInHierarchy); }
+			get { return activeSelf && !destroyed && !isAsset && (m_Transform.parent == null || m_Transform.parent.gameObject.activeInHierarchy); }
 		}
 
 		public void SetActive(bool value)
 		{
-			activeSelf0 = value;
+			activeSelf = value;
 			if (value && activeInHierarchy) AwakeTree();
 		}
 
@@ -299,12 +284,6 @@ namespace UnityEngine
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
-		public Component GetComponent(Type type)
-		{
-			foreach (Component c in components) if (type.IsInstanceOfType(c)) return c;
-			return null;
-		}
-
 		public T GetComponent<T>() { foreach (Component c in components) if (c is T t) return t; return default(T); }
 
 		public T[] GetComponents<T>()
@@ -312,21 +291,6 @@ namespace UnityEngine
 			var list = new List<T>();
 			foreach (Component c in components) if (c is T t) list.Add(t);
 			return list.ToArray();
-		}
-
-		public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
-
-		public T GetComponentInChildren<T>(bool includeInactive)
-		{
-			if (!includeInactive && !activeInHierarchy) return default(T);
-			T own = GetComponent<T>();
-			if (own != null) return own;
-			foreach (Transform child in m_Transform.children)
-			{
-				T found = child.gameObject.GetComponentInChildren<T>(includeInactive);
-				if (found != null) return found;
-			}
-			return default(T);
 		}
 
 		/// <summary>Active object by name; a name with '/' is a path of names down the hierarchy ('/' first: from a root).</summary>
@@ -356,15 +320,13 @@ namespace UnityEngine
 			return null;
 		}
 
-		/// <summary>A named object with a placeholder mesh, a renderer and a collider of the primitive's shape.</summary>
+		/// <summary>A named object with a placeholder mesh, a renderer and a collider of the primitive's shape (the sphere is the only one asked for).</summary>
 		public static GameObject CreatePrimitive(PrimitiveType type)
 		{
 			var go = new GameObject(type.ToString());
 			go.AddComponent<MeshFilter>();
 			go.AddComponent<MeshRenderer>();
-			if (type == PrimitiveType.Sphere) go.AddComponent<SphereCollider>();
-			else if (type == PrimitiveType.Cube) go.AddComponent<BoxCollider>();
-			else go.AddComponent<MeshCollider>();
+			go.AddComponent<SphereCollider>();
 			return go;
 		}
 	}
@@ -374,13 +336,7 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
 
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
-
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-		public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
-		public T GetComponentInChildren<T>(bool includeInactive) { return gameObject.GetComponentInChildren<T>(includeInactive); }
 
 		/// <summary>Marks it destroyed; a script that has woken gets OnDestroy first.</summary>
 		internal void Kill()
@@ -390,11 +346,10 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>Nothing disables a behaviour here, so it is enabled while its object is active.</summary>
 	public class Behaviour : Component
 	{
-		public bool enabled = true;
-
-		public bool isActiveAndEnabled { get { return enabled && this && gameObject.activeInHierarchy; } }
+		public bool isActiveAndEnabled { get { return this && gameObject.activeInHierarchy; } }
 	}
 
 	/// <summary>Base of scripts; the loop calls their messages (Awake, Start, Update, LateUpdate, OnGUI) by reflection.</summary>
@@ -435,11 +390,11 @@ namespace UnityEngine
 
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 
-		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
-		public Vector3 right { get { return rotation * Vector3.right; } set { rotation = Quaternion.FromToRotation(Vector3.right, value); } }
-		public Vector3 up { get { return rotation * Vector3.up; } set { rotation = Quaternion.FromToRotation(Vector3.up, value); } }
+		public Vector3 forward { get { return rotation * Vector3.forward; } }
+		public Vector3 right { get { return rotation * Vector3.right; } }
+		public Vector3 up { get { return rotation * Vector3.up; } }
 
-		public Transform parent { get { return parent0; } set { SetParent(value, true); } }
+		public Transform parent { get { return parent0; } }
 
 		public int childCount { get { return children.Count; } }
 
@@ -460,8 +415,7 @@ namespace UnityEngine
 			{
 				position = pos;
 				rotation = rot;
-				Vector3 ps = parent == null ? Vector3.one : parent.lossyScale;
-				m_LocalScale = new Vector3(ps.x != 0f ? scale.x / ps.x : 0f, ps.y != 0f ? scale.y / ps.y : 0f, ps.z != 0f ? scale.z / ps.z : 0f);
+				m_LocalScale = parent == null ? scale : Unscale(scale, parent.lossyScale);
 			}
 			if (!wasActive && gameObject.activeInHierarchy) gameObject.AwakeTree();
 		}
@@ -475,8 +429,13 @@ namespace UnityEngine
 		public Vector3 InverseTransformPoint(Vector3 p)
 		{
 			Vector3 v = parent0 == null ? p : parent0.InverseTransformPoint(p);
-			v = Quaternion.Inverse(m_LocalRotation) * (v - m_LocalPosition);
-			return new Vector3(m_LocalScale.x != 0f ? v.x / m_LocalScale.x : 0f, m_LocalScale.y != 0f ? v.y / m_LocalScale.y : 0f, m_LocalScale.z != 0f ? v.z / m_LocalScale.z : 0f);
+			return Unscale(Quaternion.Inverse(m_LocalRotation) * (v - m_LocalPosition), m_LocalScale);
+		}
+
+		/// <summary>v divided by the scale, axis by axis (0 where the scale is 0).</summary>
+		static Vector3 Unscale(Vector3 v, Vector3 scale)
+		{
+			return new Vector3(scale.x != 0f ? v.x / scale.x : 0f, scale.y != 0f ? v.y / scale.y : 0f, scale.z != 0f ? v.z / scale.z : 0f);
 		}
 
 		public Vector3 TransformDirection(Vector3 d) { return rotation * d; }
@@ -506,7 +465,7 @@ namespace UnityEngine
 
 	/// <summary>
 	/// The engine's frame loop, driven by the player: Frame advances Time, runs Start, Update,
-	/// LateUpdate and OnGUI on every enabled script of every active object, then ends the frame's input.
+	/// LateUpdate and OnGUI on every script of every active object, then ends the frame's input.
 	/// </summary>
 	public static class PlayerLoop
 	{
@@ -542,7 +501,7 @@ namespace UnityEngine
 			var list = new List<MonoBehaviour>();
 			foreach (GameObject go in GameObject.all.ToArray())
 				if (go.activeInHierarchy)
-					foreach (Component c in go.components) if (c is MonoBehaviour mb && mb.enabled) list.Add(mb);
+					foreach (Component c in go.components) if (c is MonoBehaviour mb) list.Add(mb);
 			return list;
 		}
 
@@ -610,15 +569,16 @@ namespace UnityEngine
 
 namespace UnityEngine.Serialization
 {
+	/// <summary>No script uses it; it is here for the namespace the scripts import.</summary>
 	[AttributeUsage(AttributeTargets.Field)]
 	public sealed class FormerlySerializedAsAttribute : Attribute
 	{
-		public FormerlySerializedAsAttribute(string oldName) { }
 	}
 }
 
 namespace UnityEngine.Video
 {
+	/// <summary>No script uses it; it is here for the namespace the scripts import.</summary>
 	public class VideoPlayer : Behaviour
 	{
 	}

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum QueryTriggerInteraction { UseGlobal = 0, Ignore = 1, Collide = 2 }
+	public enum QueryTriggerInteraction { UseGlobal = 0, Collide = 2 }
 
 	/// <summary>Layers: the engine's built-in names, and a layer of its own (8 up) for each other name asked.</summary>
 	public struct LayerMask
@@ -14,11 +14,6 @@ namespace UnityEngine
 			{ "Default", 0 }, { "TransparentFX", 1 }, { "Ignore Raycast", 2 }, { "Water", 4 }, { "UI", 5 },
 		};
 		static int nextLayer = 8;
-
-		public int value;
-
-		public static implicit operator int(LayerMask mask) { return mask.value; }
-		public static implicit operator LayerMask(int value) { return new LayerMask { value = value }; }
 
 		public static int NameToLayer(string layerName)
 		{
@@ -33,9 +28,6 @@ namespace UnityEngine
 	/// <summary>Collision shape; its box in local space gives the world bounds the queries use.</summary>
 	public class Collider : Component
 	{
-		public bool enabled = true;
-		public bool isTrigger;
-
 		internal virtual Bounds localBox { get { return new Bounds(Vector3.zero, Vector3.one); } }
 
 		public Bounds bounds { get { return WorldBox.Of(transform, localBox); } }
@@ -43,18 +35,14 @@ namespace UnityEngine
 
 	public class BoxCollider : Collider
 	{
-		public Vector3 center = Vector3.zero;
 		public Vector3 size = Vector3.one;
 
-		internal override Bounds localBox { get { return new Bounds(center, size); } }
+		internal override Bounds localBox { get { return new Bounds(Vector3.zero, size); } }
 	}
 
+	/// <summary>Radius 0.5 around the origin: its box is the unit box.</summary>
 	public class SphereCollider : Collider
 	{
-		public Vector3 center = Vector3.zero;
-		public float radius = 0.5f;
-
-		internal override Bounds localBox { get { return new Bounds(center, Vector3.one * (radius * 2f)); } }
 	}
 
 	/// <summary>With no mesh data, a unit box.</summary>
@@ -66,9 +54,9 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider { get; internal set; }
-		public Vector3 point { get; set; }
-		public Vector3 normal { get; set; }
-		public float distance { get; set; }
+		public Vector3 point { get; internal set; }
+		public Vector3 normal { get; internal set; }
+		public float distance { get; internal set; }
 		public Transform transform { get { return collider != null ? collider.transform : null; } }
 	}
 
@@ -76,24 +64,23 @@ namespace UnityEngine
 	/// Queries against the colliders' world bounds. A ray made by the main camera's ScreenPointToRay
 	/// (the pointer's ray) meets "ScreenQuad" colliders on their plane and otherwise only the
 	/// collider(s) of pointerTarget, the object the player has put under the pointer.
+	/// No collider is a trigger here, so QueryTriggerInteraction changes nothing.
 	/// </summary>
 	public static class Physics
 	{
 		public const int DefaultRaycastLayers = ~(1 << 2);
-		public const int AllLayers = ~0;
 
 		/// <summary>The object whose collider is under the pointer (null: nothing).</summary>
 		public static GameObject pointerTarget;
 
-		static List<Collider> Colliders(int layerMask, QueryTriggerInteraction q)
+		static List<Collider> Colliders(int layerMask)
 		{
-			bool triggers = q != QueryTriggerInteraction.Ignore;
 			var list = new List<Collider>();
 			foreach (GameObject go in GameObject.all)
 			{
 				if (!go.activeInHierarchy || (layerMask & (1 << go.layer)) == 0) continue;
 				foreach (Component c in go.components)
-					if (c is Collider col && col.enabled && (triggers || !col.isTrigger)) list.Add(col);
+					if (c is Collider col) list.Add(col);
 			}
 			return list;
 		}
@@ -137,23 +124,20 @@ namespace UnityEngine
 			return ray.camera != null && ray.camera == Camera.main;
 		}
 
-		static List<RaycastHit> Cast(Ray ray, float radius, float maxDistance, int layerMask, QueryTriggerInteraction q)
+		static List<RaycastHit> Cast(Ray ray, float radius, float maxDistance, int layerMask)
 		{
 			var hits = new List<RaycastHit>();
 			bool pointer = IsPointerRay(ray);
 			int screenQuad = LayerMask.NameToLayer("ScreenQuad");
-			foreach (Collider col in Colliders(layerMask, q))
+			foreach (Collider col in Colliders(layerMask))
 			{
 				float distance;
 				Vector3 normal;
 				if (pointer && col.gameObject.layer == screenQuad)
 				{
 					Vector3 n = col.transform.forward;
-					float denom = Vector3.Dot(ray.direction, n);
-					if (Math.Abs(denom) < 1e-6f) continue;
-					distance = Vector3.Dot(col.transform.position - ray.origin, n) / denom;
-					if (distance < 0f) continue;
-					normal = denom < 0f ? n : -n;
+					if (!ray.MeetsPlane(col.transform.position, n, out distance)) continue;
+					normal = Vector3.Dot(ray.direction, n) < 0f ? n : -n;
 				}
 				else if (pointer)
 				{
@@ -177,21 +161,21 @@ namespace UnityEngine
 			return hits;
 		}
 
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
+		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction)
 		{
-			List<RaycastHit> hits = Cast(ray, 0f, maxDistance, layerMask, queryTriggerInteraction);
+			List<RaycastHit> hits = Cast(ray, 0f, maxDistance, layerMask);
 			hitInfo = hits.Count > 0 ? hits[0] : new RaycastHit();
 			return hits.Count > 0;
 		}
 
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask = DefaultRaycastLayers)
 		{
-			return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask, queryTriggerInteraction);
+			return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask, QueryTriggerInteraction.UseGlobal);
 		}
 
-		public static RaycastHit[] RaycastAll(Ray ray, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
+		public static RaycastHit[] RaycastAll(Ray ray)
 		{
-			return Cast(ray, 0f, maxDistance, layerMask, queryTriggerInteraction).ToArray();
+			return Cast(ray, 0f, Mathf.Infinity, DefaultRaycastLayers).ToArray();
 		}
 
 		static int Fill(List<RaycastHit> hits, RaycastHit[] results)
@@ -201,14 +185,14 @@ namespace UnityEngine
 			return n;
 		}
 
-		public static int RaycastNonAlloc(Ray ray, RaycastHit[] results, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
+		public static int RaycastNonAlloc(Ray ray, RaycastHit[] results, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction)
 		{
-			return Fill(Cast(ray, 0f, maxDistance, layerMask, queryTriggerInteraction), results);
+			return Fill(Cast(ray, 0f, maxDistance, layerMask), results);
 		}
 
-		public static int SphereCastNonAlloc(Ray ray, float radius, RaycastHit[] results, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
+		public static int SphereCastNonAlloc(Ray ray, float radius, RaycastHit[] results, float maxDistance, int layerMask, QueryTriggerInteraction queryTriggerInteraction)
 		{
-			return Fill(Cast(ray, radius, maxDistance, layerMask, queryTriggerInteraction), results);
+			return Fill(Cast(ray, radius, maxDistance, layerMask), results);
 		}
 
 		/// <summary>Half extents of the axis-aligned box around an oriented box.</summary>
@@ -221,12 +205,12 @@ namespace UnityEngine
 		}
 
 		/// <summary>Sweeps the box; colliders it overlaps at the start come back at distance 0 with point zero, as in the engine.</summary>
-		public static RaycastHit[] BoxCastAll(Vector3 center, Vector3 halfExtents, Vector3 direction, Quaternion orientation, float maxDistance = Mathf.Infinity, int layerMask = DefaultRaycastLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
+		public static RaycastHit[] BoxCastAll(Vector3 center, Vector3 halfExtents, Vector3 direction, Quaternion orientation, float maxDistance)
 		{
 			Vector3 half = AxisAligned(halfExtents, orientation);
 			Ray ray = new Ray(center, direction);
 			var hits = new List<RaycastHit>();
-			foreach (Collider col in Colliders(layerMask, queryTriggerInteraction))
+			foreach (Collider col in Colliders(DefaultRaycastLayers))
 			{
 				Bounds b = Grow(col.bounds, half);
 				float distance;
@@ -239,11 +223,12 @@ namespace UnityEngine
 			return hits.ToArray();
 		}
 
-		public static Collider[] OverlapBox(Vector3 center, Vector3 halfExtents, Quaternion orientation, int layerMask = AllLayers, QueryTriggerInteraction queryTriggerInteraction = QueryTriggerInteraction.UseGlobal)
+		/// <summary>On all layers.</summary>
+		public static Collider[] OverlapBox(Vector3 center, Vector3 halfExtents, Quaternion orientation)
 		{
 			Bounds box = new Bounds(center, AxisAligned(halfExtents, orientation) * 2f);
 			var list = new List<Collider>();
-			foreach (Collider col in Colliders(layerMask, queryTriggerInteraction))
+			foreach (Collider col in Colliders(~0))
 			{
 				Bounds b = col.bounds;
 				Vector3 d = b.center - box.center, e = b.extents + box.extents;

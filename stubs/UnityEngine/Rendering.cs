@@ -4,24 +4,20 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	/// <summary>Named colours and floats of a material; color is "_Color".</summary>
+	/// <summary>Named floats of a material (colours are drawn by nothing and read by no one, so not kept).</summary>
 	public class Material : Object
 	{
-		readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
 		readonly Dictionary<string, float> floats = new Dictionary<string, float>();
 		public Material(Material source)
 		{
 			name = source.name;
-			colors = new Dictionary<string, Color>(source.colors);
 			floats = new Dictionary<string, float>(source.floats);
 		}
 
+		/// <summary>For Resources.Load's placeholders.</summary>
 		internal Material() { }
 
-		public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
-
-		public void SetColor(string name, Color value) { colors[name] = value; }
-		public Color GetColor(string name) { Color c; return colors.TryGetValue(name, out c) ? c : Color.white; }
+		public void SetColor(string name, Color value) { }
 		public void SetFloat(string name, float value) { floats[name] = value; }
 		public float GetFloat(string name) { float f; return floats.TryGetValue(name, out f) ? f : 0f; }
 	}
@@ -36,8 +32,7 @@ namespace UnityEngine
 	{
 		Mesh m_Mesh;
 
-		public Mesh sharedMesh { get { return m_Mesh; } set { m_Mesh = value; } }
-		public Mesh mesh { get { if (m_Mesh == null) m_Mesh = new Mesh(); return m_Mesh; } set { m_Mesh = value; } }
+		public Mesh mesh { get { if (m_Mesh == null) m_Mesh = new Mesh(); return m_Mesh; } }
 	}
 
 	/// <summary>Bounds in world space of a local box (the axis-aligned box around its transformed corners).</summary>
@@ -109,12 +104,11 @@ namespace UnityEngine
 		public void SetPosition(int index, Vector3 position) { positions[index] = position; }
 	}
 
+	/// <summary>Shows nothing.</summary>
 	public class ParticleSystem : Component
 	{
-		public bool isPlaying { get; private set; }
-
-		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
+		public void Play() { }
+		public void Stop() { }
 	}
 
 	public static class RenderSettings
@@ -150,11 +144,8 @@ namespace UnityEngine
 	{
 		readonly byte[] data;
 
-		public TextAsset(string text) { data = System.Text.Encoding.UTF8.GetBytes(text); }
 		internal TextAsset(byte[] data) { this.data = data; }
 
 		public string text { get { return new System.IO.StreamReader(new System.IO.MemoryStream(data), System.Text.Encoding.UTF8, true).ReadToEnd(); } }
-		public byte[] bytes { get { return data; } }
-		public override string ToString() { return text; }
 	}
 }

@@ -8,7 +8,6 @@ namespace UnityEngine.SceneManagement
 
 	public struct Scene
 	{
-		public string name { get; internal set; }
 		internal bool loaded;
 
 		/// <summary>True once the scene was loaded.</summary>
@@ -22,28 +21,23 @@ namespace UnityEngine.SceneManagement
 		/// <summary>Raised by LoadScene with the scene's name and mode; the player lays the scene out.</summary>
 		public static event Action<string, LoadSceneMode> sceneRequested;
 
-		/// <summary>The scene LoadScene was last asked for (null: none).</summary>
-		public static string lastRequested;
-
 		public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
 
 		public static void LoadScene(string sceneName, LoadSceneMode mode)
 		{
 			if (mode == LoadSceneMode.Single) loadedScenes.Clear();
 			loadedScenes.Add(sceneName);
-			lastRequested = sceneName;
 			sceneRequested?.Invoke(sceneName, mode);
 		}
 
 		public static Scene GetSceneByName(string name)
 		{
-			return new Scene { name = name, loaded = loadedScenes.Contains(name) };
+			return new Scene { loaded = loadedScenes.Contains(name) };
 		}
 
 		internal static void Reset()
 		{
 			loadedScenes.Clear();
-			lastRequested = null;
 		}
 	}
 }

@@ -19,15 +19,15 @@ namespace UnityEngine.Analytics.Experimental
 	/// <summary>Logs the events to the console.</summary>
 	public static class AnalyticsEvent
 	{
-		public static AnalyticsResult LevelStart(int levelIndex, string levelName = null, IDictionary<string, object> eventData = null)
+		public static AnalyticsResult LevelStart(int levelIndex, string levelName, IDictionary<string, object> eventData)
 		{
 			Debug.Log("Analytics: level_start " + levelIndex + (levelName != null ? " " + levelName : ""));
 			return AnalyticsResult.Ok;
 		}
 
-		public static AnalyticsResult LevelComplete(int levelIndex, string levelName = null, IDictionary<string, object> eventData = null)
+		public static AnalyticsResult LevelComplete(int levelIndex)
 		{
-			Debug.Log("Analytics: level_complete " + levelIndex + (levelName != null ? " " + levelName : ""));
+			Debug.Log("Analytics: level_complete " + levelIndex);
 			return AnalyticsResult.Ok;
 		}
 	}
@@ -57,11 +57,8 @@ namespace UnityEngine
 {
 	public class LocalUser
 	{
-		public bool authenticated { get; private set; }
-
 		public void Authenticate(Action<bool> callback)
 		{
-			authenticated = true;
 			Debug.Log("Social: signed in");
 			callback?.Invoke(true);
 		}

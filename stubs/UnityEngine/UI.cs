@@ -13,8 +13,6 @@ namespace UnityEngine.Events
 		readonly List<UnityAction> listeners = new List<UnityAction>();
 
 		public void AddListener(UnityAction call) { listeners.Add(call); }
-		public void RemoveListener(UnityAction call) { listeners.Remove(call); }
-		public void RemoveAllListeners() { listeners.Clear(); }
 
 		public void Invoke()
 		{
@@ -69,11 +67,8 @@ namespace UnityEngine
 			else
 			{
 				Ray ray = cam.ScreenPointToRay(screenPoint);
-				Vector3 n = rect.forward;
-				float denom = Vector3.Dot(ray.direction, n);
-				if (Math.Abs(denom) < 1e-6f) return false;
-				float t = Vector3.Dot(rect.position - ray.origin, n) / denom;
-				if (t < 0f) return false;
+				float t;
+				if (!ray.MeetsPlane(rect.position, rect.forward, out t)) return false;
 				world = ray.GetPoint(t);
 			}
 			localPoint = rect.InverseTransformPoint(world);
