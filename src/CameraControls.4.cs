@@ -751,7 +751,7 @@ public partial class CameraControls : MonoBehaviour
                 escapeCamera = cameraSignalPush.Dequeue();
                 escapeCamera.timestamp = LevelTime.time;
 
-                // The very first camera is placed directly instead of animated. Normal mode starts
+                // The very first camera is placed directly instead of animated. FlyIn mode starts
                 // 30 units behind the target. Spin180 starts facing the other way and holds the
                 // turn back.
                 if (cameraStack.Count == 0 && firstCameraPush == FirstCameraPushState.NotPlayed)
