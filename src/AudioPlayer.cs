@@ -85,10 +85,15 @@ public class AudioPlayer
 
 	/// <summary>
 	/// Plays the sound on its own source at the source's current volume (slide and movement
-	/// sounds fade that volume themselves). A sound with a random delay starts in update().
+	/// sounds fade that volume themselves). A sound with a random delay starts in update(). A sound
+	/// that isn't set plays nothing.
 	/// </summary>
 	public static void play(Sound sound)
 	{
+		if (sound == null)
+		{
+			return;
+		}
 		if (sound.randomDelayEnd > 0f)
 		{
 			if (!delayed.ContainsKey(sound))
@@ -113,11 +118,19 @@ public class AudioPlayer
 	}
 
 	/// <summary>
-	/// Stops the sound on its own source and, when it was the last 2D sound, on the shared one.
+	/// Stops the sound on its own source and, when it was the last 2D sound, on the shared one. A
+	/// sound that isn't set stops nothing.
 	/// </summary>
 	public static void stop(Sound sound)
 	{
-		sound.source.Stop();
+		if (sound == null)
+		{
+			return;
+		}
+		if (sound.source != null)
+		{
+			sound.source.Stop();
+		}
 		if (current2D == sound)
 		{
 			source2D.Stop();

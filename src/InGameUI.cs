@@ -62,6 +62,8 @@ public class InGameUI : MonoBehaviour
 		uiCamera = new GameObject("UICamera").AddComponent<Camera>();
 		canvas = new GameObject("Canvas", typeof(RectTransform));
 		canvas.AddComponent<Canvas>().worldCamera = uiCamera;
+		// In front of the UI camera, so a screen point maps onto the canvas plane.
+		canvas.transform.position = uiCamera.transform.position + uiCamera.transform.forward * 100f;
 		Transform root = canvas.transform;
 
 		gameplay = create("Gameplay", root);

@@ -87,11 +87,11 @@ public class LevelBase : CameraControls
 
 	// States
 
-	/// <summary>Keeps a value within the state's bounds, or wraps it round them with RepeatMode.Repeat.</summary>
+	/// <summary>Keeps a value within the state's bounds, or wraps it round them with RepeatMode.Repeat (its max is its min).</summary>
 	static float bound(ConstraintState state, float value)
 	{
 		if (state.repeatMode == RepeatMode.Repeat) {
-			if (value < state.min || value > state.max) {
+			if (value < state.min || value >= state.max) {
 				return state.min + Mathf.Repeat(value - state.min, state.max - state.min);
 			}
 			return value;
