@@ -57,13 +57,8 @@ public class JobTests
 
 		player = Play.Start(11);
 		for (int i = 0; i < 6; i++) Assert.True(CameraControls.takeItem(LevelBase11.symHint, 0, false, false));
-		// The shake lasts a second: look before the player's settling frames end it.
-		Player.settle = 0.1f;
-		try {
-			player.Run("tap item_chestKeyFloor");
-		} finally {
-			Player.settle = 1f;
-		}
+		// The shake lasts a second: look before it ends.
+		player.Run("press item_chestKeyFloor", "release");
 		Assert.True(LevelBase11.item_chestKeyFloor.visible);
 		Assert.True(LevelBase.timerActive(CameraControls.shakeItemsTimestamp));
 	}

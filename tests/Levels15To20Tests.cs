@@ -3,30 +3,6 @@ using Xunit;
 
 public class Levels15To20Tests
 {
-	/// <summary>Holds the finger on the element for the given frames (a long press: a drag that doesn't move).</summary>
-	static string press(Player player, string name, int frames)
-	{
-		int dragFrames = Player.dragFrames;
-		Player.dragFrames = frames;
-		try {
-			return player.Run("drag " + name + " 0 0");
-		} finally {
-			Player.dragFrames = dragFrames;
-		}
-	}
-
-	/// <summary>Runs the commands with no pause after each, as a quick player would.</summary>
-	static string quickly(Player player, params string[] commands)
-	{
-		float settle = Player.settle;
-		Player.settle = 0f;
-		try {
-			return player.Run(commands);
-		} finally {
-			Player.settle = settle;
-		}
-	}
-
 	/// <summary>Waits frame by frame until the player sees the condition hold, then taps the element.</summary>
 	static string tapWhen(Player player, string name, System.Func<bool> condition)
 	{
@@ -51,7 +27,7 @@ public class Levels15To20Tests
 
 		// Short, short, short, long on the first signal button moves the blocker from the right device.
 		player.Run("tap go1.button1", "tap go1.button1", "tap go1.button1");
-		press(player, "go1.button1", 20);
+		player.Run("press go1.button1", "wait 0.6", "release");
 		Assert.Equal("camera: camDeviceB", camera(player.Run("wait 3", "tap right")));
 
 		// First board: 3 = 1 + 2.
@@ -60,7 +36,7 @@ public class Levels15To20Tests
 
 		// Stones 3, 5, 7 and 9 swinging at once open the key door.
 		player.Run("wait 3", "tap laserPuzzle");
-		quickly(player, "drag b3 -400 0", "drag b5 -400 0", "drag b7 -400 0", "drag b9 -400 0");
+		player.Run("press b3", "move -400 0", "release", "press b5", "move -400 0", "release", "press b7", "move -400 0", "release", "press b9", "move -400 0", "release");
 		state = player.Run("wait 4", "tap item_chestKeyPickup", "wait 2", "slot 1", "tap portalGate.placeKey", "wait 3", "tap portalGate.portal", "wait 3");
 		Assert.Equal("SolveSimon2, SolveSimon3, SolveSimon4, GetPie5, OpenClosed, SolveBoard2, SolveBoard3, SolveBoard4, SolveBoard5", player.Quests());
 		Assert.Equal(1, PlayerSave.current.levelFinished[15 - 1]);
@@ -118,17 +94,17 @@ public class Levels15To20Tests
 	{
 		Player player = Play.Start(18);
 		player.Run("wait 3", "tap rightRotLasersMachineZoom");
-		quickly(player, "drag empLaserBoxB.bl4 -400 0", "drag empLaserBoxB.bl5 -400 0", "drag empLaserBoxB.bl6 -400 0", "drag empLaserBoxC.cl2 -400 0", "drag empLaserBoxC.cl5 -400 0", "drag empLaserBoxC.cl8 -400 0");
+		player.Run("press empLaserBoxB.bl4", "move -400 0", "release", "press empLaserBoxB.bl5", "move -400 0", "release", "press empLaserBoxB.bl6", "move -400 0", "release", "press empLaserBoxC.cl2", "move -400 0", "release", "press empLaserBoxC.cl5", "move -400 0", "release", "press empLaserBoxC.cl8", "move -400 0", "release");
 		player.Run("wait 4");
 		Assert.DoesNotContain("SolveLightBC", player.Quests());
 
 		// The three patterns of the left box, one after the other.
 		player.Run("tap laserLeftPuzzleZoom");
-		quickly(player, "drag empLaserBoxA.al1 -400 0", "drag empLaserBoxA.al3 -400 0", "drag empLaserBoxA.al4 -400 0", "drag empLaserBoxA.al5 -400 0", "drag empLaserBoxA.al9 -400 0");
+		player.Run("press empLaserBoxA.al1", "move -400 0", "release", "press empLaserBoxA.al3", "move -400 0", "release", "press empLaserBoxA.al4", "move -400 0", "release", "press empLaserBoxA.al5", "move -400 0", "release", "press empLaserBoxA.al9", "move -400 0", "release");
 		player.Run("wait 4");
-		quickly(player, "drag empLaserBoxA.al2 -400 0", "drag empLaserBoxA.al5 -400 0", "drag empLaserBoxA.al8 -400 0", "drag empLaserBoxA.al9 -400 0");
+		player.Run("press empLaserBoxA.al2", "move -400 0", "release", "press empLaserBoxA.al5", "move -400 0", "release", "press empLaserBoxA.al8", "move -400 0", "release", "press empLaserBoxA.al9", "move -400 0", "release");
 		player.Run("wait 4");
-		quickly(player, "drag empLaserBoxA.al3 -400 0", "drag empLaserBoxA.al5 -400 0", "drag empLaserBoxA.al7 -400 0", "drag empLaserBoxA.al9 -400 0");
+		player.Run("press empLaserBoxA.al3", "move -400 0", "release", "press empLaserBoxA.al5", "move -400 0", "release", "press empLaserBoxA.al7", "move -400 0", "release", "press empLaserBoxA.al9", "move -400 0", "release");
 		player.Run("wait 4");
 		Assert.Equal("SolveSmallLeft, SolveSmallRight, GetKey1, GetKey2, GetKey, OpenDoor, SolveBigLeft, SolveBigRight, SolveLeftAndRight, SolveDual, UseKey", player.Quests());
 

@@ -111,13 +111,7 @@ public class Levels24To37Tests
 		Player player = Play.Start(37);
 		player.Run("tap pickupLadderHit", "tap GroundZoom", "tap puzzleGroundFloorZoom");
 		// All six movers must be out while the rotator is still held: turn it one and a half times in a slow drag.
-		int frames = Player.dragFrames;
-		Player.dragFrames = 60;
-		try {
-			player.Run("drag puzzle1Rotator -240 0");
-		} finally {
-			Player.dragFrames = frames;
-		}
+		player.Run("press puzzle1Rotator", "move -240 0 2", "release");
 		string state = player.Run("wait 2", "tap item_ladderPiecePickup1");
 		Assert.Contains("inventory: 0=Ladder2 1=Ladder1", state);
 		player.Run("back", "tap laddersGroundZoom", "slot 0", "tap laddersFixHit1", "slot 1", "tap laddersFixHit2", "wait 1");

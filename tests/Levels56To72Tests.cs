@@ -3,44 +3,6 @@ using Xunit;
 
 public class Levels56To72Tests
 {
-	/// <summary>Drags one finger across the elements in order (the stand-in player's drag keeps one object under the finger), then lifts it.</summary>
-	static void sweep(Player player, params Element[] path)
-	{
-		Input.mousePosition = player.scene.screenPoint(path[0].gameObject);
-		Physics.pointerTarget = path[0].gameObject;
-		Input.mouseHeld = true;
-		player.scene.frame();
-		foreach (Element element in path) {
-			Physics.pointerTarget = element.gameObject;
-			for (int i = 0; i < 3; i++) {
-				Input.mousePosition += new Vector3(10f, 0f, 0f);
-				player.scene.frame();
-			}
-		}
-		Input.mouseHeld = false;
-		player.scene.frame();
-		player.Run("wait 2");
-	}
-
-	/// <summary>Presses the element, moves the finger by dx, dy pixels over 10 frames and holds it there for the given seconds before lifting it.</summary>
-	static void hold(Player player, Element element, float dx, float dy, float seconds)
-	{
-		Input.mousePosition = player.scene.screenPoint(element.gameObject);
-		Physics.pointerTarget = element.gameObject;
-		Input.mouseHeld = true;
-		player.scene.frame();
-		for (int i = 0; i < 10; i++) {
-			Input.mousePosition += new Vector3(dx / 10f, dy / 10f, 0f);
-			player.scene.frame();
-		}
-		for (float t = 0f; t < seconds; t += Player.step) {
-			player.scene.frame();
-		}
-		Input.mouseHeld = false;
-		player.scene.frame();
-		player.Run("wait 2");
-	}
-
 	[Fact]
 	public void Level60SolvesBothSlidePuzzlesAndSetsTheCartTrack()
 	{
@@ -59,7 +21,7 @@ public class Levels56To72Tests
 
 		// The opened door lets the player to the cart; holding the start lever up turns the track under the cart.
 		player.Run("back", "tap firstRoomZoom", "wait 2", "tap cartRightZoom", "wait 2");
-		hold(player, LevelBase60.leverStartRotator2, 0f, 300f, 1f);
+		player.Run("press startHolder2.leverStartRotator2", "move 0 300", "wait 1", "release", "wait 2");
 		Assert.DoesNotContain("OpenCartDoorAndSetCart", player.Quests());
 	}
 
@@ -86,7 +48,7 @@ public class Levels56To72Tests
 		Player player = Play.Start(56);
 		layOutDoorBoard();
 		player.Run("wait 3");
-		hold(player, LevelBase56.oarsMove, 0f, 100f, 16f);
+		player.Run("press empBoat.boat.oarsMove", "move 0 100", "wait 16", "release", "wait 2");
 		player.Run("tap boardsZoom", "wait 2", "tap goInShipZoom", "wait 3", "tap afterBarrelZoom", "wait 3", "tap beforeDoor1Zoom", "wait 3", "tap door1Zoom", "wait 3");
 		Assert.Same(LevelBase56.camDoor1Puzzle, CameraControls.getCurrentCamera());
 
@@ -157,14 +119,15 @@ public class Levels56To72Tests
 		Player player = Play.Start(72);
 		player.Run("wait 3", "tap bottomInt1Zoom", "wait 2");
 		Assert.Equal("camInt1", CameraControls.getCurrentCamera().name);
-		sweep(player, LevelBase72.int1_1, LevelBase72.dontLeave1, LevelBase72.int1_2, LevelBase72.dontLeave2, LevelBase72.int1_3, LevelBase72.dontLeave3, LevelBase72.int1_4);
+		player.Run("press int1_1", "over dontLeave1", "over int1_2", "over dontLeave2", "over int1_3", "over dontLeave3", "over int1_4", "release", "wait 2");
 		Assert.Contains("Key1", player.Run("tap item_1"));
 		Assert.DoesNotContain("Puzzle1,", player.Quests() + ",");
 
 		player.Run("back", "tap rightHintBottomZoom", "slot 0", "tap doorBig1.placeKeyDoor", "wait 3", "tap goEntranceZoom", "wait 2");
 		Assert.DoesNotContain("PlaceKey1", player.Quests());
 		Assert.Equal("camInt2", CameraControls.getCurrentCamera().name);
-		sweep(player, LevelBase72.int2_1, LevelBase72.dontLeave2_1, LevelBase72.int2_2, LevelBase72.dontLeave2_2, LevelBase72.int2_3, LevelBase72.dontLeave2_3, LevelBase72.int2_4, LevelBase72.dontLeave2_4, LevelBase72.int2_5);
+		player.Run("press doorBig2.int2_1",
+			"over doorBig2.dontLeave2_1", "over doorBig2.int2_2", "over doorBig2.dontLeave2_2", "over doorBig2.int2_3", "over doorBig2.dontLeave2_3", "over doorBig2.int2_4", "over doorBig2.dontLeave2_4", "over doorBig2.int2_5", "release", "wait 2");
 		Assert.DoesNotContain("Puzzle2", player.Quests());
 		player.Run("wait 2", "tap yardEntranceZoom", "wait 2");
 		Assert.Equal("camInt2_2", CameraControls.getCurrentCamera().name);

@@ -10,19 +10,26 @@ using UnityEngine.UI;
 
 /// <summary>
 /// Runs commands on a scene, each followed by the printed state:
-/// tap NAME, drag NAME DX DY (NAME "-": nothing under the finger), slot N [NAME], back, help, note,
-/// key K, wait S, state; in the secret scene: toggle N, back. NAME is a registered element name
-/// (or a scene object path); the object goes under the pointer (Physics.pointerTarget, or the UI's
-/// EventSystem target) and the pointer to the object's screen point (Scene.screenPoint).
+/// tap NAME [FACE], drag NAME DX DY (NAME "-": nothing under the finger), press NAME [FACE],
+/// move DX DY [S], over NAME, release, slot N, back, help, note, key K, pause, wait S, look NAME,
+/// state; in the secret scene: toggle N, back. NAME is a registered element name (or a scene object
+/// path); the object goes under the pointer (Physics.pointerTarget, or the UI's EventSystem target)
+/// and the pointer to the object's screen point (Scene.screenPoint). FACE (up, down, left, right,
+/// forward, back: the object's own axes) is the face the pointer meets.
 /// </summary>
 public class Player
 {
 	/// <summary>The fixed frame step in seconds.</summary>
-	public static float step = 1f / 30f;
+	public const float step = 1f / 30f;
 	/// <summary>Seconds of frames run after a tap, drag or button press.</summary>
-	public static float settle = 1f;
-	/// <summary>Frames a drag takes to move the pointer.</summary>
-	public static int dragFrames = 10;
+	public const float settle = 1f;
+	/// <summary>Frames a drag or move takes to move the pointer, unless a move says its seconds.</summary>
+	public const int dragFrames = 10;
+
+	static readonly Dictionary<string, Vector3> faces = new Dictionary<string, Vector3> {
+		{ "up", Vector3.up }, { "down", Vector3.down }, { "left", Vector3.left },
+		{ "right", Vector3.right }, { "forward", Vector3.forward }, { "back", Vector3.back },
+	};
 
 	public Scene scene;
 
@@ -43,13 +50,32 @@ public class Player
 	{
 		switch (args[0]) {
 			case "tap":
-				return tap(args.Length > 1 ? join(args, 1, args.Length) : null);
+				string error = press(args);
+				if (error != null) return error;
+				release(null);
+				wait(settle);
+				return null;
 			case "drag":
 				if (args.Length < 4) return "usage: drag NAME DX DY";
 				return drag(join(args, 1, args.Length - 2), number(args[args.Length - 2]), number(args[args.Length - 1]));
+			case "press":
+				return press(args);
+			case "move":
+				if (args.Length < 3) return "usage: move DX DY [S]";
+				move(number(args[1]), number(args[2]), args.Length > 3 ? Mathf.Max(1, Mathf.RoundToInt(number(args[3]) / step)) : dragFrames);
+				return null;
+			case "over":
+				if (args.Length < 2) return "usage: over NAME";
+				return over(join(args, 1, args.Length));
+			case "release":
+				release(null);
+				return null;
+			case "look":
+				if (args.Length < 2) return "usage: look NAME";
+				return look(join(args, 1, args.Length));
 			case "slot":
-				if (args.Length < 2) return "usage: slot N [NAME]";
-				return slot(int.Parse(args[1]), args.Length > 2 ? join(args, 2, args.Length) : null);
+				if (args.Length < 2) return "usage: slot N";
+				return slot(int.Parse(args[1]));
 			case "back":
 				return click(scene.secretPuzzle != null ? scene.secretBackButton : InGameUI.backButton);
 			case "help":
@@ -63,6 +89,12 @@ public class Player
 				KeyCode key;
 				if (args.Length < 2 || !Enum.TryParse(args[1], true, out key)) return "unknown key";
 				Input.keysDown.Add(key);
+				scene.frame();
+				return null;
+			case "pause":
+				// The game goes to the background and comes back.
+				PlayerLoop.ApplicationPause(true);
+				PlayerLoop.ApplicationPause(false);
 				scene.frame();
 				return null;
 			case "wait":
@@ -111,6 +143,7 @@ public class Player
 	static void point(GameObject sceneTarget, GameObject uiTarget, Vector3 position)
 	{
 		Physics.pointerTarget = sceneTarget;
+		Physics.pointerNormal = Vector3.zero;
 		EventSystem.current.pointerTarget = uiTarget;
 		Input.mousePosition = position;
 	}
@@ -119,6 +152,27 @@ public class Player
 	{
 		Input.mouseHeld = true;
 		scene.frame();
+	}
+
+	/// <summary>press NAME [FACE] (NAME "-" or none: nothing under the finger): puts the finger down on it, and it stays down.</summary>
+	string press(string[] args)
+	{
+		Vector3 face = Vector3.zero;
+		int end = args.Length;
+		if (end > 2 && faces.TryGetValue(args[end - 1], out face)) {
+			end--;
+		}
+		GameObject target = null;
+		if (end > 1 && args[1] != "-") {
+			target = find(join(args, 1, end));
+			if (target == null) return "no element " + join(args, 1, end);
+		}
+		point(target, null, scene.screenPoint(target));
+		if (target != null && face != Vector3.zero) {
+			Physics.pointerNormal = target.transform.rotation * face;
+		}
+		press();
+		return null;
 	}
 
 	/// <summary>
@@ -137,27 +191,40 @@ public class Player
 		point(null, null, Input.mousePosition);
 	}
 
-	/// <summary>Moves the pointer by dx, dy pixels over dragFrames frames with the finger down.</summary>
-	void move(float dx, float dy)
+	/// <summary>Moves the pointer by dx, dy pixels over the given frames, the finger staying as it is.</summary>
+	void move(float dx, float dy, int frames = dragFrames)
 	{
-		for (int i = 0; i < dragFrames; i++) {
-			Input.mousePosition += new Vector3(dx / dragFrames, dy / dragFrames, 0f);
+		for (int i = 0; i < frames; i++) {
+			Input.mousePosition += new Vector3(dx / frames, dy / frames, 0f);
 			scene.frame();
 		}
 	}
 
-	string tap(string name)
+	/// <summary>The pointer moves onto the object's screen point, leaving what was under it halfway.</summary>
+	string over(string name)
 	{
-		GameObject target = null;
-		if (name != null && name != "-") {
-			target = find(name);
-			if (target == null) return "no element " + name;
-		}
-		point(target, null, scene.screenPoint(target));
-		press();
-		release(null);
-		wait(settle);
+		GameObject target = find(name);
+		if (target == null) return "no element " + name;
+		Vector3 way = scene.screenPoint(target) - Input.mousePosition;
+		move(way.x / 2f, way.y / 2f, dragFrames / 2);
+		Physics.pointerTarget = target;
+		Physics.pointerNormal = Vector3.zero;
+		move(way.x / 2f, way.y / 2f, dragFrames / 2);
 		return null;
+	}
+
+	/// <summary>What the screen shows of the element: its value, whether it is visible and usable, its position and rotation.</summary>
+	string look(string name)
+	{
+		for (int i = 0; i < CameraControls.elementCount; i++) {
+			Element e = CameraControls.elements[i];
+			if (e != null && e.name == name) {
+				Transform t = e.gameObject.transform;
+				return string.Format(CultureInfo.InvariantCulture, "{0}: current {1:0.###} visible {2} usable {3} position {4} rotation {5}",
+					name, e.current, e.visible, e.usable, t.position, t.rotation.eulerAngles);
+			}
+		}
+		return "no element " + name;
 	}
 
 	string drag(string name, float dx, float dy)
@@ -175,30 +242,11 @@ public class Player
 		return null;
 	}
 
-	/// <summary>Presses inventory slot n and releases on it, or with a name drags from it onto that element.</summary>
-	string slot(int n, string name)
+	/// <summary>Presses inventory slot n and releases on it.</summary>
+	string slot(int n)
 	{
 		if (InGameUI.slots == null || n < 0 || n >= InGameUI.slots.Length) return "no slot " + n;
-		GameObject slotObject = InGameUI.slots[n];
-		GameObject target = null;
-		if (name != null) {
-			target = find(name);
-			if (target == null) return "no element " + name;
-		}
-		Vector3 from = scene.screenPoint(slotObject);
-		point(null, slotObject, from);
-		press();
-		if (target != null) {
-			// The finger leaves the slot and ends on the element.
-			Vector3 to = scene.screenPoint(target);
-			point(target, null, from);
-			move(to.x - from.x, to.y - from.y);
-			release(null);
-		} else {
-			release(slotObject);
-		}
-		wait(settle);
-		return null;
+		return click(InGameUI.slots[n]);
 	}
 
 	/// <summary>Presses and releases on a UI button, which clicks it when it is active.</summary>
@@ -227,7 +275,8 @@ public class Player
 
 	/// <summary>
 	/// What the game shows: the current camera element, the inventory (slot=item), the open quests,
-	/// the level's notes collected, the levels finished and the scene the game asked to load.
+	/// the level's notes collected, the levels finished, the open note panel (date | text | footer)
+	/// and the scene the game asked to load.
 	/// </summary>
 	public string State()
 	{
@@ -262,6 +311,9 @@ public class Player
 			}
 			s.Append("notes: ").Append(notes.Count > 0 ? string.Join(" ", notes) : "-").Append('\n');
 			s.Append("finished: ").Append(finished.Count > 0 ? string.Join(" ", finished) : "-").Append('\n');
+			if (InGameUI.note != null && InGameUI.note.gameObject.activeSelf) {
+				s.Append("note: ").Append(InGameUI.note.date.text).Append(" | ").Append(InGameUI.note.text.text).Append(" | ").Append(InGameUI.note.footer.text).Append('\n');
+			}
 		}
 		string load = scene.requestedScene ?? "-";
 		if (scene.requestedScene == "Ads") {
@@ -311,6 +363,9 @@ public class Player
 		WalkthroughSystem.recording = walkthroughRecording;
 		Scene scene = positional[0] == "secret" ? Scene.LoadSecret() : Scene.Load(int.Parse(positional[0]), recorderPath, playback);
 		Player player = new Player(scene);
+		if (scene.secretPuzzle == null) {
+			Console.WriteLine("level: " + InGameUI.levelName.text);
+		}
 		Console.WriteLine(player.State());
 
 		TextReader input = commandsFile != null ? new StreamReader(commandsFile) : Console.In;

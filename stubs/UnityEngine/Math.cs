@@ -469,6 +469,13 @@ namespace UnityEngine
 	{
 		static System.Random rng = new System.Random();
 
+		/// <summary>A new sequence at each engine start: seeded by the GAME_RANDOM_SEED environment variable when it is set.</summary>
+		internal static void Reset()
+		{
+			int seed;
+			rng = int.TryParse(Environment.GetEnvironmentVariable("GAME_RANDOM_SEED"), out seed) ? new System.Random(seed) : new System.Random();
+		}
+
 		/// <summary>Min inclusive, max exclusive (max returned when max &lt;= min).</summary>
 		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
 

@@ -550,6 +550,8 @@ namespace UnityEngine
 			Time.deltaTime = 0f;
 			Input.Reset();
 			Physics.pointerTarget = null;
+			Physics.pointerNormal = Vector3.zero;
+			Random.Reset();
 			EventSystems.EventSystem.current = null;
 			SceneManagement.SceneManager.Reset();
 			Resources.Reset();

@@ -72,6 +72,8 @@ namespace UnityEngine
 
 		/// <summary>The object whose collider is under the pointer (null: nothing).</summary>
 		public static GameObject pointerTarget;
+		/// <summary>The world normal of the face of pointerTarget the pointer meets (zero: the face the ray's geometry gives).</summary>
+		public static Vector3 pointerNormal;
 
 		static List<Collider> Colliders(int layerMask)
 		{
@@ -149,6 +151,7 @@ namespace UnityEngine
 						distance = Math.Max(0f, Vector3.Dot(b.center - ray.origin, ray.direction));
 						normal = -ray.direction;
 					}
+					if (pointerNormal != Vector3.zero) normal = pointerNormal;
 				}
 				else if (!RayBox(ray, Grow(col.bounds, Vector3.one * radius), out distance, out normal))
 				{
