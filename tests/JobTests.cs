@@ -67,17 +67,14 @@ public class JobTests
 	public void ANoteFliesToTheScreenShowsItsTextsIsSavedAndTheLastOfAllNotesReportsTheAchievement()
 	{
 		Player player = Play.Start(8);
-		player.Run("tap note3");
+		string state = player.Run("tap note3");
 		// Level 8 is the campaign's seventh level; the third note has the footer.
-		Assert.True(InGameUI.note.gameObject.activeSelf);
 		Assert.Equal("3/3", InGameUI.note.count.text);
-		Assert.Equal(Localization.lookupInDictionary("level7NoteDate"), InGameUI.note.date.text);
-		Assert.Equal(Localization.lookupInDictionary("level7Note3"), InGameUI.note.text.text);
-		Assert.Equal(Localization.lookupInDictionary("level7Coord$"), InGameUI.note.footer.text);
+		Assert.Contains("note: " + Localization.lookupInDictionary("level7NoteDate") + " | " + Localization.lookupInDictionary("level7Note3")
+			+ " | " + Localization.lookupInDictionary("level7Coord$") + "\n", state);
 		Assert.Contains("YOUR_ACHIEVEMENT_ID_2", Social.reported);
 		Assert.False(LevelBase8.note3.visible);
-		player.Run("note");
-		Assert.False(InGameUI.note.gameObject.activeSelf);
+		Assert.DoesNotContain("note:", player.Run("note"));
 		player.Run("key U");
 		PlayerSave.init();
 		Assert.Equal(4, PlayerSave.current.notesCollected[7]);
@@ -137,8 +134,7 @@ public class JobTests
 	public void APausedLevelIsSavedAndResumedAndASaveOfAnotherVersionIsRefused()
 	{
 		Player player = Play.Start(11);
-		player.Run("tap item_chestKeyFloor");
-		PlayerLoop.ApplicationPause(true);
+		player.Run("tap item_chestKeyFloor", "pause");
 		string saved = Path.Combine(Application.persistentDataPath, "Faraway-LevelId11.save");
 		Assert.True(File.Exists(saved));
 

@@ -30,6 +30,15 @@ public class RecordingTests
 		Assert.True(Vector3.Distance(flyingIn, camera.position) < 0.01f);
 		Assert.True(player.scene.mainCamera.transform.Find("ItemCamera/ItemsWalkthrough").gameObject.activeSelf);
 
+		// The pointer shows, on the UI camera's screen, where the recorded finger tapped.
+		Vector2 tapped = player.scene.screenPoint(LevelBase2.rightPanel.gameObject);
+		bool shown = false;
+		for (int i = 0; i < 60 && !shown; i++) {
+			player.Run("wait 0.1");
+			shown = (tapped - (Vector2)InGameUI.uiCamera.WorldToScreenPoint(InGameUI.pointer.transform.position)).sqrMagnitude < 1f;
+		}
+		Assert.True(shown);
+
 		player.Run("help");
 		Assert.False(WalkthroughSystem.isPlaying());
 		Assert.Contains("CollectZeroBlock", player.Quests());
