@@ -182,4 +182,35 @@ public class Levels8To14Tests
 		Assert.Contains("finished: 14", state);
 		Assert.Contains("camera: Empty.camThroughPortal", state);
 	}
+
+	[Fact]
+	public void Level9RingsStartAlikeUnderTheSeedSettingAndTurnHomeByTheLookedAtValues()
+	{
+		// The door rings start at random eighths; GAME_RANDOM_SEED makes two starts show the same.
+		string[] rings = { "firstPuzzleSmallRotation", "firstPuzzleBigRotation", "secondPuzzleSmallRotation", "secondPuzzleBigRotation" };
+		string seed = Environment.GetEnvironmentVariable("GAME_RANDOM_SEED");
+		try {
+			Environment.SetEnvironmentVariable("GAME_RANDOM_SEED", "2");
+			Player first = Play.Start(9);
+			string[] firstLooks = new string[rings.Length];
+			for (int i = 0; i < rings.Length; i++) {
+				firstLooks[i] = first.Run("look " + rings[i]).Split('\n')[0];
+			}
+			Player player = Play.Start(9);
+			player.Run("wait 3");
+			for (int i = 0; i < rings.Length; i++) {
+				string look = player.Run("look " + rings[i]).Split('\n')[0];
+				Assert.Equal(firstLooks[i], look);
+				// "NAME: current V ...": each tap turns the ring an eighth on, home is a full turn.
+				float current = float.Parse(look.Split(' ')[2], System.Globalization.CultureInfo.InvariantCulture);
+				for (int t = (int)Math.Round((1f - current) * 8f); t > 0; t--) {
+					player.Run("tap " + rings[i]);
+				}
+			}
+			player.Run("wait 5");
+			Assert.DoesNotContain("SolveRings", player.Quests());
+		} finally {
+			Environment.SetEnvironmentVariable("GAME_RANDOM_SEED", seed);
+		}
+	}
 }
