@@ -112,7 +112,7 @@ public class Levels2To7Tests
 	}
 
 	[Fact]
-	public void Level6MachinesSpinnersStamperClampsAndConduitCloseTheirQuests()
+	public void Level6MachinesSpinnersStamperClampsConduitAndLeverCloseTheirQuests()
 	{
 		Player player = Play.Start(6);
 		// Machine 3 at 3 opens the hint flap; the puller then opens machine 2.
@@ -135,8 +135,10 @@ public class Levels2To7Tests
 		player.Run("tap conduitZoom", "drag element1 0 60", "drag element2 0 11.19", "drag element3 0 -14.01", "drag element4 0 -12.02", "wait 3");
 		state = player.Run("tap leftTowerDoors", "slot 0", "tap leftTop");
 		Assert.Contains("inventory: -", state);
+		// The lever raises the laser's pyramid only while it is held; let go, it springs back.
+		player.Run("press lever", "move 60 0", "wait 3", "release");
 		// The key's container waits for the laser's bounce, which needs the scene's geometry.
-		Assert.Equal("SetLaserHeight, OpenKeyContainer, GetKey, PlaceKey", player.Quests());
+		Assert.Equal("OpenKeyContainer, GetKey, PlaceKey", player.Quests());
 	}
 
 	[Fact]
