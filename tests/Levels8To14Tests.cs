@@ -104,7 +104,7 @@ public class Levels8To14Tests
 	}
 
 	[Fact]
-	public void Level12SlidesTheStampsForTheRingAndTheElevatorCoverAndSetsTheHands()
+	public void Level12SlidesTheStampsSetsTheHandsLowersTheChestAndTurnsTheSpinners()
 	{
 		Player player = Play.Start(12);
 		player.Run("wait 3", "tap item_symbol4", "tap blockPuzzleZoom", "wait 2");
@@ -131,6 +131,23 @@ public class Levels8To14Tests
 		Assert.DoesNotContain("SolveThirdHand", player.Quests());
 		Assert.StartsWith("GetSymbol6, GetSymbol3, LowerChest, GetSymbol1, GetSymbol5,", player.Quests());
 		Assert.True(LevelBase12.item_symbol5.usable);
+
+		// The raiser goes to the top stamp. Above 0.74 it sinks back, so the stamp's strokes and the
+		// lever's (each pushes the holder while the raiser is up) come with no settle between;
+		// past 0.5 the holder locks and the chest sinks with the raiser.
+		player.Run("tap raiserLeft", "slot 1", "tap placeRaiserTop");
+		for (int i = 0; i < 9; i++) {
+			player.Run("press empTopP.topP", "move 0 100 0.033", "release", "press empTopP.topP", "move 0 -100 0.033", "release");
+		}
+		for (int i = 0; i < 16; i++) {
+			player.Run("press empTopLever.topLever", "move 0 -100 0.033", "release");
+		}
+		player.Run("wait 3");
+		Assert.DoesNotContain("LowerChest", player.Quests());
+
+		// Spinners 3 and 5 settle on 1, a whole turn, which must read as hotspot 0.
+		player.Run("drag upS2 -25 0", "drag upS3 20 0", "drag upS5 10 0", "drag upS6 38 0", "drag upS7 -13 0", "wait 5");
+		Assert.Equal("GetSymbol6, GetSymbol3, GetSymbol1, GetSymbol5, GetSymbol2, GetChestKey, GetKey, UseKey", player.Quests());
 	}
 
 	[Fact]
