@@ -27,6 +27,31 @@ public class Levels24To37Tests
 	}
 
 	[Fact]
+	public void Level24CubesStackedOnTheTappedFacesOpenBothSideDoorsAndTheFinalDoor()
+	{
+		const string placer = "tap lastPuzzleHolder.lastPuzzlePlacerHolder";
+		Player player = Play.Start(24);
+		// Four cubes lie loose, cube1 and cube3 stand in the grid; the inventory keeps each cube's slot.
+		player.Run("tap templeZoom", "tap templeInsideZoom", "tap item_cube7", "tap item_cube8", "tap item_cube6", "tap item_cube2",
+			"tap item_cube3", "tap item_cube1");
+		// A held cube goes beside the cube tapped, on the face the finger meets: a cross round the grid's middle.
+		player.Run("slot 0", placer + "5", "slot 1", "tap item_cube7 up", "slot 2", "tap item_cube8 left", "slot 3", "tap item_cube8 right",
+			"slot 4", "tap item_cube8 up", "wait 3", "tap item_cube5");
+		Assert.DoesNotContain("GetCrossPuzzleCube", player.Quests());
+
+		// Only a cube with nothing on it comes off; the left door's shape takes seven.
+		player.Run("tap item_cube3", "tap item_cube8", "tap item_cube7", "slot 0", placer + "4", "slot 1", "tap item_cube6 right",
+			"slot 2", "tap item_cube6 up", "slot 3", "tap item_cube2 up", "slot 5", "tap item_cube8 back", "wait 3", "tap item_cube4");
+		Assert.DoesNotContain("GetWeirdPuzzleCube", player.Quests());
+
+		// After the 4 s shot of the hiders, all eight cubes make the final door's shape.
+		player.Run("wait 5", "tap item_cube7", "tap item_cube2", "tap item_cube8", "tap item_cube6", "tap item_cube5",
+			"slot 0", placer + "5", "slot 1", placer + "3", "slot 2", placer + "7", "slot 3", placer + "8",
+			"slot 4", "tap item_cube2 up", "slot 5", "tap item_cube1 forward");
+		Assert.Equal("RotatorPuzzle1, RotatorPuzzle2, RotatorPuzzle3, GetPortalKey, UsePortalKey", player.Quests());
+	}
+
+	[Fact]
 	public void Level27LeftPuzzleBlockBridgeAndTowerPuzzleGiveTheSecondKeyPiece()
 	{
 		Player player = Play.Start(27);
@@ -106,7 +131,7 @@ public class Levels24To37Tests
 	}
 
 	[Fact]
-	public void Level37RotatorFreesTheLadderPieceAndTheMendedLadderClimbsToTheFirstFloor()
+	public void Level37MoversPushedOutWhileHeldFreeTheLadderOpenTheDoorsAndRaiseThePortalKey()
 	{
 		Player player = Play.Start(37);
 		player.Run("tap pickupLadderHit", "tap GroundZoom", "tap puzzleGroundFloorZoom");
@@ -118,5 +143,18 @@ public class Levels24To37Tests
 		Assert.StartsWith("GetKey2", player.Quests());
 		player.Run("tap laddersGroundFixGoUpZoom", "wait 3");
 		Assert.Same(LevelBase37.camFirstFloorMain, CameraControls.getCurrentCamera());
+
+		// Rotator 2 wants movers 1, 5 and 6 out, 2 to 4 in: flick it past mover 4's trigger, then turn slowly through the rest.
+		player.Run("tap firstFloorPuzzleZoom", "press puzzle2Rotator", "move -30 0 0.0667", "move -78 0 1", "wait 1", "release");
+		Assert.DoesNotContain("SolveSecondRotator", player.Quests());
+		// The slider wants movers 4 to 6 out: one flick past movers 1 to 3, then slowly on.
+		player.Run("wait 2", "back", "tap camFirstFloorWalkUpstairsZoom", "wait 2", "tap ladderFirstFloorGoUpZoom", "wait 2",
+			"tap secondFloorPuzzleZoom", "press puzzle3Interactable", "move 60 0 0.0333", "move 29 0 1", "wait 1", "release");
+		Assert.DoesNotContain("SolveSlider", player.Quests());
+		// The column spins as far as the finger is off its press point: down to mover 2, back up through the top to
+		// mover 6, then still with movers 3 to 5 left in.
+		player.Run("wait 2", "back", "tap secondFloorDoorGoUpZoom", "wait 2", "tap secondBranchPuzzleZoom", "press puzzle4Interactable",
+			"move -64 0 0.333", "wait 1", "move 128 0 0.667", "wait 1.8", "move -64 0 0.333", "wait 1", "release", "wait 2", "tap item_PortalKey");
+		Assert.Equal("GetKey2, GetKey1, GetKey3, AssembleKey, PlaceKey, UsePortalKey", player.Quests());
 	}
 }
