@@ -191,6 +191,15 @@ public class Levels41To53Tests
 			"drag rightPuzzleRot3.startRightRotator3 0 -200", "wait 3");
 		Assert.DoesNotContain("SolveFirstDoorRightPuzzle", player.Quests());
 		Assert.True(LevelBase.wasStamped(LevelBase52.gateFront));
+
+		// The columns (at 0.25, 0, 0.75, 0.5) turn 0.2 a second only while held and settle on the
+		// nearest quarter when let go: held 1.2, 2.4 and 3.6 seconds, columns 3, 4 and 1 come round to 0.
+		player.Run("back", "wait 2", "tap startMidZoom", "wait 3", "tap templeFrontZoom", "wait 3", "tap columnCenterZoom", "wait 3");
+		Assert.Equal("empCamCenter.camColumn", CameraControls.getCurrentCamera().name);
+		player.Run("press empBoxes.column3", "wait 1.2", "release", "wait 1", "press empBoxes.column4", "wait 2.4", "release", "wait 1");
+		Assert.Contains("SolveRotatingPillar", player.Quests());
+		player.Run("press empBoxes.column1", "wait 3.6", "release", "wait 3");
+		Assert.DoesNotContain("SolveRotatingPillar", player.Quests());
 	}
 
 	[Fact]
