@@ -23,6 +23,14 @@ public class Levels56To72Tests
 		player.Run("back", "tap firstRoomZoom", "wait 2", "tap cartRightZoom", "wait 2");
 		player.Run("press startHolder2.leverStartRotator2", "move 0 300", "wait 1", "release", "wait 2");
 		Assert.DoesNotContain("OpenCartDoorAndSetCart", player.Quests());
+
+		// From the cart to each riser: a handle held pulled down raises its track, which locks at 0.8.
+		player.Run("back", "tap cartEnterZoom", "wait 2", "tap firstRiserZoom", "wait 2");
+		Assert.Same(LevelBase60.camRisingTrack1, CameraControls.getCurrentCamera());
+		player.Run("press platform2Holder.riserTrackHandle1", "move 0 -100", "wait 1", "release", "wait 2");
+		Assert.DoesNotContain("RiseTrack1", player.Quests());
+		player.Run("back", "tap secondRiserZoom", "wait 2", "press platform2Holder2.riserTrackHandle2", "move 0 -100", "wait 1", "release", "wait 2");
+		Assert.DoesNotContain("RiseTrack2", player.Quests());
 	}
 
 	/// <summary>
