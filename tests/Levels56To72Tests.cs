@@ -139,5 +139,15 @@ public class Levels56To72Tests
 		Assert.DoesNotContain("Puzzle2", player.Quests());
 		player.Run("wait 2", "tap yardEntranceZoom", "wait 2");
 		Assert.Equal("camInt2_2", CameraControls.getCurrentCamera().name);
+
+		// The portal room door: eight buttons and their connectors in one press.
+		player.Run("tap yardMidZoom", "wait 3", "press doorMid.int3_1");
+		for (int i = 1; i < 8; i++) {
+			player.Run("over doorMid.dontLeave3_" + i, "over doorMid.int3_" + (i + 1));
+		}
+		player.Run("release", "wait 2");
+		Assert.DoesNotContain("PortalRoomDoor", player.Quests());
+		player.Run("tap goWheelZoom", "wait 3");
+		Assert.Same(LevelBase72.camWheel, CameraControls.getCurrentCamera());
 	}
 }
