@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -13,22 +14,43 @@ public class Levels15To20Tests
 		return player.Run("tap " + name);
 	}
 
+	/// <summary>
+	/// The commands of a signal on the button: "." a tap (short), "-" a press held 0.6 s (long is
+	/// 0.55 s or more); then 3 s, as the blocker's action camera holds the finger.
+	/// </summary>
+	static string[] signal(string button, string pattern)
+	{
+		List<string> commands = new List<string>();
+		foreach (char c in pattern) {
+			if (c == '.') {
+				commands.Add("tap " + button);
+			} else {
+				commands.AddRange(new string[] { "press " + button, "wait 0.6", "release" });
+			}
+		}
+		commands.Add("wait 3");
+		return commands.ToArray();
+	}
+
 	static string camera(string state)
 	{
 		return state.Split('\n')[0];
 	}
 
 	[Fact]
-	public void Level15SignalButtonBoardSwingingStonesAndKeyOpenThePortal()
+	public void Level15SignalButtonsBoardSwingingStonesAndKeyOpenThePortal()
 	{
 		Player player = Play.Start(15);
 		string state = player.Run("wait 3", "tap item_pie4", "tap item_pie3", "tap item_pie1", "tap item_pie2");
 		Assert.Contains("inventory: 0=Pie4 1=Pie3 2=Pie1 3=Pie2\n", state);
 
 		// Short, short, short, long on the first signal button moves the blocker from the right device.
-		player.Run("tap go1.button1", "tap go1.button1", "tap go1.button1");
-		player.Run("press go1.button1", "wait 0.6", "release");
-		Assert.Equal("camera: camDeviceB", camera(player.Run("wait 3", "tap right")));
+		player.Run(signal("go1.button1", "...-"));
+		// The other three buttons take their own signals and move the other blockers.
+		player.Run(signal("go2.button2", "..-."));
+		player.Run(signal("empGo3.go3.button3", ".-..-"));
+		player.Run(signal("empGo4.go4.button4", ".-..-."));
+		Assert.Equal("camera: camDeviceB", camera(player.Run("tap right")));
 
 		// First board: 3 = 1 + 2.
 		state = player.Run("tap empBoard1.board1", "slot 1", "tap ss1", "slot 2", "tap ss2", "slot 3", "tap ss3");
@@ -38,7 +60,7 @@ public class Levels15To20Tests
 		player.Run("wait 3", "tap laserPuzzle");
 		player.Run("press b3", "move -400 0", "release", "press b5", "move -400 0", "release", "press b7", "move -400 0", "release", "press b9", "move -400 0", "release");
 		state = player.Run("wait 4", "tap item_chestKeyPickup", "wait 2", "slot 1", "tap portalGate.placeKey", "wait 3", "tap portalGate.portal", "wait 3");
-		Assert.Equal("SolveSimon2, SolveSimon3, SolveSimon4, GetPie5, OpenClosed, SolveBoard2, SolveBoard3, SolveBoard4, SolveBoard5", player.Quests());
+		Assert.Equal("GetPie5, OpenClosed, SolveBoard2, SolveBoard3, SolveBoard4, SolveBoard5", player.Quests());
 		Assert.Equal(1, PlayerSave.current.levelFinished[15 - 1]);
 		Assert.Equal("camera: portalGate.camThroughPortal", camera(state));
 	}
