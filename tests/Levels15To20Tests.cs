@@ -32,6 +32,15 @@ public class Levels15To20Tests
 		return commands.ToArray();
 	}
 
+	/// <summary>Stops each button as it comes round to a full turn (half a turn for the "s" buttons), so it settles on the turn.</summary>
+	static void stopOnTurns(Player player, params Element[] buttons)
+	{
+		foreach (Element button in buttons) {
+			float turn = button.name.Split('.')[1].StartsWith("s") ? 0.5f : 1f;
+			tapWhen(player, button.name, () => Mathf.Repeat(button.current, turn) > turn - 0.05f);
+		}
+	}
+
 	static string camera(string state)
 	{
 		return state.Split('\n')[0];
@@ -66,24 +75,34 @@ public class Levels15To20Tests
 	}
 
 	[Fact]
-	public void Level16BridgeHandlesRotationPuzzleAndBridgeKeyThenKeyOpensThePortal()
+	public void Level16BridgeHandlesRotationPuzzlesBridgeKeyAndRightBridgeThenKeyOpensThePortal()
 	{
 		Player player = Play.Start(16);
 		player.Run("wait 3", "tap left1Zoom", "tap left2Zoom", "drag puzzle1BridgeHandle1 0 34", "drag puzzle1BridgeHandle2 0 22", "wait 2");
 		Assert.DoesNotContain("OpenBridge1", player.Quests());
 
 		Assert.Equal("camera: camPuzzle1", camera(player.Run("tap puzzle1Zoom", "wait 2")));
-		// Each button to set is stopped just past a full turn (half a turn for the "s" buttons) and settles there.
-		foreach (Element button in new Element[] { LevelBase16.sp1b2, LevelBase16.p1b6, LevelBase16.p1b7, LevelBase16.sp1b11, LevelBase16.sp1b16, LevelBase16.sp1b21 }) {
-			float turn = button.name.Split('.')[1].StartsWith("s") ? 0.5f : 1f;
-			tapWhen(player, button.name, () => Mathf.Repeat(button.current, turn) > 0.03f && Mathf.Repeat(button.current, turn) < 0.09f);
-		}
+		stopOnTurns(player, LevelBase16.sp1b2, LevelBase16.p1b6, LevelBase16.p1b7, LevelBase16.sp1b11, LevelBase16.sp1b16, LevelBase16.sp1b21);
 		player.Run("wait 2");
 		Assert.DoesNotContain("SolveRot1", player.Quests());
 
 		string state = player.Run("tap item_puzzle2BridgeKeyPickup", "tap frontLeverZoom", "slot 0", "tap puzzle2BridgeKeyPlacement", "drag puzzle2BridgeKeyPlaced 0 -120", "wait 3");
 		Assert.StartsWith("SolveRot2, SolveRot4,", player.Quests());
 		Assert.Contains("inventory: -", state);
+
+		// The fourth puzzle frees the rot buttons and the handles (its action camera holds the finger 2 s).
+		player.Run("tap puzzle4Zoom");
+		stopOnTurns(player, LevelBase16.sp4b2, LevelBase16.sp4b3, LevelBase16.p4b4, LevelBase16.sp4b6, LevelBase16.p4b7, LevelBase16.p4b11, LevelBase16.sp4b14,
+			LevelBase16.sp4b16, LevelBase16.p4b18, LevelBase16.p4b19, LevelBase16.p4b21, LevelBase16.sp4b22, LevelBase16.p4b23);
+		player.Run("wait 3", "tap Empty.item_rotButton1Pickup", "tap Empty.item_rotButton2Pickup");
+		Assert.StartsWith("SolveRot2, SolveBridgePuzzle,", player.Quests());
+
+		// The right bridge: handles at 0.5, 1 and 0, the rot buttons placed, and both their buttons stopped on a turn.
+		player.Run("tap puzzleBridgeRightZoom", "drag handle1 0 13", "drag handle2 0 13", "drag handle3 0 -26",
+			"slot 0", "tap rotButton1Placement", "slot 1", "tap rotButton2Placement");
+		stopOnTurns(player, LevelBase16.p9b1, LevelBase16.p9b2);
+		player.Run("wait 3");
+		Assert.DoesNotContain("SolveBridgePuzzle", player.Quests());
 
 		state = player.Run("tap item_chestKeyPickup", "slot 0", "tap portalGate.placeKey", "wait 3", "tap portalGate.portal", "wait 3");
 		Assert.DoesNotContain("UseKey", player.Quests());
