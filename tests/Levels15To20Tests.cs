@@ -131,6 +131,26 @@ public class Levels15To20Tests
 	}
 
 	[Fact]
+	public void Level17MirrorsStepAQuarterATapAndWrapToZeroToCloseBothLaserPaths()
+	{
+		Player player = Play.Start(17);
+		player.Run("wait 3");
+		// Each mirror starts at random on 0.25, 0.5 or 0.75; taps bring it round to 0, the last one wrapping from 0.75.
+		foreach (Element[] path in new Element[][] { new Element[] { LevelBase17.r1, LevelBase17.r2 }, new Element[] { LevelBase17.b1, LevelBase17.b2, LevelBase17.b3, LevelBase17.b4 } }) {
+			foreach (Element mirror in path) {
+				for (int taps = Mathf.RoundToInt((1f - mirror.current) * 4f); taps > 0; taps--) {
+					player.Run("tap " + mirror.name);
+				}
+				Assert.Equal(0f, mirror.current);
+			}
+			// The lit target's action camera holds the finger 2 s.
+			player.Run("wait 3");
+		}
+		Assert.DoesNotContain("SolveRLasers", player.Quests());
+		Assert.DoesNotContain("SolveBLasers", player.Quests());
+	}
+
+	[Fact]
 	public void Level18LightPatternsKeysAndLeverOpenTheChestKeyAndThePortal()
 	{
 		Player player = Play.Start(18);
