@@ -32,6 +32,16 @@ public class Levels15To20Tests
 		return commands.ToArray();
 	}
 
+	/// <summary>Swings each element in quick succession: press, a long move left, release, with no pause between.</summary>
+	static string[] swings(params string[] names)
+	{
+		List<string> commands = new List<string>();
+		foreach (string name in names) {
+			commands.AddRange(new string[] { "press " + name, "move -400 0", "release" });
+		}
+		return commands.ToArray();
+	}
+
 	/// <summary>Stops each button as it comes round to a full turn (half a turn for the "s" buttons), so it settles on the turn.</summary>
 	static void stopOnTurns(Player player, params Element[] buttons)
 	{
@@ -67,7 +77,7 @@ public class Levels15To20Tests
 
 		// Stones 3, 5, 7 and 9 swinging at once open the key door.
 		player.Run("wait 3", "tap laserPuzzle");
-		player.Run("press b3", "move -400 0", "release", "press b5", "move -400 0", "release", "press b7", "move -400 0", "release", "press b9", "move -400 0", "release");
+		player.Run(swings("b3", "b5", "b7", "b9"));
 		state = player.Run("wait 4", "tap item_chestKeyPickup", "wait 2", "slot 1", "tap portalGate.placeKey", "wait 3", "tap portalGate.portal", "wait 3");
 		Assert.Equal("GetPie5, OpenClosed, SolveBoard2, SolveBoard3, SolveBoard4, SolveBoard5", player.Quests());
 		Assert.Equal(1, PlayerSave.current.levelFinished[15 - 1]);
@@ -155,17 +165,17 @@ public class Levels15To20Tests
 	{
 		Player player = Play.Start(18);
 		player.Run("wait 3", "tap rightRotLasersMachineZoom");
-		player.Run("press empLaserBoxB.bl4", "move -400 0", "release", "press empLaserBoxB.bl5", "move -400 0", "release", "press empLaserBoxB.bl6", "move -400 0", "release", "press empLaserBoxC.cl2", "move -400 0", "release", "press empLaserBoxC.cl5", "move -400 0", "release", "press empLaserBoxC.cl8", "move -400 0", "release");
+		player.Run(swings("empLaserBoxB.bl4", "empLaserBoxB.bl5", "empLaserBoxB.bl6", "empLaserBoxC.cl2", "empLaserBoxC.cl5", "empLaserBoxC.cl8"));
 		player.Run("wait 4");
 		Assert.DoesNotContain("SolveLightBC", player.Quests());
 
 		// The three patterns of the left box, one after the other.
 		player.Run("tap laserLeftPuzzleZoom");
-		player.Run("press empLaserBoxA.al1", "move -400 0", "release", "press empLaserBoxA.al3", "move -400 0", "release", "press empLaserBoxA.al4", "move -400 0", "release", "press empLaserBoxA.al5", "move -400 0", "release", "press empLaserBoxA.al9", "move -400 0", "release");
+		player.Run(swings("empLaserBoxA.al1", "empLaserBoxA.al3", "empLaserBoxA.al4", "empLaserBoxA.al5", "empLaserBoxA.al9"));
 		player.Run("wait 4");
-		player.Run("press empLaserBoxA.al2", "move -400 0", "release", "press empLaserBoxA.al5", "move -400 0", "release", "press empLaserBoxA.al8", "move -400 0", "release", "press empLaserBoxA.al9", "move -400 0", "release");
+		player.Run(swings("empLaserBoxA.al2", "empLaserBoxA.al5", "empLaserBoxA.al8", "empLaserBoxA.al9"));
 		player.Run("wait 4");
-		player.Run("press empLaserBoxA.al3", "move -400 0", "release", "press empLaserBoxA.al5", "move -400 0", "release", "press empLaserBoxA.al7", "move -400 0", "release", "press empLaserBoxA.al9", "move -400 0", "release");
+		player.Run(swings("empLaserBoxA.al3", "empLaserBoxA.al5", "empLaserBoxA.al7", "empLaserBoxA.al9"));
 		player.Run("wait 4");
 		Assert.Equal("SolveSmallLeft, SolveSmallRight, GetKey1, GetKey2, GetKey, OpenDoor, SolveBigLeft, SolveBigRight, SolveLeftAndRight, SolveDual, UseKey", player.Quests());
 

@@ -134,8 +134,11 @@ public class Levels56To72Tests
 		player.Run("back", "tap rightHintBottomZoom", "slot 0", "tap doorBig1.placeKeyDoor", "wait 3", "tap goEntranceZoom", "wait 2");
 		Assert.DoesNotContain("PlaceKey1", player.Quests());
 		Assert.Equal("camInt2", CameraControls.getCurrentCamera().name);
-		player.Run("press doorBig2.int2_1",
-			"over doorBig2.dontLeave2_1", "over doorBig2.int2_2", "over doorBig2.dontLeave2_2", "over doorBig2.int2_3", "over doorBig2.dontLeave2_3", "over doorBig2.int2_4", "over doorBig2.dontLeave2_4", "over doorBig2.int2_5", "release", "wait 2");
+		player.Run("press doorBig2.int2_1");
+		for (int i = 1; i < 5; i++) {
+			player.Run("over doorBig2.dontLeave2_" + i, "over doorBig2.int2_" + (i + 1));
+		}
+		player.Run("release", "wait 2");
 		Assert.DoesNotContain("Puzzle2", player.Quests());
 		player.Run("wait 2", "tap yardEntranceZoom", "wait 2");
 		Assert.Equal("camInt2_2", CameraControls.getCurrentCamera().name);
