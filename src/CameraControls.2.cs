@@ -137,8 +137,9 @@ public partial class CameraControls : MonoBehaviour {
 			Debug.Log("Save level file version mismatch disk: v" + levelSaveId + " engine v" + levelDelegates[levelIdCheck - 1].saveVersion);
 			return false;
 		}
-		if (levelDelegates[levelIdCheck - 1].load != null) {
-			levelDelegates[levelIdCheck - 1].load(reader);
+		int levelIndex = (levelIdCheck != -1 ? levelIdCheck : levelContainer.levelId) - 1;
+		if (levelDelegates[levelIndex].load != null) {
+			levelDelegates[levelIndex].load(reader);
 		}
 
 		// engine
