@@ -169,6 +169,10 @@ public partial class CameraControls : MonoBehaviour
                 break;
             }
         }
+        if(element.instance == null) {
+            Debug.LogWarning("Trying to register element with bad name: " + name);
+            return null;
+        }
         // Tags are read before the GameObject lookup, so a name that later fails still counts
         // towards numBreakablesOnLevel.
         foreach(Tag tag in element.instance.tags) {
