@@ -113,8 +113,15 @@ public class LaserReflectionPuzzle
 			}
 		}
 		// Beam segments are not stored. They are rebuilt from the restored grid, and that also
-		// recomputes the isFinished value just read.
-		this.updateLines();
+		// recomputes the isFinished value just read. A disabled puzzle draws no beam.
+		if (this.usable)
+		{
+			this.updateLines();
+		}
+		else
+		{
+			this.deleteLines();
+		}
 	}
 
 	public void save(BinaryWriter writer)
@@ -261,7 +268,7 @@ public class LaserReflectionPuzzle
 							this.updateLines();
 							AudioPlayer.play(this.objects[i][j].element.soundCustom);
 						}
-						else
+						else if ((this.puzzleLayout[i][j] & LaserReflectionPuzzle.GridMark.Frozen) == (LaserReflectionPuzzle.GridMark)0)
 						{
 							this.swapX = i;
 							this.swapY = j;
