@@ -777,36 +777,32 @@ using System.IO;
 					}
 					
 					//first board
-					if ((scales[0]==scales[1]+scales[2]) && scalesValid(new int[]{0,1,2}))
+					if ((scales[0]==scales[1]+scales[2]) && scalesValid(new int[]{0,1,2}) && stampNow( lock1, 1, 0.5F ))
 					{
-						stampNow( lock1, 1, 0.5F );
 						CameraControls.showActionCamera( camActionBoard1, 2, 0.25F, 0.5F );
 						
 						solveQuest("SolveBoard1");
 					}
 					
 					//second board
-					if ((scales[3]+scales[4]==scales[5]+scales[6]) && scalesValid(new int[]{3,4,5,6}))
+					if ((scales[3]+scales[4]==scales[5]+scales[6]) && scalesValid(new int[]{3,4,5,6}) && stampNow( lock2, 1, 0.5F ))
 					{
-						stampNow( lock2, 1, 0.5F );
 						CameraControls.showActionCamera( camActionBoard2, 2, 0.25F, 0.5F );
 						
 						solveQuest("SolveBoard2");
 					}
 					
 					//third board
-					if ((scales[7]==scales[8]-scales[9]) && scalesValid(new int[]{7,8,9}))
+					if ((scales[7]==scales[8]-scales[9]) && scalesValid(new int[]{7,8,9}) && stampNow( lock3, 1, 0.5F ))
 					{
-						stampNow( lock3, 1, 0.5F );
 						CameraControls.showActionCamera( camActionBoard3, 2, 0.25F, 0.5F );
 						
 						solveQuest("SolveBoard3");
 					}
 					
 					//fourth board
-					if ((scales[10]-scales[11]==scales[12]-scales[13]) && scalesValid(new int[]{10,11,12,13}))
+					if ((scales[10]-scales[11]==scales[12]-scales[13]) && scalesValid(new int[]{10,11,12,13}) && stampNow( lock4, 1, 0.5F ))
 					{
-						stampNow( lock4, 1, 0.5F );
 						CameraControls.showActionCamera( camActionBoard4, 2, 0.25F, 0.5F );
 						
 						solveQuest("SolveBoard4");
