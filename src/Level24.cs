@@ -1181,8 +1181,8 @@ public class Level24 : LevelBase24 {
 
 			for (int i = 0; i < lastPuzzlePlacerHolderList.Length; i++) {
 				// A cube can be placed on a bottom-layer placeholder only while that placeholder's
-				// testfloor0 entry is -1.
-				if (lastPuzzlePlacerHolderList[i].focused && usingIndex != -1 && usingItem(usingIndex) && testfloor0[i] == -1) {
+				// testfloor0 entry is -1 and its grid cell is empty.
+				if (lastPuzzlePlacerHolderList[i].focused && usingIndex != -1 && usingItem(usingIndex) && testfloor0[i] == -1 && cubes[0][i / 3][i % 3] == null) {
 					Vector3 offset = new Vector3(0f, 2f, 0f);
 					Element cube = item_cubeList[usingIndex];
 					cube.gameObject.transform.rotation = lastPuzzlePlacerHolderList[i].gameObject.transform.rotation;
@@ -1233,7 +1233,7 @@ public class Level24 : LevelBase24 {
 	}
 
 	private static bool updateGridElement(Element targetedCube, Element selectedCube, Direction dir) {
-		if (dir == Direction.ERROR)
+		if (dir == Direction.ERROR || targetedCube == null)
 			return false;
 
 		int px = -1;

@@ -32,8 +32,10 @@ public class Levels24To37Tests
 		const string placer = "tap lastPuzzleHolder.lastPuzzlePlacerHolder";
 		Player player = Play.Start(24);
 		// Four cubes lie loose, cube1 and cube3 stand in the grid; the inventory keeps each cube's slot.
-		player.Run("tap templeZoom", "tap templeInsideZoom", "tap item_cube7", "tap item_cube8", "tap item_cube6", "tap item_cube2",
-			"tap item_cube3", "tap item_cube1");
+		player.Run("tap templeZoom", "tap templeInsideZoom", "tap item_cube7");
+		// A placeholder under a grid cube takes no other: cube3 stands on the first.
+		Assert.Contains("inventory: 0=Cube7", player.Run("slot 0", placer + "1"));
+		player.Run("slot 0", "tap item_cube8", "tap item_cube6", "tap item_cube2", "tap item_cube3", "tap item_cube1");
 		// A held cube goes beside the cube tapped, on the face the finger meets: a cross round the grid's middle.
 		player.Run("slot 0", placer + "5", "slot 1", "tap item_cube7 up", "slot 2", "tap item_cube8 left", "slot 3", "tap item_cube8 right",
 			"slot 4", "tap item_cube8 up", "wait 3", "tap item_cube5");
