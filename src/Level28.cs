@@ -969,13 +969,13 @@ public class Level28 : LevelBase28 {
       }
       if (placedGem) {
         bool placed = false;
-        if (gem1Placement.hit) {
+        if (gem1Placement.hit && !gem1Placed.visible) {
           placed = true;
           gem1Placed.visible = true;
-        } else if (gem2Placement.hit) {
+        } else if (gem2Placement.hit && !gem2Placed.visible) {
           placed = true;
           gem2Placed.visible = true;
-        } else if (gem3Placement.hit) {
+        } else if (gem3Placement.hit && !gem3Placed.visible) {
           placed = true;
           gem3Placed.visible = true;
         }
