@@ -544,7 +544,8 @@ public class Level30 : LevelBase30
       stampNow(wallClock, 1);
       Element currentCam = CameraControls.cameraStack[CameraControls.cameraStack.Count - 1].reference;
       int index = System.Array.IndexOf(puzzle1cameras, currentCam);
-      CameraControls.showActionCamera(camPuz1ActionList[index], 1.5f, 0, 0.5f);
+      if (index >= 0)
+       CameraControls.showActionCamera(camPuz1ActionList[index], 1.5f, 0, 0.5f);
      }
     else
      stateOffset(arrowPuzzle1, LevelTime.deltaTime * 0.025f);
