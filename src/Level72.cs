@@ -414,7 +414,7 @@ public class Level72 : LevelBase72 {
 				LevelBase.solveQuest ("PlacePortalKey");
 			}
 
-			if(keySlotCurrentKeys[0] != -1 && !LevelBase.isAnimating(doorBig1)){
+			if(keySlotCurrentKeys[0] != -1 && !LevelBase.wasStamped(doorBig1)){
 				LevelBase.stampNow (item1Placed);
 				LevelBase.stampNow (doorBig1, 1f, 1f);
 				LevelBase.solveQuest ("PlaceKey1");
