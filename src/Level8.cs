@@ -963,7 +963,7 @@ public class Level8 : LevelBase8
 
     /// <summary>
     /// Moves to the stop after the current one. Reaching the last index sets 1, a full turn, and
-    /// the animation then wraps it to 0. With six stops, index 4 + 1 = 5 ≥ 5 gives 1.
+    /// the animation then wraps it to 0. With six stops (seven hotspots), index 5 + 1 = 6 ≥ 6 gives 1.
     /// </summary>
     private static void setNextHotspot6(Element element)
     {
