@@ -716,14 +716,14 @@ public class Level9 : LevelBase9
 		}
 
 		// Stop 5 of 6 is 5/6, about 0.8333; rounding to two places gives 0.83 for the comparison.
-		// The string comparison depends on the current culture using "." as the decimal separator.
+		// The string comparison uses the invariant culture, so "." is always the decimal separator.
 		var value = System.Math.Round(secondDoorLocks[1].current, 2);
-		if(value.ToString() != "0.83")
+		if(value.ToString(System.Globalization.CultureInfo.InvariantCulture) != "0.83")
 		{
 			allRight = false;
 		}
 		value = System.Math.Round(secondDoorLocks[2].current, 2);
-		if(value.ToString() != "0.83")
+		if(value.ToString(System.Globalization.CultureInfo.InvariantCulture) != "0.83")
 		{
 			allRight = false;
 		}

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -68,6 +69,21 @@ public class Levels8To14Tests
 		}
 		player.Run("wait 5");
 		Assert.DoesNotContain("SolveRings", player.Quests());
+
+		// The lever door's locks (a half and two five sixths) open it whatever the decimal separator.
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		try {
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			foreach ((string lockName, int turns) in new[] { ("parenttwo.lockSecondDoorTwo", 3), ("parent.lockSecondDoorOne", 5), ("weirdUncle.lockSecondDoorThree", 5) }) {
+				for (int t = 0; t < turns; t++) {
+					player.Run("tap " + lockName, "wait 1");
+				}
+			}
+			player.Run("wait 3");
+		} finally {
+			CultureInfo.CurrentCulture = culture;
+		}
+		Assert.DoesNotContain("OpenLeverDoor", player.Quests());
 
 		player.Run("tap item_chestKeyPickup", "slot 0", "tap portalGate.placeKey");
 		Assert.DoesNotContain("UseKey", player.Quests());
