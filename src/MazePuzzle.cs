@@ -527,7 +527,7 @@ public class MazePuzzle
 					// updates until this check finds a wall.
 					if (!canShapeMove())
 					{
-						shape.basePosition = transform.position;
+						shape.basePosition = gridWorldSpaceTransforms[shape.y, shape.x].position;
 						shape.moveDirectionX = 0;
 						shape.moveDirectionY = 0;
 					}
