@@ -431,15 +431,15 @@ public class RotatorMazePuzzle
                              (LevelBase.closeEnough(panelTargetRotation, 0.7425f) && panelOuterPaths[1])))
                             moverCurrentPos = new Vector2(0, 0);
                     }
-                    else if (moverCurrentPos.x == empties.GetLength(0) - 1 &&
-                        moverCurrentPos.y == empties.GetLength(1) - 1)
+                    else if (moverCurrentPos.x == empties.GetLength(1) - 1 &&
+                        moverCurrentPos.y == empties.GetLength(0) - 1)
                     {
                         // Leaving to the exit uses the flags offset by four (3, 1, 7, 5 for steps
                         // 0..3), half a turn from the entry flags.
                         if (isRotatorInDirection(
                                 new Vector2(
-                                    empties.GetLength(0) - 1,
-                                    empties.GetLength(1) - 1), 1) &&
+                                    empties.GetLength(1) - 1,
+                                    empties.GetLength(0) - 1), 1) &&
                             (panelOuterPaths == null ||
                              panelPosition != new Vector2(0, 0) ||
                              (LevelBase.closeEnough(panelTargetRotation, 0) && panelOuterPaths[3]) ||
@@ -449,7 +449,7 @@ public class RotatorMazePuzzle
                             moverCurrentPos = moverEndPos;
                     }
                     else if (pathExists(moverCurrentPos, next) &&
-                        next.x < empties.GetLength(0) &&
+                        next.x < empties.GetLength(1) &&
                         isRotatorInDirection(moverCurrentPos, 1) &&
                         isRotatorInDirection(next, 3))
                         moverCurrentPos = next;
@@ -459,7 +459,7 @@ public class RotatorMazePuzzle
                     Vector2 next = moverCurrentPos + new Vector2(0, 1);
                     
                     if (pathExists(moverCurrentPos, next) &&
-                        next.y < empties.GetLength(1) &&
+                        next.y < empties.GetLength(0) &&
                         isRotatorInDirection(moverCurrentPos, 2) &&
                         isRotatorInDirection(next, 0))
                         moverCurrentPos = next;
