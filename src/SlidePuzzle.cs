@@ -822,11 +822,11 @@ public class SlidePuzzle{
 				int newYDown = blocker.yPivot - (i + 1);
 				puzzleLayout [newXUp] [newYUp] = puzzleLayout [newXUp] [newYUp] | blocker.blockerType;
 				puzzleLayout [newXDown] [newYDown] = puzzleLayout [newXDown] [newYDown] | blocker.blockerType;
-				blocker.x[i] = newXUp;
-				blocker.y[i] = newYUp;
+				blocker.x[2 * i] = newXUp;
+				blocker.y[2 * i] = newYUp;
 
-				blocker.x[i + 1] = newXDown;
-				blocker.y[i + 1] = newYDown;
+				blocker.x[2 * i + 1] = newXDown;
+				blocker.y[2 * i + 1] = newYDown;
 			}
 		} else {
 			for (int i = 0; i < blocker.size; i++) {
@@ -836,11 +836,11 @@ public class SlidePuzzle{
 				int newYLeft = blocker.yPivot;
 				puzzleLayout [newXRight] [newYRight] = puzzleLayout [newXRight] [newYRight] | blocker.blockerType;
 				puzzleLayout [newXLeft] [newYLeft] = puzzleLayout [newXLeft] [newYLeft] | blocker.blockerType;
-				blocker.x[i] = newXRight;
-				blocker.y[i] = newYRight;
+				blocker.x[2 * i] = newXRight;
+				blocker.y[2 * i] = newYRight;
 
-				blocker.x[i + 1] = newXLeft;
-				blocker.y[i + 1] = newYLeft;
+				blocker.x[2 * i + 1] = newXLeft;
+				blocker.y[2 * i + 1] = newYLeft;
 			}
 		}
 	}
