@@ -85,10 +85,10 @@ public class SwapRotatorPuzzle {
                 for (int j = 0; (j < verticalRotators.GetLength(1)); j++)
                     verticalRotators[i, j].load(reader);
 
-        // Restoring the selected tile loads into the existing currentSwap object, so the reference
-        // must already be set when the flag is true.
+        // The selected tile's data is read into a spare copy, and the tile it describes becomes
+        // currentSwap.
         if (reader.ReadBoolean())
-            currentSwap.load(reader);
+            currentSwap = swaps[0].loadLinked(reader);
 	}
     public void save(BinaryWriter writer) {
         writer.Write(usable);
@@ -413,10 +413,21 @@ public class SwapRotatorPuzzle {
                 for (int i = 0; (i < iterationsA); i++)
                     colors[i] = (SwapColors)reader.ReadInt32();
 
-            // Load and save recurse into the partner tile; the partner reference must already
-            // exist when the flag is true.
+            // Load and save recurse into the partner tile; on load the partner is found from the
+            // saved copy.
             if (reader.ReadBoolean())
-                swapSwap.load(reader);
+                swapSwap = loadLinked(reader);
+        }
+
+        // Reads a saved tile into a spare copy and returns the tile of this puzzle that it describes.
+        public Swap loadLinked(BinaryReader reader) {
+            // The constructor gives the element a new sound; this tile keeps the one it plays.
+            Sound sound = element.soundCustom;
+            Swap copy = new Swap(element, x, y, (SwapColors[])colors.Clone(), parentPuzzle);
+            element.soundCustom = sound;
+            copy.load(reader);
+            Transform linked = copy.element.gameObject.transform;
+            return parentPuzzle.swaps.Find(s => s.transform == linked);
         }
         public void save(BinaryWriter writer) {
             CameraControls.writeElement(writer, element);

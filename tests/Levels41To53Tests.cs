@@ -122,8 +122,10 @@ public class Levels41To53Tests
 
 		player.Run("tap templeRightUpZoom", "wait 3", "tap tRightInsideLZoom", "wait 3");
 		Assert.Equal("camRightInsideP1", CameraControls.getCurrentCamera().name);
-		player.Run("drag leverPuzzleLeft 0 -100", "wait 2",
-			rotPuzzle1 + "moverRP1_2", rotPuzzle1 + "moverRP1_1", "wait 2", rotPuzzle1 + "rotatorRP1_2", "wait 3");
+		// A tile picked before the pause is still picked when the level resumes.
+		player.Run("drag leverPuzzleLeft 0 -100", "wait 2", rotPuzzle1 + "moverRP1_2", "pause");
+		player = Play.Start(49, keepSave: true);
+		player.Run(rotPuzzle1 + "moverRP1_1", "wait 2", rotPuzzle1 + "rotatorRP1_2", "wait 3");
 		Assert.DoesNotContain("SolvePuzzle1", player.Quests());
 	}
 
