@@ -527,8 +527,8 @@ public class TetrisPuzzle
     {
         var newPoints = rotatePoints(points[id], indexDifference);
         var origin = Vector2.zero;
-        // Bounds use the grid's dimension 0 for x and dimension 1 for y.
-        var canvas = new Vector2(grid.GetLength(0) - 1, grid.GetLength(1) - 1);
+        // Bounds use the grid's dimension 1 for x and dimension 0 for y.
+        var canvas = new Vector2(grid.GetLength(1) - 1, grid.GetLength(0) - 1);
         //Grid Constraints
         for(var i = 0; i < newPoints.Length; i++)
         {
