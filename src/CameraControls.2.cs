@@ -37,7 +37,7 @@ public partial class CameraControls : MonoBehaviour {
 		// Format version 3 comes first, then the level's own saveVersion and its delegate data.
 		// readLevelSave reads the same fields in the same order, so any field added or moved here
 		// must change there too, along with this number.
-		writer.Write(3);
+		writer.Write(LEVEL_SAVE_VERSION);
 		writer.Write(levelDelegates[levelSaveId - 1].saveVersion);
 		if (levelDelegates[levelSaveId - 1].save != null) {
 			levelDelegates[levelSaveId - 1].save(writer);
@@ -125,8 +125,8 @@ public partial class CameraControls : MonoBehaviour {
 
 	public static bool readLevelSave(System.IO.BinaryReader reader, int levelIdCheck) {
 		int formatVersion = reader.ReadInt32();
-		if (formatVersion != 3) {
-			Debug.Log("Save level file version mismatch disk: v" + formatVersion + " engine v" + 3);
+		if (formatVersion != LEVEL_SAVE_VERSION) {
+			Debug.Log("Save level file version mismatch disk: v" + formatVersion + " engine v" + LEVEL_SAVE_VERSION);
 			return false;
 		}
 

@@ -1201,7 +1201,7 @@ public partial class CameraControls : MonoBehaviour
         // The hint glow shows from 60 s after the last hint timestamp until hintDurationMax. It
         // appears only while quests are open, help was used fewer than 5 times, and the game is
         // not unlocked.
-        if (helpButtonActive && InGameUI.helpClicked < 5 && !PlayerSave.current.gameUnlocked && hintAfter > 60f && hintAfter < hintDurationMax)
+        if (helpButtonActive && InGameUI.helpClicked < 5 && !PlayerSave.current.gameUnlocked && hintAfter > hintDurationMin && hintAfter < hintDurationMax)
         {
             InGameUI.hintGlow.SetActive(true);
             InGameUI.hintForHints.gameObject.SetActive(InGameUI.helpClicked == 0);
