@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;
 
-/// <summary>Jobs 1 to 7, 10 and 11 of the game, played through the player.</summary>
+/// <summary>What every level shares (start, views, inventory, notes, breakables, finish, save), level 102 and the secret puzzle, played through the player.</summary>
 public class JobTests
 {
 	static CameraControls.EscapeCamera top()
