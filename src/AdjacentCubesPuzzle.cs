@@ -118,8 +118,8 @@ public class AdjacentCubesPuzzle {
     /// </summary>
     public void save(BinaryWriter writer) {
         if (grid == null) {
-            writer.Write((int)-1);
-            writer.Write((int)-1);
+            writer.Write(-1);
+            writer.Write(-1);
         } else {
             writer.Write(grid.GetLength(0));
             writer.Write(grid.GetLength(1));
@@ -129,20 +129,20 @@ public class AdjacentCubesPuzzle {
             }
         }
         if (buttons == null)
-            writer.Write((int)-1);
+            writer.Write(-1);
         else {
             writer.Write(buttons.Length);
             for (int i = 0; i < buttons.Length; i++) CameraControls.writeElement(writer, buttons[i]);
         }
         if (rotators == null)
-            writer.Write((int)-1);
+            writer.Write(-1);
         else {
             writer.Write(rotators.Length);
             for (int i = 0; i < rotators.Length; i++) CameraControls.writeElement(writer, rotators[i]);
         }
         if (selects == null) {
-            writer.Write((int)-1);
-            writer.Write((int)-1);
+            writer.Write(-1);
+            writer.Write(-1);
         } else {
             writer.Write(selects.GetLength(0));
             writer.Write(selects.GetLength(1));
@@ -152,14 +152,14 @@ public class AdjacentCubesPuzzle {
             }
         }
         if (counts == null)
-            writer.Write((int)-1);
+            writer.Write(-1);
         else {
             writer.Write(counts.Length);
             for (int i = 0; i < counts.Length; i++) writer.Write(counts[i]);
         }
         if (layout == null) {
-            writer.Write((int)-1);
-            writer.Write((int)-1);
+            writer.Write(-1);
+            writer.Write(-1);
         } else {
             writer.Write(layout.GetLength(0));
             writer.Write(layout.GetLength(1));
@@ -169,7 +169,7 @@ public class AdjacentCubesPuzzle {
             }
         }
         if (solutions == null)
-            writer.Write((int)-1);
+            writer.Write(-1);
         else {
             writer.Write(solutions.Length);
             for (int i = 0; i < solutions.Length; i++) writer.Write(solutions[i]);

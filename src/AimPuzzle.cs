@@ -84,7 +84,7 @@ public class AimPuzzle
         }
         else
         {
-            writer.Write((int)this.rotators.Length);
+            writer.Write(this.rotators.Length);
             for (int i = 0; i < this.rotators.Length; ++i)
             {
                 CameraControls.writeElement(writer, this.rotators[i]);
@@ -96,7 +96,7 @@ public class AimPuzzle
         }
         else
         {
-            writer.Write((int)this.capsules.Length);
+            writer.Write(this.capsules.Length);
             for (int i = 0; i < this.capsules.Length; ++i)
             {
                 CameraControls.writeElement(writer, this.capsules[i]);
@@ -108,10 +108,10 @@ public class AimPuzzle
         }
         else
         {
-            writer.Write((int)this.capsulesHeight.Length);
+            writer.Write(this.capsulesHeight.Length);
             for (int i = 0; i < this.capsulesHeight.Length; ++i)
             {
-                writer.Write((int)this.capsulesHeight[i]);
+                writer.Write(this.capsulesHeight[i]);
             }
         }
         if (this.focusCount == null)
@@ -120,10 +120,10 @@ public class AimPuzzle
         }
         else
         {
-            writer.Write((int)this.focusCount.Length);
+            writer.Write(this.focusCount.Length);
             for (int i = 0; i < this.focusCount.Length; ++i)
             {
-                writer.Write((int)this.focusCount[i]);
+                writer.Write(this.focusCount[i]);
             }
         }
         writer.Write(this.solved);

@@ -73,7 +73,7 @@ public class ButtonAdjacencyPuzzle{
 		if(buttons==null){
 			writer.Write(-1);
 		}else{
-			writer.Write((int)buttons.Length);
+			writer.Write(buttons.Length);
 			for(int i=0; i<buttons.Length; i++){
 				CameraControls.writeElement(writer,buttons[i]);
 			}
@@ -83,7 +83,7 @@ public class ButtonAdjacencyPuzzle{
 		if(adjacents==null){
 			writer.Write(-1);
 		}else{
-			writer.Write((int)adjacents.Length);
+			writer.Write(adjacents.Length);
 			for(int i=0; i<adjacents.Length; i++){
 				for(int j=0; j<adjacents[i].Length; j++){
 					writer.Write(adjacents[i][j]);
@@ -93,7 +93,7 @@ public class ButtonAdjacencyPuzzle{
 		if(selections==null){
 			writer.Write(-1);
 		}else{
-			writer.Write((int)selections.Length);
+			writer.Write(selections.Length);
 			for(int i=0; i<selections.Length; i++){
 				writer.Write(selections[i]);
 			}

@@ -233,8 +233,8 @@ public partial class CameraControls : MonoBehaviour
     private static void syncFocusedState() {
         for(int i = 0; i < elementCount; ++i) {
             // Casting to object compares references and skips any == overload.
-            elements[i].focused = ((object)elements[i] == (object)focusObject);
-            elements[i].hit = ((object)elements[i] == (object)hitObject);
+            elements[i].focused = (elements[i] == focusObject);
+            elements[i].hit = (elements[i] == hitObject);
         }
     }
 

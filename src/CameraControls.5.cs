@@ -128,7 +128,7 @@ public partial class CameraControls : MonoBehaviour {
 				}
 
 				if (area(rect)) {
-					pushCamera(debugCameraElements[dcee], (Element)null, 1000.0f, false, false, Mathf.NaN);
+					pushCamera(debugCameraElements[dcee], null, 1000.0f, false, false, Mathf.NaN);
 					drawDebugLevelSelect = false;
 					break;
 				}
@@ -442,7 +442,7 @@ public partial class CameraControls : MonoBehaviour {
 		}
 		Menu.finishedLastLevelSignal = true;
 		if (portalCamera != null) {
-			pushCamera(portalCamera, (Element)null, 1.0f, false, false, Mathf.NaN);
+			pushCamera(portalCamera, null, 1.0f, false, false, Mathf.NaN);
 		}
 		CameraControls.limitCameraStackFromHere();
 		for (int i = 0; i < CameraControls.inventory.Length; i++) {

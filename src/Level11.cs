@@ -343,7 +343,7 @@ public class Level11 : LevelBase11 {
         pParticlesSand.Stop ();
 
         // Every pass through init starts the player at the middle camera.
-        CameraControls.pushCamera (camMiddle, (Element)null, 1f, false, false, float.NaN);
+        CameraControls.pushCamera (camMiddle, null, 1f, false, false, float.NaN);
     }
     /// <summary>
     /// Called for each input and frame event. Down and DragEnd drag the laser origin, Up handles
@@ -405,39 +405,39 @@ public class Level11 : LevelBase11 {
             }
 
             if (middleZoom.focused) {
-                CameraControls.pushCamera (camMiddle, (Element)null, 1f, false, false, float.NaN);
+                CameraControls.pushCamera (camMiddle, null, 1f, false, false, float.NaN);
             }
 
             if (buildingOneZoom.focused) {
-                CameraControls.pushCamera (camBuildingOne, (Element)null, 1f, false, false, float.NaN);
+                CameraControls.pushCamera (camBuildingOne, null, 1f, false, false, float.NaN);
             }
 
             if (buildingTwoZoom.focused) {
-                CameraControls.pushCamera (camBuildingTwo, (Element)null, 1f, false, false, float.NaN);
+                CameraControls.pushCamera (camBuildingTwo, null, 1f, false, false, float.NaN);
             }
 
             if (buildingThreeZoom.focused) {
-                CameraControls.pushCamera (camBuildingThree, (Element)null, 1f, false, false, float.NaN);
+                CameraControls.pushCamera (camBuildingThree, null, 1f, false, false, float.NaN);
             }
 
             if (buildingFourZoom.focused) {
-                CameraControls.pushCamera (camBuildingFour, (Element)null, 1f, false, false, float.NaN);
+                CameraControls.pushCamera (camBuildingFour, null, 1f, false, false, float.NaN);
             }
 
             if (buildingFiveZoom.focused) {
-                CameraControls.pushCamera (camBuildingFive, (Element)null, 1f, false, false, float.NaN);
+                CameraControls.pushCamera (camBuildingFive, null, 1f, false, false, float.NaN);
             }
 
             if (rightMidZoom.focused) {
-                CameraControls.pushCamera (camRightMid, (Element)null, 1f, false, false, float.NaN);
+                CameraControls.pushCamera (camRightMid, null, 1f, false, false, float.NaN);
             }
 
             if (midRightDownZoom.focused) {
-                CameraControls.pushCamera (camMidRightDownUnder, (Element)null, 1f, false, false, float.NaN);
+                CameraControls.pushCamera (camMidRightDownUnder, null, 1f, false, false, float.NaN);
             }
 
             if (leftMidZoom.focused) {
-                CameraControls.pushCamera (camLeftMid, (Element)null, 1f, false, false, float.NaN);
+                CameraControls.pushCamera (camLeftMid, null, 1f, false, false, float.NaN);
             }
 
             if (buildingOneEnterZoom.focused) {

@@ -282,7 +282,7 @@ public class Level2 : LevelBase2
 				{
 					// Stored list index plus one gives the Items value, e.g. slot holding 2
 					// returns Weight3.
-					int seq = 1 + (int)blockSlots[i];
+					int seq = 1 + blockSlots[i];
 					if(CameraControls.takeItem<Items>((Items)seq))
 					{
 						// Checked before clearing, since afterwards the slot reads -1.

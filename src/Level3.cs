@@ -405,7 +405,7 @@ public class Level3 : LevelBase3 {
 				}
 			} else if (!wasStamped (door)) {
 				if (correctCount > 0) {
-					LevelBase.stateTowards (door, Mathf.Lerp(0f, 0.25f, (float)correctCount / 4f), 0.2f, true); 
+					LevelBase.stateTowards (door, Mathf.Lerp(0f, 0.25f, correctCount / 4f), 0.2f, true); 
 				} else {
 					LevelBase.stateTowards (door, 0f, 1f, true); 
 				}

@@ -266,7 +266,7 @@ public class Level5 : LevelBase5 {
     // The sand effect stays stopped until the bridge opens.
     pParticlesSand = GameObject.Find("PParticlesSand").GetComponent<ParticleSystem>();
     pParticlesSand.Stop();
-    CameraControls.pushCamera(camMain, (Element)null, 1.0f, false, false, float.NaN);
+    CameraControls.pushCamera(camMain, null, 1.0f, false, false, float.NaN);
   }
 
   public static void processEvent(InteractionEventType type) {
@@ -287,35 +287,35 @@ public class Level5 : LevelBase5 {
 
     if(type == InteractionEventType.Up) {
       // Zoom Chests.
-      if(machine3Zoom.focused)        CameraControls.pushCamera(camMachine3, (Element)null, 1.0f, false, false, float.NaN);
+      if(machine3Zoom.focused)        CameraControls.pushCamera(camMachine3, null, 1.0f, false, false, float.NaN);
 
       // The entrance zoom only works once both the door and the bridge have opened.
       if(wasStamped(doorLeftLock) &&
          wasStamped(bridgeOutside)) {
-        if(camEnterZoom.focused)      CameraControls.pushCamera(camEnter, (Element)null, 1.0f, false, false, float.NaN);
+        if(camEnterZoom.focused)      CameraControls.pushCamera(camEnter, null, 1.0f, false, false, float.NaN);
       }
-      if(camPotteryZoom.focused)      CameraControls.pushCamera(camPottery, (Element)null, 1.0f, false, false, float.NaN);
-      if(tableZoom.focused)           CameraControls.pushCamera(camTable, (Element)null, 1.0f, false, false, float.NaN);
+      if(camPotteryZoom.focused)      CameraControls.pushCamera(camPottery, null, 1.0f, false, false, float.NaN);
+      if(tableZoom.focused)           CameraControls.pushCamera(camTable, null, 1.0f, false, false, float.NaN);
 
-      if(camRightSideZoom.focused)    CameraControls.pushCamera(camRightSide, (Element)null, 1.0f, false, false, float.NaN);
+      if(camRightSideZoom.focused)    CameraControls.pushCamera(camRightSide, null, 1.0f, false, false, float.NaN);
 
-      if(camLeftTunnelZoom.focused)   CameraControls.pushCamera(camLeftTunnel, (Element)null, 1.0f, false, false, float.NaN);
-      if(camLeftOutZoom.focused)      CameraControls.pushCamera(camLeftOut, (Element)null, 1.0f, false, false, float.NaN);
+      if(camLeftTunnelZoom.focused)   CameraControls.pushCamera(camLeftTunnel, null, 1.0f, false, false, float.NaN);
+      if(camLeftOutZoom.focused)      CameraControls.pushCamera(camLeftOut, null, 1.0f, false, false, float.NaN);
 
-      if(camStairsZoom.focused)       CameraControls.pushCamera(camStairs, (Element)null, 1.0f, false, false, float.NaN);
-      if(camLeftOutMachineZoom.focused)     CameraControls.pushCamera(camLeftOutMachine, (Element)null, 1.0f, false, false, float.NaN);
+      if(camStairsZoom.focused)       CameraControls.pushCamera(camStairs, null, 1.0f, false, false, float.NaN);
+      if(camLeftOutMachineZoom.focused)     CameraControls.pushCamera(camLeftOutMachine, null, 1.0f, false, false, float.NaN);
 
-      if(camChestZoom.focused)        CameraControls.pushCamera(camChest, (Element)null, 1.0f, false, false, float.NaN);
-      if(camOutRightSideZoom.focused) CameraControls.pushCamera(camOutRightSide, (Element)null, 1.0f, false, false, float.NaN);
+      if(camChestZoom.focused)        CameraControls.pushCamera(camChest, null, 1.0f, false, false, float.NaN);
+      if(camOutRightSideZoom.focused) CameraControls.pushCamera(camOutRightSide, null, 1.0f, false, false, float.NaN);
 
       if(camUpZoom.focused)           CameraControls.pushCamera(camUp, camUpViaList, 1.0f, false, false, false, float.NaN);
       if(camTopZoom.focused)          CameraControls.pushCamera(camTop, camTopVia, 1.0f, false, false, float.NaN);
 
       // Zoom b4 Zoom.
-      if(camB4Zoom.focused)           CameraControls.pushCamera(camB4, (Element)null, 0.8f, false, false, float.NaN); 
+      if(camB4Zoom.focused)           CameraControls.pushCamera(camB4, null, 0.8f, false, false, float.NaN); 
 
       // Zoom Bridge Zoom
-      if(bridgeZoom.focused)          CameraControls.pushCamera(camBridge, (Element)null, 1.0f, false, false, float.NaN);
+      if(bridgeZoom.focused)          CameraControls.pushCamera(camBridge, null, 1.0f, false, false, float.NaN);
 
       // Level Base Stements.
       foreach(Element g in gList)

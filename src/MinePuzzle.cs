@@ -158,7 +158,7 @@ public class MinePuzzle
         }
         else
         {
-            writer.Write((int)this.buttons.Length);
+            writer.Write(this.buttons.Length);
             for (int i = 0; i < this.buttons.Length; ++i)
             {
                 CameraControls.writeElement(writer, this.buttons[i]);
@@ -170,7 +170,7 @@ public class MinePuzzle
         }
         else
         {
-            writer.Write((int)this.lights.Length);
+            writer.Write(this.lights.Length);
             for (int i = 0; i < this.lights.Length; ++i)
             {
                 for (int j = 0; j < this.lights[i].Length; ++j)
@@ -185,7 +185,7 @@ public class MinePuzzle
         }
         else
         {
-            writer.Write((int)this.lightsMid.Length);
+            writer.Write(this.lightsMid.Length);
             for (int i = 0; i < this.lightsMid.Length; ++i)
             {
                 UnityUtils.writeVector3(writer, this.lightsMid[i]);
@@ -197,7 +197,7 @@ public class MinePuzzle
         }
         else
         {
-            writer.Write((int)this.selections.Length);
+            writer.Write(this.selections.Length);
             for (int i = 0; i < this.selections.Length; ++i)
             {
                 writer.Write(this.selections[i]);
@@ -209,10 +209,10 @@ public class MinePuzzle
         }
         else
         {
-            writer.Write((int)this.solutions.Length);
+            writer.Write(this.solutions.Length);
             for (int i = 0; i < this.solutions.Length; ++i)
             {
-                writer.Write((int)this.solutions[i]);
+                writer.Write(this.solutions[i]);
             }
         }
         writer.Write(this.solved);
@@ -226,7 +226,7 @@ public class MinePuzzle
             Debug.Log("WL2 " + this.adjacents[i].Count);
             for (int j = 0; j < this.adjacents[i].Count; j++)
             {
-                writer.Write((int)this.adjacents[i][j]);   
+                writer.Write(this.adjacents[i][j]);   
             }
         }
     }

@@ -885,7 +885,7 @@ public class SlidePuzzle{
 		}
 		// All ten slots are summed but divided by 5, so the result is twice the mean. Callers only
 		// compare |x| with |y|, so the scale has no effect.
-		sum /= (float)5;
+		sum /= 5;
 		return sum;
 	}
 
