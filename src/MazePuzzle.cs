@@ -134,9 +134,9 @@ public class MazePuzzle
 	/// </summary>
 	public void load(BinaryReader reader)
 	{
-		int num = reader.ReadInt32();
-		int num2 = reader.ReadInt32();
-		if (num != -1 && num2 != -1)
+		int horizontalRowCount = reader.ReadInt32();
+		int horizontalColumnCount = reader.ReadInt32();
+		if (horizontalRowCount != -1 && horizontalColumnCount != -1)
 		{
 			for (int i = 0; i < horizontalBlockers.GetLength(0); i++)
 			{
@@ -146,9 +146,9 @@ public class MazePuzzle
 				}
 			}
 		}
-		int num3 = reader.ReadInt32();
-		int num4 = reader.ReadInt32();
-		if (num3 != -1 && num4 != -1)
+		int verticalRowCount = reader.ReadInt32();
+		int verticalColumnCount = reader.ReadInt32();
+		if (verticalRowCount != -1 && verticalColumnCount != -1)
 		{
 			for (int k = 0; k < verticalBlockers.GetLength(0); k++)
 			{
@@ -159,56 +159,56 @@ public class MazePuzzle
 			}
 		}
 		shape.load(reader);
-		int num5 = reader.ReadInt32();
-		if (num5 != -1)
+		int topButtonCount = reader.ReadInt32();
+		if (topButtonCount != -1)
 		{
-			for (int m = 0; m < num5; m++)
+			for (int m = 0; m < topButtonCount; m++)
 			{
 				topButtons[m] = CameraControls.readElement(reader);
 			}
 		}
-		int num6 = reader.ReadInt32();
-		if (num6 != -1)
+		int botButtonCount = reader.ReadInt32();
+		if (botButtonCount != -1)
 		{
-			for (int n = 0; n < num6; n++)
+			for (int n = 0; n < botButtonCount; n++)
 			{
 				botButtons[n] = CameraControls.readElement(reader);
 			}
 		}
-		int num7 = reader.ReadInt32();
-		if (num7 != -1)
+		int leftButtonCount = reader.ReadInt32();
+		if (leftButtonCount != -1)
 		{
-			for (int num8 = 0; num8 < num7; num8++)
+			for (int leftIndex = 0; leftIndex < leftButtonCount; leftIndex++)
 			{
-				leftButtons[num8] = CameraControls.readElement(reader);
+				leftButtons[leftIndex] = CameraControls.readElement(reader);
 			}
 		}
-		int num9 = reader.ReadInt32();
-		if (num9 != -1)
+		int rightButtonCount = reader.ReadInt32();
+		if (rightButtonCount != -1)
 		{
-			for (int num10 = 0; num10 < num9; num10++)
+			for (int rightIndex = 0; rightIndex < rightButtonCount; rightIndex++)
 			{
-				rightButtons[num10] = CameraControls.readElement(reader);
+				rightButtons[rightIndex] = CameraControls.readElement(reader);
 			}
 		}
 		endX = reader.ReadInt32();
 		endY = reader.ReadInt32();
 		canWrapX = reader.ReadBoolean();
 		canWrapY = reader.ReadBoolean();
-		int num11 = reader.ReadInt32();
-		if (num11 == -1)
+		int teleporterCount = reader.ReadInt32();
+		if (teleporterCount == -1)
 		{
 			teleporters = null;
 			return;
 		}
 		teleporters = new List<Vector2[]>();
-		for (int num12 = 0; num12 < num11; num12++)
+		for (int teleporterIndex = 0; teleporterIndex < teleporterCount; teleporterIndex++)
 		{
-			int num13 = reader.ReadInt32();
-			teleporters.Add(new Vector2[num13]);
-			for (int num14 = 0; num14 < num13; num14++)
+			int pointCount = reader.ReadInt32();
+			teleporters.Add(new Vector2[pointCount]);
+			for (int pointIndex = 0; pointIndex < pointCount; pointIndex++)
 			{
-				teleporters[num12][num14] = new Vector2(reader.ReadSingle(), reader.ReadSingle());
+				teleporters[teleporterIndex][pointIndex] = new Vector2(reader.ReadSingle(), reader.ReadSingle());
 			}
 		}
 	}
@@ -281,9 +281,9 @@ public class MazePuzzle
 		else
 		{
 			writer.Write(leftButtons.Length);
-			for (int num = 0; num < leftButtons.Length; num++)
+			for (int leftIndex = 0; leftIndex < leftButtons.Length; leftIndex++)
 			{
-				CameraControls.writeElement(writer, leftButtons[num]);
+				CameraControls.writeElement(writer, leftButtons[leftIndex]);
 			}
 		}
 		if (rightButtons == null)
@@ -293,9 +293,9 @@ public class MazePuzzle
 		else
 		{
 			writer.Write(rightButtons.Length);
-			for (int num2 = 0; num2 < rightButtons.Length; num2++)
+			for (int rightIndex = 0; rightIndex < rightButtons.Length; rightIndex++)
 			{
-				CameraControls.writeElement(writer, rightButtons[num2]);
+				CameraControls.writeElement(writer, rightButtons[rightIndex]);
 			}
 		}
 		writer.Write(endX);
@@ -308,13 +308,13 @@ public class MazePuzzle
 			return;
 		}
 		writer.Write(teleporters.Count);
-		for (int num3 = 0; num3 < teleporters.Count; num3++)
+		for (int teleporterIndex = 0; teleporterIndex < teleporters.Count; teleporterIndex++)
 		{
-			writer.Write(teleporters[num3].Length);
-			for (int num4 = 0; num4 < teleporters[num3].Length; num4++)
+			writer.Write(teleporters[teleporterIndex].Length);
+			for (int pointIndex = 0; pointIndex < teleporters[teleporterIndex].Length; pointIndex++)
 			{
-				writer.Write(teleporters[num3][num4].x);
-				writer.Write(teleporters[num3][num4].y);
+				writer.Write(teleporters[teleporterIndex][pointIndex].x);
+				writer.Write(teleporters[teleporterIndex][pointIndex].y);
 			}
 		}
 	}
@@ -352,69 +352,69 @@ public class MazePuzzle
 		// animating is skipped, and a pressed button restarts its animation.
 		if (type == InteractionEventType.Up && !shape.IsMoving())
 		{
-			Element[] array = topButtons;
-			foreach (Element val in array)
+			Element[] buttons = topButtons;
+			foreach (Element topButton in buttons)
 			{
-				if (!val.focused)
+				if (!topButton.focused)
 				{
 					continue;
 				}
-				if (LevelBase.isAnimating(val))
+				if (LevelBase.isAnimating(topButton))
 				{
 					continue;
 				}
 				moveUp();
-				val.current = 0f;
-				LevelBase.unstamp(val);
-				LevelBase.stampNow(val, 2.5f);
+				topButton.current = 0f;
+				LevelBase.unstamp(topButton);
+				LevelBase.stampNow(topButton, 2.5f);
 			}
-			array = botButtons;
-			foreach (Element val2 in array)
+			buttons = botButtons;
+			foreach (Element botButton in buttons)
 			{
-				if (!val2.focused)
+				if (!botButton.focused)
 				{
 					continue;
 				}
-				if (LevelBase.isAnimating(val2))
+				if (LevelBase.isAnimating(botButton))
 				{
 					continue;
 				}
 				moveDown();
-				val2.current = 0f;
-				LevelBase.unstamp(val2);
-				LevelBase.stampNow(val2, 2.5f);
+				botButton.current = 0f;
+				LevelBase.unstamp(botButton);
+				LevelBase.stampNow(botButton, 2.5f);
 			}
-			array = leftButtons;
-			foreach (Element val3 in array)
+			buttons = leftButtons;
+			foreach (Element leftButton in buttons)
 			{
-				if (!val3.focused)
+				if (!leftButton.focused)
 				{
 					continue;
 				}
-				if (LevelBase.isAnimating(val3))
+				if (LevelBase.isAnimating(leftButton))
 				{
 					continue;
 				}
 				moveLeft();
-				val3.current = 0f;
-				LevelBase.unstamp(val3);
-				LevelBase.stampNow(val3, 2.5f);
+				leftButton.current = 0f;
+				LevelBase.unstamp(leftButton);
+				LevelBase.stampNow(leftButton, 2.5f);
 			}
-			array = rightButtons;
-			foreach (Element val4 in array)
+			buttons = rightButtons;
+			foreach (Element rightButton in buttons)
 			{
-				if (!val4.focused)
+				if (!rightButton.focused)
 				{
 					continue;
 				}
-				if (LevelBase.isAnimating(val4))
+				if (LevelBase.isAnimating(rightButton))
 				{
 					continue;
 				}
 				moveRight();
-				val4.current = 0f;
-				LevelBase.unstamp(val4);
-				LevelBase.stampNow(val4, 2.5f);
+				rightButton.current = 0f;
+				LevelBase.unstamp(rightButton);
+				LevelBase.stampNow(rightButton, 2.5f);
 			}
 		}
 		if (type == InteractionEventType.Update)
@@ -475,34 +475,34 @@ public class MazePuzzle
 		{
 			// The grid is indexed [row = y, column = x], and wrapping is always applied here;
 			// canShapeMove has already refused any edge crossing that wrapping does not allow.
-			int num = Repeat(shape.y + shape.moveDirectionY, gridWorldSpaceTransforms.GetLength(0));
-			int num2 = Repeat(shape.x + shape.moveDirectionX, gridWorldSpaceTransforms.GetLength(1));
-			Transform transform = gridWorldSpaceTransforms[num, num2];
+			int nextRow = Repeat(shape.y + shape.moveDirectionY, gridWorldSpaceTransforms.GetLength(0));
+			int nextColumn = Repeat(shape.x + shape.moveDirectionX, gridWorldSpaceTransforms.GetLength(1));
+			Transform nextCell = gridWorldSpaceTransforms[nextRow, nextColumn];
 			// A dot product below 0.99 means the next cell's face is tilted more than about 8
 			// degrees from the shape's. The shape first slides into that face's plane, then
 			// rotates at 180 degrees/s. Once aligned, the else branch snaps the rotation and moves
 			// it to the cell centre.
-			if ((double)Vector3.Dot(transform.forward, shape.transform.forward) < 0.99)
+			if (Vector3.Dot(nextCell.forward, shape.transform.forward) < 0.99)
 			{
-				Vector3 vector = shape.basePosition - transform.position;
+				Vector3 offset = shape.basePosition - nextCell.position;
 				// This is basePosition projected onto the plane through the next cell with normal
-				// transform.forward.
-				Vector3 vector2 = transform.position + vector - Vector3.Project(vector, transform.forward);
-				shape.basePosition = Vector3.MoveTowards(shape.basePosition, vector2, deltaTime * 31f);
-				if (Vector3.Distance(shape.basePosition, vector2) < 0.01f)
+				// nextCell.forward.
+				Vector3 projected = nextCell.position + offset - Vector3.Project(offset, nextCell.forward);
+				shape.basePosition = Vector3.MoveTowards(shape.basePosition, projected, deltaTime * 31f);
+				if (Vector3.Distance(shape.basePosition, projected) < 0.01f)
 				{
-					shape.basePosition = vector2;
-					shape.transform.rotation = Quaternion.RotateTowards(shape.transform.rotation, transform.rotation, deltaTime * 180f);
+					shape.basePosition = projected;
+					shape.transform.rotation = Quaternion.RotateTowards(shape.transform.rotation, nextCell.rotation, deltaTime * 180f);
 				}
 			}
 			else
 			{
-				shape.transform.rotation = transform.rotation;
-				shape.basePosition = Vector3.MoveTowards(shape.basePosition, transform.position, deltaTime * 31f);
-				if (Vector3.Distance(shape.basePosition, transform.position) < 0.01f)
+				shape.transform.rotation = nextCell.rotation;
+				shape.basePosition = Vector3.MoveTowards(shape.basePosition, nextCell.position, deltaTime * 31f);
+				if (Vector3.Distance(shape.basePosition, nextCell.position) < 0.01f)
 				{
-					shape.x = num2;
-					shape.y = num;
+					shape.x = nextColumn;
+					shape.y = nextRow;
 					// The goal is checked before teleporters, so a goal cell that is also a
 					// teleporter entrance ends the slide there.
 					if (shape.x == endX && shape.y == endY)
@@ -549,16 +549,16 @@ public class MazePuzzle
 	}
 
 	/// <summary>
-	/// Wraps an index into the range [0, two), e.g. Repeat(-1, 5) = 5 + (-1 % 5) = 4 and Repeat(5,
-	/// 5) = 0. two must be nonzero.
+	/// Wraps an index into the range [0, length), e.g. Repeat(-1, 5) = 5 + (-1 % 5) = 4 and Repeat(5,
+	/// 5) = 0. length must be nonzero.
 	/// </summary>
-	private int Repeat(int one, int two)
+	private int Repeat(int index, int length)
 	{
-		if (one >= 0)
+		if (index >= 0)
 		{
-			return one % two;
+			return index % length;
 		}
-		return two + one % two;
+		return length + index % length;
 	}
 
 	private bool canShapeMove()
