@@ -111,18 +111,18 @@ public class Level16 : LevelBase16 {
 		// Each EffectElement is stored as a float delay, then the element, then its position. Only
 		// the countdown that was left is kept, so a restored entry resumes its delay rather than
 		// starting again.
-		int num = reader.ReadInt32 ();
-		delayElements = new List<EffectElement> (num);
-		for (int i = 0; i < num; i++) {
+		int delayCount = reader.ReadInt32 ();
+		delayElements = new List<EffectElement> (delayCount);
+		for (int i = 0; i < delayCount; i++) {
 			EffectElement effectElement = new EffectElement ();
 			effectElement.remainingDelay = reader.ReadSingle ();
 			effectElement.reference = CameraControls.readElement (reader);
 			effectElement.originalPosition = UnityUtils.readVector3 (reader);
 			delayElements.Add (effectElement);
 		}
-		int num2 = reader.ReadInt32 ();
-		returnElements = new List<EffectElement> (num2);
-		for (int i = 0; i < num2; i++) {
+		int returnCount = reader.ReadInt32 ();
+		returnElements = new List<EffectElement> (returnCount);
+		for (int i = 0; i < returnCount; i++) {
 			EffectElement effectElement = new EffectElement ();
 			effectElement.remainingDelay = reader.ReadSingle ();
 			effectElement.reference = CameraControls.readElement (reader);
@@ -263,14 +263,14 @@ public class Level16 : LevelBase16 {
 			// Everything after the first '.' in the element name is a set of flag letters. "n"
 			// marks a button that is skipped here, in rotateButtons and in handleButtonInput. A
 			// name without a '.' would throw here.
-			string n = p1 [i].name.Split ('.') [1];
+			string flags = p1 [i].name.Split ('.') [1];
 			CameraControls.setElementAxis (p1 [i], Vector3.forward, RepeatMode.Repeat);
 
 			// store the original position
 			p1OrigianlPositions [i] = p1 [i].gameObject.transform.localPosition;
 
 			// p = not in need of pressing and n = non interactive, in that it doesnt matter what they look like
-			if (!n.Contains ("n")) {
+			if (!flags.Contains ("n")) {
 				// Interactive buttons start at a random hotspot of hotspot4, so each new game
 				// begins with a different puzzle layout. Current, target and committed are set
 				// together so that the button does not animate there at start.
@@ -292,14 +292,14 @@ public class Level16 : LevelBase16 {
 		p2OrigianlPositions = new Vector3[p2.Length];
 
 		for (int i = 0; i < p2.Length; i++) {
-			string n = p2 [i].name.Split ('.') [1];
+			string flags = p2 [i].name.Split ('.') [1];
 			CameraControls.setElementAxis (p2 [i], Vector3.forward, RepeatMode.Repeat);
 
 			// store the original position
 			p2OrigianlPositions [i] = p2 [i].gameObject.transform.localPosition;
 
 			// p = not in need of pressing and n = non interactive, in that it doesnt matter what they look like
-			if (!n.Contains ("n")) {
+			if (!flags.Contains ("n")) {
 				p2 [i].current = p2 [i].target = p2 [i].commited = hotspot4 [UnityEngine.Random.Range (0, hotspot4.Length)].position;
 			}
 		}
@@ -318,14 +318,14 @@ public class Level16 : LevelBase16 {
 		p4OrigianlPositions = new Vector3[p4.Length];
 
 		for (int i = 0; i < p4.Length; i++) {
-			string n = p4 [i].name.Split ('.') [1];
+			string flags = p4 [i].name.Split ('.') [1];
 			CameraControls.setElementAxis (p4 [i], Vector3.forward, RepeatMode.Repeat);
 
 			// store the original position
 			p4OrigianlPositions [i] = p4 [i].gameObject.transform.localPosition;
 
 			// p = not in need of pressing and n = non interactive, in that it doesnt matter what they look like
-			if (!n.Contains ("n")) {
+			if (!flags.Contains ("n")) {
 				p4 [i].current = p4 [i].target = p4 [i].commited = hotspot4 [UnityEngine.Random.Range (0, hotspot4.Length)].position;
 			}
 		 }
@@ -339,14 +339,14 @@ public class Level16 : LevelBase16 {
 		p5OrigianlPositions = new Vector3[p5.Length];
 
 		for (int i = 0; i < p5.Length; i++) {
-			string n = p5 [i].name.Split ('.') [1];
+			string flags = p5 [i].name.Split ('.') [1];
 			CameraControls.setElementAxis (p5 [i], Vector3.forward, RepeatMode.Repeat);
 
 			// store the original position
 			p5OrigianlPositions [i] = p5 [i].gameObject.transform.localPosition;
 
 			// p = not in need of pressing and n = non interactive, in that it doesnt matter what they look like
-			if (!n.Contains ("n")) {
+			if (!flags.Contains ("n")) {
 				p5 [i].current = p5 [i].target = p5 [i].commited = hotspot4 [UnityEngine.Random.Range (0, hotspot4.Length)].position;
 			}
 		}
@@ -362,14 +362,14 @@ public class Level16 : LevelBase16 {
 		p7OrigianlPositions = new Vector3[p7.Length];
 
 		for (int i = 0; i < p7.Length; i++) {
-			string n = p7 [i].name.Split ('.') [1];
+			string flags = p7 [i].name.Split ('.') [1];
 			CameraControls.setElementAxis (p7 [i], Vector3.forward, RepeatMode.Repeat);
 
 			// store the original position
 			p7OrigianlPositions [i] = p7 [i].gameObject.transform.localPosition;
 
 			// p = not in need of pressing and n = non interactive, in that it doesnt matter what they look like
-			if (!n.Contains ("n")) {
+			if (!flags.Contains ("n")) {
 				p7 [i].current = p7 [i].target = p7 [i].commited = hotspot4 [UnityEngine.Random.Range (0, hotspot4.Length)].position;
 			}
 		}
@@ -387,14 +387,14 @@ public class Level16 : LevelBase16 {
 		p8OrigianlPositions = new Vector3[p8.Length];
 
 		for (int i = 0; i < p8.Length; i++) {
-			string n = p8 [i].name.Split ('.') [1];
+			string flags = p8 [i].name.Split ('.') [1];
 			CameraControls.setElementAxis (p8 [i], Vector3.forward, RepeatMode.Repeat);
 
 			// store the original position
 			p8OrigianlPositions [i] = p8 [i].gameObject.transform.localPosition;
 
 			// p = not in need of pressing and n = non interactive, in that it doesnt matter what they look like
-			if (!n.Contains ("n")) {
+			if (!flags.Contains ("n")) {
 				p8 [i].current = p8 [i].target = p8 [i].commited = hotspot4 [UnityEngine.Random.Range (0, hotspot4.Length)].position;
 			}
 		}
@@ -874,11 +874,11 @@ public class Level16 : LevelBase16 {
 		bool isSolved = true;
 
 		for (int i = 0; i < buttons.Length; i++) {
-			string n = buttons [i].name.Split ('.') [1];
+			string flags = buttons [i].name.Split ('.') [1];
 
 			// The "n" check uses StartsWith, whereas handleButtonInput uses Contains, so the two
 			// methods differ only for names with "n" later in the flags.
-			if (n.StartsWith ("n")) continue;
+			if (flags.StartsWith ("n")) continue;
 
 			// rotate the button
 			if (buttons [i].gameObject.transform.localPosition == originalPositions [i])
@@ -894,7 +894,7 @@ public class Level16 : LevelBase16 {
 
 					// in some puzzles we need the button to not only be rotated but also
 					// in a soothing state (in the middle of the track)
-					if (n.Contains ("s")) {
+					if (flags.Contains ("s")) {
 						hasNeededRot = (buttons [i].current == 0 || buttons [i].current == 0.5f) &&
 						buttons [i].gameObject.transform.localPosition != originalPositions [i];
 					} else {
@@ -918,16 +918,16 @@ public class Level16 : LevelBase16 {
 	/// </summary>
 	private static void handleButtonInput (Element[] buttons, Vector3[] originalPositions, bool changeY = false) {
 		for (int i = 0; i < buttons.Length; i++) {
-			string n = buttons [i].name.Split ('.') [1];
+			string flags = buttons [i].name.Split ('.') [1];
 			if (buttons [i].focused) {
-				if (n.Contains ("n"))
+				if (flags.Contains ("n"))
 					continue;
 				if (buttons [i].gameObject.transform.localPosition == originalPositions [i]) {
 					AudioPlayer.play (buttons [i].soundCustom);
 					// A button with the "d" flag is queued at most once. While its delay is
 					// running, it stays at its original position, so further clicks only re-check
 					// the queue.
-					if (n.Contains ("d")) {
+					if (flags.Contains ("d")) {
 						// check if it exists already
 						bool exists = false;
 						for (int j = 0; j < delayElements.Count; j++) {
@@ -956,7 +956,7 @@ public class Level16 : LevelBase16 {
 						// thus moving it forwards again if any other
 						// button is moved again. This allows for the
 						// graph structure needed for some puzzles
-						if (n.Contains ("r")) {
+						if (flags.Contains ("r")) {
 							returnElements.Add (new EffectElement () { 
 								reference = buttons [i],
 								remainingDelay = 2f,
@@ -969,7 +969,7 @@ public class Level16 : LevelBase16 {
 
 					// remove this button from the return queue, to prevent
 					// any weird shenanigans since this one is already forwards
-					if (n.Contains ("r")) {
+					if (flags.Contains ("r")) {
 						// Only the first matching queue entry is removed. This is enough because
 						// an "r" button is queued only while it is at its original position.
 						for (int s = 0; s < returnElements.Count; s++) {
