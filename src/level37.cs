@@ -336,7 +336,7 @@ public class Level37 : LevelBase37
 		{
 			// True only when the drag is released, so stateOffset commits the new value then and
 			// only previews it during the drag.
-			bool flag = type == InteractionEventType.DragEnd;
+			bool dragReleased = type == InteractionEventType.DragEnd;
 			if (Level37.keyConnectors[0].focused)
 			{
 				LevelBase.dragRotate(type, Level37.keyConnectors[0], true, -1f, 5f);
@@ -363,7 +363,7 @@ public class Level37 : LevelBase37
 			{
 				// Screen x drag is scaled by -0.25, so dragging left raises the value. Example: a
 				// 40 pixel drag left adds 10.
-				LevelBase.stateOffset(LevelBase37.puzzle3Interactable, CameraControls.difference.x * -0.25f, flag);
+				LevelBase.stateOffset(LevelBase37.puzzle3Interactable, CameraControls.difference.x * -0.25f, dragReleased);
 			}
 			// Unlike puzzle3 this is scaled by frame time and always commits, so holding a drag
 			// spins the hidden element continuously.
@@ -404,8 +404,8 @@ public class Level37 : LevelBase37
 			// solved.
 			if (LevelBase.wasStamped(LevelBase37.doorPortal) && !LevelBase.wasStamped(LevelBase37.note3Liana) && LevelBase37.doorLever.focused)
 			{
-				LevelBase.stateOffset(LevelBase37.doorLever, CameraControls.difference.x * -0.5f, flag);
-				if (flag)
+				LevelBase.stateOffset(LevelBase37.doorLever, CameraControls.difference.x * -0.5f, dragReleased);
+				if (dragReleased)
 				{
 					Debug.Log(LevelBase37.doorLever.current);
 				}
@@ -559,20 +559,20 @@ public class Level37 : LevelBase37
 				LevelBase37.pickupLadderHit.usable = false;
 				LevelBase.solveQuest("GetLadderPiece2");
 			}
-			// Either ladder piece fits either slot. Without a piece in use num stays -1 and
-			// neither slot reacts.
-			int num = -1;
+			// Either ladder piece fits either slot. Without a piece in use ladderPieceInUse stays -1
+			// and neither slot reacts.
+			int ladderPieceInUse = -1;
 			if (LevelBase.usingItem(0))
 			{
-				num = 0;
+				ladderPieceInUse = 0;
 			}
 			else if (LevelBase.usingItem(1))
 			{
-				num = 1;
+				ladderPieceInUse = 1;
 			}
 			// A slot that is already shown is skipped, so a piece is not used up twice on it. The
 			// quest solves when whichever slot is filled last completes the pair.
-			if (num != -1 && LevelBase37.laddersFixHit1.hit && !LevelBase37.ladderWoodReveal1.visible)
+			if (ladderPieceInUse != -1 && LevelBase37.laddersFixHit1.hit && !LevelBase37.ladderWoodReveal1.visible)
 			{
 				LevelBase37.ladderWoodReveal1.visible = true;
 				CameraControls.removeUsedItem();
@@ -581,7 +581,7 @@ public class Level37 : LevelBase37
 					LevelBase.solveQuest("PutLadderPieces");
 				}
 			}
-			if (num != -1 && LevelBase37.laddersFixHit2.hit && !LevelBase37.ladderWoodReveal2.visible)
+			if (ladderPieceInUse != -1 && LevelBase37.laddersFixHit2.hit && !LevelBase37.ladderWoodReveal2.visible)
 			{
 				LevelBase37.ladderWoodReveal2.visible = true;
 				CameraControls.removeUsedItem();
