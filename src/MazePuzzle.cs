@@ -352,8 +352,7 @@ public class MazePuzzle
 		// animating is skipped, and a pressed button restarts its animation.
 		if (type == InteractionEventType.Up && !shape.IsMoving())
 		{
-			Element[] buttons = topButtons;
-			foreach (Element topButton in buttons)
+			foreach (Element topButton in topButtons)
 			{
 				if (!topButton.focused)
 				{
@@ -368,8 +367,7 @@ public class MazePuzzle
 				LevelBase.unstamp(topButton);
 				LevelBase.stampNow(topButton, 2.5f);
 			}
-			buttons = botButtons;
-			foreach (Element botButton in buttons)
+			foreach (Element botButton in botButtons)
 			{
 				if (!botButton.focused)
 				{
@@ -384,8 +382,7 @@ public class MazePuzzle
 				LevelBase.unstamp(botButton);
 				LevelBase.stampNow(botButton, 2.5f);
 			}
-			buttons = leftButtons;
-			foreach (Element leftButton in buttons)
+			foreach (Element leftButton in leftButtons)
 			{
 				if (!leftButton.focused)
 				{
@@ -400,8 +397,7 @@ public class MazePuzzle
 				LevelBase.unstamp(leftButton);
 				LevelBase.stampNow(leftButton, 2.5f);
 			}
-			buttons = rightButtons;
-			foreach (Element rightButton in buttons)
+			foreach (Element rightButton in rightButtons)
 			{
 				if (!rightButton.focused)
 				{
