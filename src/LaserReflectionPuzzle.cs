@@ -36,8 +36,8 @@ public class LaserReflectionPuzzle
 	/// </summary>
 	public void load(BinaryReader reader)
 	{
-		int num = reader.ReadInt32();
-		if (num != -1)
+		int layoutLength = reader.ReadInt32();
+		if (layoutLength != -1)
 		{
 			for (int i = 0; i < this.puzzleLayout.Length; i++)
 			{
@@ -47,8 +47,8 @@ public class LaserReflectionPuzzle
 				}
 			}
 		}
-		int num2 = reader.ReadInt32();
-		if (num2 != -1)
+		int areasLength = reader.ReadInt32();
+		if (areasLength != -1)
 		{
 			for (int k = 0; k < this.areas.Length; k++)
 			{
@@ -58,8 +58,8 @@ public class LaserReflectionPuzzle
 				}
 			}
 		}
-		int num3 = reader.ReadInt32();
-		if (num3 != -1)
+		int gridPositionsLength = reader.ReadInt32();
+		if (gridPositionsLength != -1)
 		{
 			for (int m = 0; m < this.gridPositions.Length; m++)
 			{
@@ -69,12 +69,12 @@ public class LaserReflectionPuzzle
 				}
 			}
 		}
-		int num4 = reader.ReadInt32();
-		if (num4 != -1)
+		int frozenCount = reader.ReadInt32();
+		if (frozenCount != -1)
 		{
-			for (int num5 = 0; num5 < num4; num5++)
+			for (int piece = 0; piece < frozenCount; piece++)
 			{
-				this.frozenPieces[num5] = CameraControls.readElement(reader);
+				this.frozenPieces[piece] = CameraControls.readElement(reader);
 			}
 		}
 		this.start.load(reader);
@@ -90,23 +90,23 @@ public class LaserReflectionPuzzle
 		this.swapX = reader.ReadInt32();
 		this.swapY = reader.ReadInt32();
 		this.timeToSwap = reader.ReadSingle();
-		int num6 = reader.ReadInt32();
-		if (num6 != -1)
+		int objectsLength = reader.ReadInt32();
+		if (objectsLength != -1)
 		{
-			for (int num7 = 0; num7 < this.objects.Length; num7++)
+			for (int row = 0; row < this.objects.Length; row++)
 			{
 				if (reader.ReadBoolean())
 				{
-					for (int num8 = 0; num8 < this.objects[num7].Length; num8++)
+					for (int column = 0; column < this.objects[row].Length; column++)
 					{
 						if (reader.ReadBoolean())
 						{
-							this.objects[num7][num8] = new LaserReflectionPuzzle.SwapElement();
-							this.objects[num7][num8].load(reader);
+							this.objects[row][column] = new LaserReflectionPuzzle.SwapElement();
+							this.objects[row][column].load(reader);
 						}
 						else
 						{
-							this.objects[num7][num8] = null;
+							this.objects[row][column] = null;
 						}
 					}
 				}
@@ -178,9 +178,9 @@ public class LaserReflectionPuzzle
 		else
 		{
 			writer.Write(this.frozenPieces.Length);
-			for (int num = 0; num < this.frozenPieces.Length; num++)
+			for (int piece = 0; piece < this.frozenPieces.Length; piece++)
 			{
-				CameraControls.writeElement(writer, this.frozenPieces[num]);
+				CameraControls.writeElement(writer, this.frozenPieces[piece]);
 			}
 		}
 		this.start.save(writer);
@@ -199,17 +199,17 @@ public class LaserReflectionPuzzle
 		// For each row, a bool says whether the row exists. Then, for each cell, a bool says
 		// whether it holds a mirror, followed by that mirror's data.
 		writer.Write(this.objects.Length);
-		for (int num2 = 0; num2 < this.objects.Length; num2++)
+		for (int row = 0; row < this.objects.Length; row++)
 		{
-			writer.Write(this.objects[num2] != null);
-			if (this.objects[num2] != null)
+			writer.Write(this.objects[row] != null);
+			if (this.objects[row] != null)
 			{
-				for (int num3 = 0; num3 < this.objects[num2].Length; num3++)
+				for (int column = 0; column < this.objects[row].Length; column++)
 				{
-					writer.Write(this.objects[num2][num3] != null);
-					if (this.objects[num2][num3] != null)
+					writer.Write(this.objects[row][column] != null);
+					if (this.objects[row][column] != null)
 					{
-						this.objects[num2][num3].save(writer);
+						this.objects[row][column].save(writer);
 					}
 				}
 			}
@@ -247,7 +247,7 @@ public class LaserReflectionPuzzle
 						}
 						if (this.currentX == -1)
 						{
-							if (this.objects[i][j] != null && (this.puzzleLayout[i][j] & LaserReflectionPuzzle.GridMark.Frozen) == (LaserReflectionPuzzle.GridMark)0)
+							if (this.objects[i][j] != null && (this.puzzleLayout[i][j] & LaserReflectionPuzzle.GridMark.Frozen) == 0)
 							{
 								this.currentX = i;
 								this.currentY = j;
@@ -268,7 +268,7 @@ public class LaserReflectionPuzzle
 							this.updateLines();
 							AudioPlayer.play(this.objects[i][j].element.soundCustom);
 						}
-						else if ((this.puzzleLayout[i][j] & LaserReflectionPuzzle.GridMark.Frozen) == (LaserReflectionPuzzle.GridMark)0)
+						else if ((this.puzzleLayout[i][j] & LaserReflectionPuzzle.GridMark.Frozen) == 0)
 						{
 							this.swapX = i;
 							this.swapY = j;
@@ -286,9 +286,9 @@ public class LaserReflectionPuzzle
 				if (this.timeToSwap <= 0f)
 				{
 					this.timeToSwap = 0f;
-					LaserReflectionPuzzle.SwapElement swapElement = this.objects[this.swapX][this.swapY];
+					LaserReflectionPuzzle.SwapElement markedMirror = this.objects[this.swapX][this.swapY];
 					this.objects[this.swapX][this.swapY] = this.objects[this.currentX][this.currentY];
-					this.objects[this.currentX][this.currentY] = swapElement;
+					this.objects[this.currentX][this.currentY] = markedMirror;
 					// Only the X indices are reset. The Y indices are left stale, but every check
 					// tests X against -1.
 					this.currentX = (this.swapX = -1);
@@ -319,11 +319,11 @@ public class LaserReflectionPuzzle
 			}
 			if (this.lines.Count > 0)
 			{
-				LaserReflectionPuzzle.ElementLine elementLine = this.lines[this.lines.Count - 1];
+				LaserReflectionPuzzle.ElementLine lastLine = this.lines[this.lines.Count - 1];
 				// The thaw starts only once the final beam segment ends on a frozen cell, and
 				// frozenPieces must then hold at least one piece. removeFrozen is never cleared,
 				// so the thaw runs only once.
-				if (!this.removeFrozen && (this.puzzleLayout[elementLine.endX][elementLine.endY] & LaserReflectionPuzzle.GridMark.Frozen) > (LaserReflectionPuzzle.GridMark)0)
+				if (!this.removeFrozen && (this.puzzleLayout[lastLine.endX][lastLine.endY] & LaserReflectionPuzzle.GridMark.Frozen) > 0)
 				{
 					this.removeFrozen = true;
 					AudioPlayer.play(this.frozenPieces[0].soundCustom);
@@ -350,7 +350,7 @@ public class LaserReflectionPuzzle
 						{
 							for (int n = 0; n < this.puzzleLayout[m].Length; n++)
 							{
-								if ((this.puzzleLayout[m][n] & LaserReflectionPuzzle.GridMark.Frozen) > (LaserReflectionPuzzle.GridMark)0)
+								if ((this.puzzleLayout[m][n] & LaserReflectionPuzzle.GridMark.Frozen) > 0)
 								{
 									this.puzzleLayout[m][n] &= ~LaserReflectionPuzzle.GridMark.Frozen;
 								}
@@ -459,19 +459,19 @@ public class LaserReflectionPuzzle
 	/// </summary>
 	private bool canLaserHitTarget(int x, int y)
 	{
-		return this.objects[x][y] != null || (this.puzzleLayout[x][y] & LaserReflectionPuzzle.GridMark.Start) != (LaserReflectionPuzzle.GridMark)0 || (this.puzzleLayout[x][y] & LaserReflectionPuzzle.GridMark.End) != (LaserReflectionPuzzle.GridMark)0 || (this.puzzleLayout[x][y] & LaserReflectionPuzzle.GridMark.Wall) != (LaserReflectionPuzzle.GridMark)0;
+		return this.objects[x][y] != null || (this.puzzleLayout[x][y] & LaserReflectionPuzzle.GridMark.Start) != 0 || (this.puzzleLayout[x][y] & LaserReflectionPuzzle.GridMark.End) != 0 || (this.puzzleLayout[x][y] & LaserReflectionPuzzle.GridMark.Wall) != 0;
 	}
 
 	private void printGrid()
 	{
 		for (int i = 0; i < this.objects.Length; i++)
 		{
-			string text = string.Empty;
+			string rowText = string.Empty;
 			for (int j = 0; j < this.objects[i].Length; j++)
 			{
-				text = text + ((this.objects[i][j] != null) ? this.objects[i][j].element.name : "_") + "||";
+				rowText = rowText + ((this.objects[i][j] != null) ? this.objects[i][j].element.name : "_") + "||";
 			}
-			UnityEngine.Debug.Log(text);
+			UnityEngine.Debug.Log(rowText);
 		}
 		UnityEngine.Debug.Log("---------------");
 	}
@@ -503,13 +503,13 @@ public class LaserReflectionPuzzle
 	private void updateLines()
 	{
 		this.deleteLines();
-		int startX;
-		int startY;
-		bool flag = this.scanForNextObject(out startX, out startY, this.start.x, this.start.y, this.start.direction);
-		this.addNewLine(this.start.x, this.start.y, startX, startY);
-		if (flag)
+		int hitX;
+		int hitY;
+		bool hitSomething = this.scanForNextObject(out hitX, out hitY, this.start.x, this.start.y, this.start.direction);
+		this.addNewLine(this.start.x, this.start.y, hitX, hitY);
+		if (hitSomething)
 		{
-			this.addNewLineIfHitObject(startX, startY, this.getOppositeDirection(this.start.direction));
+			this.addNewLineIfHitObject(hitX, hitY, this.getOppositeDirection(this.start.direction));
 		}
 	}
 
@@ -534,16 +534,16 @@ public class LaserReflectionPuzzle
 	/// </summary>
 	private void addNewLineIfHitObject(int startX, int startY, LaserReflectionPuzzle.Direction hitFromWhere)
 	{
-		LaserReflectionPuzzle.SwapElement swapElement = this.objects[startX][startY];
-		if (swapElement != null && (this.puzzleLayout[startX][startY] & LaserReflectionPuzzle.GridMark.Frozen) == (LaserReflectionPuzzle.GridMark)0)
+		LaserReflectionPuzzle.SwapElement mirror = this.objects[startX][startY];
+		if (mirror != null && (this.puzzleLayout[startX][startY] & LaserReflectionPuzzle.GridMark.Frozen) == 0)
 		{
-			int startX2;
-			int startY2;
-			bool flag = this.scanForNextObject(out startX2, out startY2, startX, startY, this.get90DegreeDirection(swapElement, hitFromWhere));
-			if (flag)
+			int nextX;
+			int nextY;
+			bool hitSomething = this.scanForNextObject(out nextX, out nextY, startX, startY, this.get90DegreeDirection(mirror, hitFromWhere));
+			if (hitSomething)
 			{
-				this.addNewLine(startX, startY, startX2, startY2);
-				this.addNewLineIfHitObject(startX2, startY2, this.getOppositeDirection(this.get90DegreeDirection(swapElement, hitFromWhere)));
+				this.addNewLine(startX, startY, nextX, nextY);
+				this.addNewLineIfHitObject(nextX, nextY, this.getOppositeDirection(this.get90DegreeDirection(mirror, hitFromWhere)));
 			}
 		}
 		else if (this.puzzleLayout[startX][startY] == LaserReflectionPuzzle.GridMark.End)
@@ -554,18 +554,18 @@ public class LaserReflectionPuzzle
 
 	private void addNewLine(int startX, int startY, int endX, int endY)
 	{
-		GameObject gameObject = new GameObject("LaserLink " + startX + startY, new Type[]
+		GameObject lineObject = new GameObject("LaserLink " + startX + startY, new Type[]
 		{
 			typeof(LineRenderer)
 		});
-		LineRenderer component = gameObject.GetComponent<LineRenderer>();
-		component.positionCount = 2;
-		component.SetPosition(0, this.parent.TransformPoint(this.gridPositions[startX][startY]));
-		component.SetPosition(1, this.parent.TransformPoint(this.gridPositions[endX][endY]));
-		component.startWidth = 0.5f;
-		component.endWidth = 0.5f;
-		component.material = this.lineMaterial;
-		this.lines.Add(new LaserReflectionPuzzle.ElementLine(startX, startY, endX, endY, gameObject));
+		LineRenderer lineRenderer = lineObject.GetComponent<LineRenderer>();
+		lineRenderer.positionCount = 2;
+		lineRenderer.SetPosition(0, this.parent.TransformPoint(this.gridPositions[startX][startY]));
+		lineRenderer.SetPosition(1, this.parent.TransformPoint(this.gridPositions[endX][endY]));
+		lineRenderer.startWidth = 0.5f;
+		lineRenderer.endWidth = 0.5f;
+		lineRenderer.material = this.lineMaterial;
+		this.lines.Add(new LaserReflectionPuzzle.ElementLine(startX, startY, endX, endY, lineObject));
 	}
 
 	/// <summary>
