@@ -96,11 +96,11 @@ public class MultiMovePuzzle
 	{
 		width = reader.ReadInt32();
 		height = reader.ReadInt32();
-		int num = reader.ReadInt32();
-		int num2 = reader.ReadInt32();
+		int savedRows = reader.ReadInt32();
+		int savedColumns = reader.ReadInt32();
 		// The pair -1, -1 marks an array that was null at save time, and then no cells follow.
 		// Values are read into the existing arrays at their current sizes.
-		if (num != -1 && num2 != -1)
+		if (savedRows != -1 && savedColumns != -1)
 		{
 			for (int i = 0; i < grid.GetLength(0); i++)
 			{
@@ -110,9 +110,9 @@ public class MultiMovePuzzle
 				}
 			}
 		}
-		num = reader.ReadInt32();
-		num2 = reader.ReadInt32();
-		if (num != -1 && num2 != -1)
+		savedRows = reader.ReadInt32();
+		savedColumns = reader.ReadInt32();
+		if (savedRows != -1 && savedColumns != -1)
 		{
 			for (int k = 0; k < gridWorldSpacePositions.GetLength(0); k++)
 			{
@@ -122,10 +122,10 @@ public class MultiMovePuzzle
 				}
 			}
 		}
-		int num3 = reader.ReadInt32();
+		int shapeCount = reader.ReadInt32();
 		// Shape state is applied by list index, so shapes must already be registered in the same
 		// order and count as when saved.
-		for (int m = 0; m < num3; m++)
+		for (int m = 0; m < shapeCount; m++)
 		{
 			shapes[m].load(reader);
 		}
@@ -259,33 +259,33 @@ public class MultiMovePuzzle
 		{
 			shape.wasMoved = false;
 		}
-		bool flag = true;
+		bool movedAny = true;
 		// Passes repeat until one moves nothing, so a shape blocked only by another shape that
 		// moves later in the list still follows it. With three shapes in a column, one press moves
 		// all three.
-		while (flag)
+		while (movedAny)
 		{
-			flag = false;
-			foreach (Shape shape2 in shapes)
+			movedAny = false;
+			foreach (Shape shape in shapes)
 			{
-				if (shape2.wasMoved)
+				if (shape.wasMoved)
 				{
 					continue;
 				}
-				if (canMoveTo(shape2, shape2.x, shape2.y - numberOfMoves))
+				if (canMoveTo(shape, shape.x, shape.y - numberOfMoves))
 				{
-					shape2.y -= numberOfMoves;
-					shape2.tempPos = Vector3.zero;
-					shape2.isMoving = true;
-					shape2.wasMoved = true;
-					flag = true;
+					shape.y -= numberOfMoves;
+					shape.tempPos = Vector3.zero;
+					shape.isMoving = true;
+					shape.wasMoved = true;
+					movedAny = true;
 				}
 				else
 				{
 					// A blocked shape gets a half-cell offset toward the move direction, which
 					// makes it nudge and spring back. If a later pass moves it after all, the
 					// offset is reset to zero.
-					shape2.tempPos = shape2.transform.up * 0.5f * numberOfMoves;
+					shape.tempPos = shape.transform.up * 0.5f * numberOfMoves;
 				}
 			}
 		}
@@ -304,27 +304,27 @@ public class MultiMovePuzzle
 		{
 			shape.wasMoved = false;
 		}
-		bool flag = true;
-		while (flag)
+		bool movedAny = true;
+		while (movedAny)
 		{
-			flag = false;
-			foreach (Shape shape2 in shapes)
+			movedAny = false;
+			foreach (Shape shape in shapes)
 			{
-				if (shape2.wasMoved)
+				if (shape.wasMoved)
 				{
 					continue;
 				}
-				if (canMoveTo(shape2, shape2.x - numberOfMoves, shape2.y))
+				if (canMoveTo(shape, shape.x - numberOfMoves, shape.y))
 				{
-					shape2.x -= numberOfMoves;
-					shape2.tempPos = Vector3.zero;
-					shape2.isMoving = true;
-					shape2.wasMoved = true;
-					flag = true;
+					shape.x -= numberOfMoves;
+					shape.tempPos = Vector3.zero;
+					shape.isMoving = true;
+					shape.wasMoved = true;
+					movedAny = true;
 				}
 				else
 				{
-					shape2.tempPos = shape2.transform.right * 0.5f * numberOfMoves;
+					shape.tempPos = shape.transform.right * 0.5f * numberOfMoves;
 				}
 			}
 		}
@@ -342,10 +342,10 @@ public class MultiMovePuzzle
 			// isMoving is set on every frame and cleared only once a shape sits on its cell with
 			// no offset. This keeps isSolved false while any shape is in motion.
 			shape.isMoving = true;
-			Vector3 vector = gridWorldSpacePositions[shape.y, shape.x];
+			Vector3 cellPosition = gridWorldSpacePositions[shape.y, shape.x];
 			// At 10 units per second and a 0.02 s frame, a shape advances at most 0.2 units.
-			shape.transform.position = Vector3.MoveTowards(shape.transform.position, vector + shape.tempPos, deltaTime * 10f);
-			if (Vector3.Distance(shape.transform.position, vector + shape.tempPos) < 0.01f)
+			shape.transform.position = Vector3.MoveTowards(shape.transform.position, cellPosition + shape.tempPos, deltaTime * 10f);
+			if (Vector3.Distance(shape.transform.position, cellPosition + shape.tempPos) < 0.01f)
 			{
 				if (shape.tempPos == Vector3.zero)
 				{
