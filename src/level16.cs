@@ -529,28 +529,27 @@ public class Level16 : LevelBase16 {
 
 	public static void processEvent (InteractionEventType type) {
 		if (type == InteractionEventType.Drag || type == InteractionEventType.DragEnd) {
-			// Despite its name, this flag is true only on DragEnd, the event that ends the drag.
-			// It is passed straight to stateOffset as its third argument.
-			bool dragging = (type == InteractionEventType.DragEnd);
+			// Passed straight to stateOffset as its third argument.
+			bool dragReleased = (type == InteractionEventType.DragEnd);
 
-			if (puzzle1BridgeHandle1.focused) { stateOffset (puzzle1BridgeHandle1, CameraControls.difference.y * -0.4f, dragging); }
-			if (puzzle1BridgeHandle2.focused) { stateOffset (puzzle1BridgeHandle2, CameraControls.difference.y * -0.4f, dragging); }
+			if (puzzle1BridgeHandle1.focused) { stateOffset (puzzle1BridgeHandle1, CameraControls.difference.y * -0.4f, dragReleased); }
+			if (puzzle1BridgeHandle2.focused) { stateOffset (puzzle1BridgeHandle2, CameraControls.difference.y * -0.4f, dragReleased); }
 
-			if (handle1.focused) { stateOffset (handle1, CameraControls.difference.y * -0.7f, dragging); }
-			if (handle2.focused) { stateOffset (handle2, CameraControls.difference.y * -0.7f, dragging); }
-			if (handle3.focused) { stateOffset (handle3, CameraControls.difference.y * -0.7f, dragging); }
+			if (handle1.focused) { stateOffset (handle1, CameraControls.difference.y * -0.7f, dragReleased); }
+			if (handle2.focused) { stateOffset (handle2, CameraControls.difference.y * -0.7f, dragReleased); }
+			if (handle3.focused) { stateOffset (handle3, CameraControls.difference.y * -0.7f, dragReleased); }
 
-			if (rod1.focused) { stateOffset (rod1, CameraControls.difference.y * -0.7f, dragging); }
-			if (rod2.focused) { stateOffset (rod2, CameraControls.difference.y * -0.7f, dragging); }
+			if (rod1.focused) { stateOffset (rod1, CameraControls.difference.y * -0.7f, dragReleased); }
+			if (rod2.focused) { stateOffset (rod2, CameraControls.difference.y * -0.7f, dragReleased); }
 			// rod3 takes the focus, but the value that moves is stickPlaced. The door and flap
 			// checks below read stickPlaced.current for this reason.
-			if (rod3.focused) { stateOffset (stickPlaced, CameraControls.difference.y * -0.7f, dragging); }
-			if (rod4.focused) { stateOffset (rod4, CameraControls.difference.y * -0.7f, dragging); }
+			if (rod3.focused) { stateOffset (stickPlaced, CameraControls.difference.y * -0.7f, dragReleased); }
+			if (rod4.focused) { stateOffset (rod4, CameraControls.difference.y * -0.7f, dragReleased); }
 
 			if (puzzle2BridgeKeyPlaced.focused) { 
 				// The drag direction is positive here, while the handles and rods use a negative
 				// direction.
-				stateOffset (puzzle2BridgeKeyPlaced, CameraControls.difference.y * 0.3f, dragging);
+				stateOffset (puzzle2BridgeKeyPlaced, CameraControls.difference.y * 0.3f, dragReleased);
 
 				// Once the key has been slid past 0.65 of its track, both it and the bridge are
 				// driven to 1. The key is then made unusable, so this block runs only once.
