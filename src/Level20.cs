@@ -54,18 +54,17 @@ public class Level20 : LevelBase20
 	}
 
 	/// <summary>
-	/// Each zoom area that has focus pushes its own camera. If both are focused at once, both
-	/// pushes happen, and the grave camera is pushed second.
+	/// A click on a zoom area pushes its own camera; drags and other events push nothing.
 	/// </summary>
 	public static void processEvent(InteractionEventType type)
 	{
 		// ZOOM (return or zoomclick)
-		if (LevelBase20.lanternZoom.focused)
+		if (type == InteractionEventType.Up && LevelBase20.lanternZoom.focused)
 		{
 			CameraControls.pushCamera(LevelBase20.camLanterns, (Element)null);
 		}
 		
-		if (LevelBase20.graveZoom.focused)
+		if (type == InteractionEventType.Up && LevelBase20.graveZoom.focused)
 		{
 			CameraControls.pushCamera(LevelBase20.camGrave, (Element)null);
 		}

@@ -203,7 +203,9 @@ public class Levels15To20Tests
 	public void Level20ZoomAreasPushTheLanternAndGraveCameras()
 	{
 		Player player = Play.Start(20);
-		Assert.Equal("camera: camLanterns", camera(player.Run("wait 3", "tap lanternZoom", "wait 2")));
+		// A drag that starts on a zoom area looks around; only a click zooms.
+		Assert.Equal("camera: camMain", camera(player.Run("wait 3", "drag lanternZoom 300 0", "wait 2")));
+		Assert.Equal("camera: camLanterns", camera(player.Run("tap lanternZoom", "wait 2")));
 		Assert.Equal("camera: camMain", camera(player.Run("back", "wait 2")));
 		Assert.Equal("camera: camGrave", camera(player.Run("tap graveZoom", "wait 2")));
 		Assert.Equal(2, CameraControls.cameraStack.Count);
