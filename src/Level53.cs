@@ -145,8 +145,8 @@ public class Level53 : LevelBase53
 		stateSet(bone31, 1f);
 		stateSet(bone32, 1f);
 
-		// The column puzzle snaps columns to these four hotspots; columnCorrect indices must stay
-		// below this count.
+		// The column puzzle snaps columns to these five hotspots, 0 to 1 a quarter apart;
+		// columnCorrect indices must stay below this count.
 		hotspot4 = regularHotspots(4);
 		CameraControls.pushCamera(camMain, (Element)null);
 		note3Hider.soundSlide = new Sound(AudioLib.rockSlide_04_F3);
